@@ -1,0 +1,9 @@
+/*
+ * Component with no fields or behaviour; attaching it changes nothing.
+ */
+using UnityEngine;
+
+public class VoiceNotFoundException : MonoBehaviour
+{
+    
+}
