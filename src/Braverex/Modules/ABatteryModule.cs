@@ -5,7 +5,6 @@
  * frequency mode once rcModule is set; 50 ms applies before that or for modes without a case.
  */
 using Braverex.Modules.Commands;
-using Braverex.Modules.IR.Data;
 using Braverex.Simulator;
 using System.Collections.Generic;
 using UnityEngine;

@@ -6,7 +6,6 @@
  * Shutdown.
  */
 using Braverex.Manager;
-using Braverex.Simulator.Levels;
 using Braverex.Simulator.Scenes.Objects;
 using Braverex.Simulator.UI;
 using UnityEngine;

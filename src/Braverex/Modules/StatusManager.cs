@@ -9,10 +9,10 @@
  */
 using Braverex.Modules.Commands;
 using System.Collections.Generic;
-using static Braverex.Modules.BatteryStatus;
-using static Braverex.Modules.GapStatus;
-using static Braverex.Modules.IRSensorStatus;
-using static Braverex.Modules.MotorStatus;
+using static Braverex.BatteryStatus;
+using static Braverex.GapStatus;
+using static Braverex.IRSensorStatus;
+using static Braverex.MotorStatus;
 using Braverex.Simulator;
 
 namespace Braverex.Modules

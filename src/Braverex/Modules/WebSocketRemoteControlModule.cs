@@ -66,7 +66,7 @@ namespace Braverex.Modules
             {
               try
               {
-                con.SendAsync(serializedMessage, null);
+                con.Send(serializedMessage);
               }
               catch (WebSocketException e)
               {
@@ -103,7 +103,7 @@ namespace Braverex.Modules
             {
               try
               {
-                con.SendAsync(serializedMessage, null);
+                con.Send(serializedMessage);
               }
               catch (WebSocketException e)
               {
@@ -309,7 +309,7 @@ namespace Braverex.Modules
               "You have sent too many messages at once. The robot has disconnected",
               DisplayMessageManager.MessageIcon.ERROR, 5f, true);
           }
-          Close();
+          Context.WebSocket.Close();
           return;
         }
 
@@ -337,8 +337,8 @@ namespace Braverex.Modules
             _wsrc._braverexManager.Log(LogLvl.ERROR, _wsrc.TAG, "Incorrect password");
             var error = new Status("ERROR");
             error.PutContents("error", "Incorrect password");
-            _wsrc.NotifyStatus(error);
-            _wsrc.NotifyStatus(new Status("DIE"));
+            socket.Send(JsonConverter.StatusToJson(error));
+            socket.Send(JsonConverter.StatusToJson(new Status("DIE")));
           }
         }
         else

@@ -1,5 +1,6 @@
 using Newtonsoft.Json.Linq;
 using Braverex.Modules.Commands;
+using Braverex.Simulator.Commands;
 using Braverex.Utils;
 using System;
 using System.Collections.Generic;
@@ -47,7 +48,7 @@ namespace Braverex.Simulator
         {
             if (_active)
             {
-                String jsonStatus = status.StatusToJson();
+                String jsonStatus = JsonConverter.StatusToJson(status);
                 if (LogStatus)
                 {
                     Debug.Log(TAG + ": Status: " + jsonStatus);
@@ -65,7 +66,7 @@ namespace Braverex.Simulator
                         if (conn.ReadyState == WebSocketState.Open)
                         {
                             try {
-                                conn.SendAsync(jsonStatus, null);
+                                conn.Send(jsonStatus);
                             }catch(WebSocketException e) {
                                 Debug.LogError(TAG + ": " + string.Format("Error notifying status: {0}", jsonStatus) + e);
                             }
@@ -79,7 +80,7 @@ namespace Braverex.Simulator
         {
             if (_active)
             {
-                String jsonResponse = response.ResponseToJson();
+                String jsonResponse = JsonConverter.ResponseToJson(response);
                 
                 Debug.Log(TAG + ": Response: " + jsonResponse);
                 
@@ -96,7 +97,7 @@ namespace Braverex.Simulator
                         if (conn.ReadyState == WebSocketState.Open)
                         {
                             try {
-                                conn.SendAsync(jsonResponse, null);
+                                conn.Send(jsonResponse);
                             } catch (WebSocketException e) {                              
                                 Debug.LogError(TAG + ": " + string.Format("Error notifying status: {0}", jsonResponse) + e);
                             }
@@ -343,12 +344,12 @@ namespace Braverex.Simulator
                         Debug.LogError(_wsrsc.TAG + ": Incorrect password");
                         Status err = new Status("ERROR");
                         err.PutContents("error", "Incorrect password");
-                        _wsrsc.NotifyStatus(err);
-                        _wsrsc.NotifyStatus(new Status("DIE"));
+                        conn.Send(JsonConverter.StatusToJson(err));
+                        conn.Send(JsonConverter.StatusToJson(new Status("DIE")));
                     }
                 } else {
                     if (_wsrsc.IsAuthenticatedConnection(conn)) {
-                        Command command = msg.JsonToCommand();
+                        Command command = JsonConverter.JsonToCommand(msg);
                         _wsrsc._remoteSimControl.QueueCommand(command);
                     }
                 }

@@ -1,0 +1,165 @@
+/*
+ * The robot prefabs, built once as templates (assets that get no engine messages) and registered
+ * with RobotTypeManager, where BraverexSpawnerManager finds the selected type's prefab. They carry
+ * the components, child names and Inspector values that the robot's scripts look up; no art.
+ * Sizes are in metres: a 20 cm long body on 3 cm wheels, 14 cm apart.
+ */
+using System.Collections.Generic;
+using Braverex;
+using Braverex.Modules;
+using Braverex.Simulator;
+using Braverex.Simulator.Scenes;
+using Crosstales.RTVoice;
+using NWH.WheelController3D;
+using TMPro;
+using UnityEngine;
+
+namespace Player
+{
+    public static class Prefabs
+    {
+        public const float WheelRadius = 0.03f;
+
+        public static void Register()
+        {
+            RobotTypeManager.RegisterRobotType(new RobotTypePreferences
+            {
+                RobotType = BraverexSimContext.RobotTypes.Default,
+                RobotBaseName = "braverex",
+                HasTouchUI = false,
+                RobotPrefab = EngineLoop.BuildAsset(DefaultRobot)
+            });
+        }
+
+        /// <summary>
+        /// The default robot: BraverexFramework first (the modules that start beside it need its
+        /// manager), then the remote control modules, both drive controllers, the head, LEDs,
+        /// IR sensors, sound and the smartphone.
+        /// </summary>
+        public static GameObject DefaultRobot()
+        {
+            GameObject robot = Build.Object("Braverex", null);
+            robot.SetActive(false);
+            robot.tag = "BraverexAgent";
+            BraverexFramework framework = robot.AddComponent<BraverexFramework>();
+            framework.RobotType = BraverexSimContext.RobotTypes.Default;
+            framework.modulesConfig = new List<ModuleConfig>();
+            robot.AddComponent<RemoteControlModule>();
+            robot.AddComponent<WebSocketRemoteControlModule>();
+            robot.AddComponent<RemoteRobModule>();
+
+            Rigidbody body = robot.AddComponent<Rigidbody>();
+            body.mass = 1f;
+            body.useGravity = false;
+            BoxCollider bodyCollider = robot.AddComponent<BoxCollider>();
+            bodyCollider.center = new Vector3(0f, 0.04f, 0f);
+            bodyCollider.size = new Vector3(0.14f, 0.06f, 0.2f);
+            Build.Object("body", robot.transform, new Vector3(0f, 0.04f, 0f), typeof(MeshRenderer));
+
+            // Drive: each wheel has its visual, a ground contact point (the "nollider") and the
+            // physics wheel; WheelBodyExtension and BodySlider stand for the body's support.
+            GameObject wheels = Build.Object("Wheels", robot.transform);
+            WheelNonPhysicsControl leftNp = Wheel("LeftWheel", wheels.transform, -0.07f, out WheelController leftWc);
+            WheelNonPhysicsControl rightNp = Wheel("RightWheel", wheels.transform, 0.07f, out WheelController rightWc);
+
+            WheelColliderController physical = robot.AddComponent<WheelColliderController>();
+            physical.BraverexBody = body;
+            physical.EnablePID = true;
+            physical.Kp = 0.002f;
+            physical.Ki = 0.0005f;
+            physical.Kd = 0f;
+            physical.MaxTorque = 0.2f;
+            physical.LeftWheelControl = new WheelControl { WheelController = leftWc, Kp = 0.002f, Ki = 0.0005f, MaxTorque = 0.2f };
+            physical.RightWheelControl = new WheelControl { WheelController = rightWc, Kp = 0.002f, Ki = 0.0005f, MaxTorque = 0.2f };
+
+            WheelNonPhysicsController simple = robot.AddComponent<WheelNonPhysicsController>();
+            simple.BraverexBody = body;
+            simple.LeftWheel = leftNp;
+            simple.RightWheel = rightNp;
+            simple.VehicleHeight = WheelRadius;
+            simple.WheelBodyExtension = Build.Object("WheelBodyExtension", robot.transform, new Vector3(0f, 0.01f, -0.08f));
+            simple.BodySliderObject = Build.Object("BodySlider", robot.transform, new Vector3(0f, 0.01f, -0.08f));
+
+            // Head: pan about y, then tilt about x; the smartphone sits on the tilt pivot.
+            GameObject head = Build.Object("head", robot.transform, new Vector3(0f, 0.08f, 0.02f));
+            PanTiltController panTilt = head.AddComponent<PanTiltController>();
+            GameObject pan = Build.Object("PanPivot", head.transform);
+            GameObject tilt = Build.Object("TiltPivot", pan.transform, new Vector3(0f, 0.02f, 0f));
+            panTilt.PanPivotTransform = pan.transform;
+            panTilt.TiltPivotTransform = tilt.transform;
+            panTilt.PanStartPosition = 0f;
+            panTilt.TiltStartPosition = 90f;
+            panTilt.PanTargetPosition = 0f;
+            panTilt.TiltTargetPosition = 90f;
+            panTilt.TiltPosition = 90f;
+            panTilt.PanResetSpeed = 100f;
+            panTilt.TiltResetSpeed = 100f;
+            panTilt.panBehaviourCurve = AnimationCurve.Linear(0f, 0f, 1f, 1f);
+            panTilt.tiltBehaviourCurve = AnimationCurve.Linear(0f, 0f, 1f, 1f);
+            panTilt.panSpeedMultiplierCurve = AnimationCurve.Linear(0f, 1f, 1f, 1f);
+            panTilt.tiltSpeedMultiplierCurve = AnimationCurve.Linear(0f, 1f, 1f, 1f);
+            panTilt.panSpeedCurveModifier = 1f;
+            panTilt.tiltSpeedCurveModifier = 1f;
+
+            // LEDs: every renderer under the controller is one LED, keyed by its object's name.
+            GameObject leds = Build.Object("LEDs", robot.transform, new Vector3(0f, 0.07f, 0f));
+            leds.AddComponent<LEDController>();
+            foreach (string led in new[] { "Front-LL", "Front-L", "Front-C", "Front-R", "Front-RR", "Back-R", "Back-L" })
+            {
+                Build.Object(led, leds.transform, typeof(MeshRenderer));
+            }
+
+            // IR sensors in IRSensorStatusId order: five in front, three behind, each looking out
+            // from the body's edge.
+            GameObject irs = Build.Object("IRSensors", robot.transform, new Vector3(0f, 0.03f, 0f));
+            float[] frontYaw = { -60f, -30f, 0f, 30f, 60f };
+            foreach (float yaw in frontYaw)
+            {
+                IRSensor(irs.transform, "IRFront" + yaw, yaw, 0.09f);
+            }
+            IRSensor(irs.transform, "IRRearLeft", 210f, 0.09f);
+            IRSensor(irs.transform, "IRRearCenter", 180f, 0.09f);
+            IRSensor(irs.transform, "IRRearRight", 150f, 0.09f);
+
+            // Sound: the audio source, the speaker voice and the speech bubble over the robot.
+            AudioSource audio = robot.AddComponent<AudioSource>();
+            SoundManager sound = robot.AddComponent<SoundManager>();
+            sound.BraverexAudioSource = audio;
+            SpeechBubbleManager speech = robot.AddComponent<SpeechBubbleManager>();
+            GameObject bubbleCanvas = Build.UI("SpeechCanvas", robot.transform, typeof(Canvas));
+            speech.SpeechBubble = Build.UI("SpeechBubble", bubbleCanvas.transform);
+            speech.SpeechText = Build.UI("SpeechText", speech.SpeechBubble.transform, typeof(TextMeshProUGUI)).GetComponent<TextMeshProUGUI>();
+            speech.TypingSpeed = 0.05f;
+
+            // Smartphone on the tilt pivot: its model's second material is the face (the touch
+            // panel shows its emission map), and its front camera renders to a texture.
+            GameObject phone = Build.Object("smartphone", tilt.transform, new Vector3(0f, 0.04f, 0f), typeof(Rigidbody));
+            phone.GetComponent<Rigidbody>().isKinematic = true;
+            framework.smartphone = phone;
+            MeshRenderer model = Build.Object("smartphoneModel", phone.transform, typeof(MeshRenderer)).GetComponent<MeshRenderer>();
+            Material face = new Material(Shader.Find("Standard")) { name = "Face" };
+            face.SetTexture("_EmissionMap", Resources.Load<Texture2D>("Textures/Faces/normal"));
+            model.sharedMaterials = new[] { new Material(Shader.Find("Standard")) { name = "Body" }, face };
+            Camera phoneCamera = Build.Object("smartphone_frontCam", phone.transform, new Vector3(0f, 0f, 0.005f), typeof(Camera)).GetComponent<Camera>();
+            phoneCamera.targetTexture = new RenderTexture(320, 240, 24);
+            return robot;
+        }
+
+        private static WheelNonPhysicsControl Wheel(string name, Transform parent, float x, out WheelController physicsWheel)
+        {
+            GameObject wheel = Build.Object(name, parent, new Vector3(x, WheelRadius, 0f));
+            GameObject visual = Build.Object("WheelVisual", wheel.transform, typeof(MeshRenderer));
+            GameObject nollider = Build.Object("WheelNollider", wheel.transform);
+            physicsWheel = wheel.AddComponent<WheelController>();
+            physicsWheel.radius = WheelRadius;
+            return new WheelNonPhysicsControl { WheelVisual = visual, WheelNollider = nollider, WheelRadius = WheelRadius };
+        }
+
+        private static void IRSensor(Transform parent, string name, float yaw, float distance)
+        {
+            GameObject sensor = Build.Object(name, parent, typeof(VirtualIRSensor));
+            sensor.transform.localRotation = Quaternion.Euler(0f, yaw, 0f);
+            sensor.transform.localPosition = sensor.transform.localRotation * new Vector3(0f, 0f, distance);
+        }
+    }
+}

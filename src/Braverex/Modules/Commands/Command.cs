@@ -1,0 +1,37 @@
+/*
+ * A remote command as it arrives on the robot and simulator channels, e.g.
+ * {"id": 7, "name": "MOVE", "parameters": {"lspeed": "50", "rspeed": "50", "time": "1"}}. Utils
+ * JsonConverter reads it with Newtonsoft, which matches the camelCase keys to these properties.
+ * Parameter values stay the strings they were sent as; each executor parses what it needs.
+ */
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Braverex.Modules.Commands
+{
+    public class Command
+    {
+        public int Id { get; set; }
+
+        /// <summary>
+        /// Selects the executor registered under the same name.
+        /// </summary>
+        public string Name { get; set; }
+
+        /// <summary>
+        /// Empty when the JSON has no "parameters" object; null only when it sends null.
+        /// </summary>
+        public Dictionary<string, string> Parameters { get; set; } = new Dictionary<string, string>();
+
+        /// <summary>
+        /// E.g. Command[id=7, name=MOVE, parameters={lspeed=50, rspeed=50}], as written to the log.
+        /// </summary>
+        public override string ToString()
+        {
+            string parameters = Parameters == null
+                ? "null"
+                : "{" + string.Join(", ", Parameters.Select(p => p.Key + "=" + p.Value)) + "}";
+            return "Command[id=" + Id + ", name=" + Name + ", parameters=" + parameters + "]";
+        }
+    }
+}

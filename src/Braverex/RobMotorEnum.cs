@@ -1,0 +1,10 @@
+/*
+ * Selects the motors an IRob call applies to.
+ */
+namespace Braverex
+{
+    public enum RobMotorEnum
+    {
+        ALL_MOTOR
+    }
+}

@@ -1,0 +1,139 @@
+// Stand-in for the NWH wheel controller package: a wheel whose motor and brake torque drive its rpm (it moves no body).
+using System;
+using UnityEngine;
+
+namespace NWH.WheelController3D
+{
+    /// <summary>
+    /// A wheel on the ground or in the air. Each fixed step the motor torque spins it up and the
+    /// brake torque and, on the ground, the rolling resistance slow it down; brake and resistance
+    /// stop the wheel but never turn it backwards. The wheel pushes no body: the Rigidbody above
+    /// it is only read for its mass and velocity.
+    /// </summary>
+    public class WheelController : MonoBehaviour
+    {
+        /// <summary>Share of the wheel's load that resists its rolling, as torque = coefficient * load * radius.</summary>
+        private const float RollingResistance = 0.015f;
+
+        /// <summary>The ground counts as touched this far beyond the radius, as a share of the radius.</summary>
+        private const float ContactTolerance = 0.05f;
+
+        private const float RadPerSecToRpm = 60f / (2f * Mathf.PI);
+
+        /// <summary>In metres.</summary>
+        public float radius = 0.05f;
+
+        /// <summary>In kilograms; with the radius it gives the wheel's inertia, 0.5 * mass * radius^2.</summary>
+        public float mass = 0.5f;
+
+        /// <summary>In rad/s.</summary>
+        private float _angularVelocity;
+
+        /// <summary>In N·m; positive turns the wheel forwards.</summary>
+        public float motorTorque { get; set; }
+
+        /// <summary>In N·m; slows the wheel towards standstill in either direction.</summary>
+        public float brakeTorque { get; set; }
+
+        /// <summary>Revolutions per minute, positive forwards.</summary>
+        public float rpm => _angularVelocity * RadPerSecToRpm;
+
+        /// <summary>
+        /// True when the ground lies under the wheel within its radius. The hit gives forwardSlip
+        /// (the wheel's surface speed minus the ground speed of the body along the wheel's forward,
+        /// m/s), sidewaysSlip (the body's speed along the wheel's right, m/s) and force (the load
+        /// on the wheel: its share of the body's weight plus its own, N).
+        /// </summary>
+        public bool GetGroundHit(out WheelHit hit)
+        {
+            hit = default;
+            Rigidbody body = GetComponentInParent<Rigidbody>();
+            if (!FindGround(body, out RaycastHit ground))
+            {
+                return false;
+            }
+            Vector3 bodyVelocity = Vector3.zero;
+            if (body != null)
+            {
+                Vector3 center = body.transform.TransformPoint(body.centerOfMass);
+                bodyVelocity = body.linearVelocity + Vector3.Cross(body.angularVelocity, ground.point - center);
+            }
+            hit.forwardSlip = _angularVelocity * radius - Vector3.Dot(bodyVelocity, transform.forward);
+            hit.sidewaysSlip = Vector3.Dot(bodyVelocity, transform.right);
+            hit.force = Load(body);
+            return true;
+        }
+
+        private void FixedUpdate()
+        {
+            float dt = Time.fixedDeltaTime;
+            float r = Math.Max(Math.Abs(radius), 1e-4f);
+            float inertia = Math.Max(0.5f * Math.Max(mass, 1e-4f) * r * r, 1e-9f);
+
+            float resisting = Math.Max(brakeTorque, 0f);
+            Rigidbody body = GetComponentInParent<Rigidbody>();
+            if (FindGround(body, out RaycastHit _))
+            {
+                resisting += RollingResistance * Load(body) * r;
+            }
+
+            float w = _angularVelocity + motorTorque / inertia * dt;
+            float slowing = resisting / inertia * dt;
+            _angularVelocity = Math.Abs(w) <= slowing ? 0f : w - Math.Sign(w) * slowing;
+        }
+
+        /// <summary>
+        /// The nearest solid collider straight below the wheel's centre (along its down axis) that
+        /// is not part of the wheel's own body.
+        /// </summary>
+        private bool FindGround(Rigidbody ownBody, out RaycastHit ground)
+        {
+            ground = default;
+            float reach = Math.Abs(radius) * (1f + ContactTolerance) + 1e-3f;
+            foreach (RaycastHit candidate in Physics.RaycastAll(transform.position, -transform.up, reach,
+                         Physics.DefaultRaycastLayers, QueryTriggerInteraction.Ignore))
+            {
+                if (ownBody != null && ReferenceEquals(candidate.collider.attachedRigidbody, ownBody))
+                {
+                    continue;
+                }
+                ground = candidate;
+                return true;
+            }
+            return false;
+        }
+
+        /// <summary>Weight on this wheel: the body's weight shared among its enabled wheels, plus the wheel's own.</summary>
+        private float Load(Rigidbody body)
+        {
+            float g = Physics.gravity.magnitude;
+            float load = Math.Max(mass, 0f) * g;
+            if (body != null)
+            {
+                int wheels = 0;
+                foreach (WheelController wheel in body.GetComponentsInChildren<WheelController>())
+                {
+                    if (wheel.enabled)
+                    {
+                        wheels++;
+                    }
+                }
+                load += body.mass * g / Math.Max(wheels, 1);
+            }
+            return load;
+        }
+    }
+
+    /// <summary>The wheel's contact with the ground, from WheelController.GetGroundHit.</summary>
+    public struct WheelHit
+    {
+        public float forwardSlip;
+        public float sidewaysSlip;
+        public float force;
+    }
+
+    /// <summary>A switch that the scripts turn on and off with the physics mode; it holds no settings.</summary>
+    public class CenterOfMass : MonoBehaviour
+    {
+    }
+}

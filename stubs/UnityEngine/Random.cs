@@ -1,0 +1,172 @@
+// Stand-in for Unity: the global random number generator (xorshift128, deterministic for a seed).
+using System;
+
+namespace UnityEngine
+{
+    public static class Random
+    {
+        [Serializable]
+        public struct State
+        {
+            internal uint s0;
+            internal uint s1;
+            internal uint s2;
+            internal uint s3;
+        }
+
+        private static uint _x;
+        private static uint _y;
+        private static uint _z;
+        private static uint _w;
+
+        static Random()
+        {
+            InitState(Environment.TickCount ^ (int)DateTime.UtcNow.Ticks);
+        }
+
+        /// Seeds the generator; the same seed gives the same sequence. The four state words are
+        /// drawn from the seed by a splitmix64 sequence so that nearby seeds give unrelated streams.
+        public static void InitState(int seed)
+        {
+            ulong sm = (ulong)(uint)seed;
+            _x = SplitMix(ref sm);
+            _y = SplitMix(ref sm);
+            _z = SplitMix(ref sm);
+            _w = SplitMix(ref sm);
+            if ((_x | _y | _z | _w) == 0u)
+            {
+                _w = 1u;
+            }
+        }
+
+        private static uint SplitMix(ref ulong state)
+        {
+            state += 0x9E3779B97F4A7C15UL;
+            ulong z = state;
+            z = (z ^ (z >> 30)) * 0xBF58476D1CE4E5B9UL;
+            z = (z ^ (z >> 27)) * 0x94D049BB133111EBUL;
+            z ^= z >> 31;
+            return (uint)(z >> 32);
+        }
+
+        public static State state
+        {
+            get => new State { s0 = _x, s1 = _y, s2 = _z, s3 = _w };
+            set
+            {
+                _x = value.s0;
+                _y = value.s1;
+                _z = value.s2;
+                _w = value.s3;
+            }
+        }
+
+        private static uint NextUInt()
+        {
+            uint t = _x ^ (_x << 11);
+            _x = _y;
+            _y = _z;
+            _z = _w;
+            _w = _w ^ (_w >> 19) ^ t ^ (t >> 8);
+            return _w;
+        }
+
+        /// Uniform in [0, 1], both ends included.
+        public static float value => (NextUInt() & 0x7FFFFFu) / 8388607f;
+
+        /// Uniform float in [minInclusive, maxInclusive].
+        public static float Range(float minInclusive, float maxInclusive)
+        {
+            float t = value;
+            return minInclusive + (maxInclusive - minInclusive) * t;
+        }
+
+        /// Uniform int in [minInclusive, maxExclusive); returns minInclusive when maxExclusive <= minInclusive.
+        public static int Range(int minInclusive, int maxExclusive)
+        {
+            if (maxExclusive <= minInclusive)
+            {
+                return minInclusive;
+            }
+            uint span = (uint)((long)maxExclusive - minInclusive);
+            return (int)(minInclusive + (long)(NextUInt() % span));
+        }
+
+        public static Vector3 onUnitSphere
+        {
+            get
+            {
+                float z = value * 2f - 1f;
+                float angle = value * 2f * Mathf.PI;
+                float r = (float)Math.Sqrt(Math.Max(0f, 1f - z * z));
+                return new Vector3(r * (float)Math.Cos(angle), r * (float)Math.Sin(angle), z);
+            }
+        }
+
+        public static Vector3 insideUnitSphere
+        {
+            get
+            {
+                Vector3 dir = onUnitSphere;
+                float radius = (float)Math.Pow(value, 1.0 / 3.0);
+                return dir * radius;
+            }
+        }
+
+        public static Vector2 insideUnitCircle
+        {
+            get
+            {
+                float angle = value * 2f * Mathf.PI;
+                float radius = (float)Math.Sqrt(value);
+                return new Vector2(radius * (float)Math.Cos(angle), radius * (float)Math.Sin(angle));
+            }
+        }
+
+        /// Uniformly distributed rotation.
+        public static Quaternion rotation
+        {
+            get
+            {
+                float u1 = value;
+                float u2 = value * 2f * Mathf.PI;
+                float u3 = value * 2f * Mathf.PI;
+                float a = (float)Math.Sqrt(1f - u1);
+                float b = (float)Math.Sqrt(u1);
+                return new Quaternion(a * (float)Math.Sin(u2), a * (float)Math.Cos(u2), b * (float)Math.Sin(u3), b * (float)Math.Cos(u3));
+            }
+        }
+
+        public static Quaternion rotationUniform => rotation;
+
+        public static Color ColorHSV()
+        {
+            return ColorHSV(0f, 1f, 0f, 1f, 0f, 1f, 1f, 1f);
+        }
+
+        public static Color ColorHSV(float hueMin, float hueMax)
+        {
+            return ColorHSV(hueMin, hueMax, 0f, 1f, 0f, 1f, 1f, 1f);
+        }
+
+        public static Color ColorHSV(float hueMin, float hueMax, float saturationMin, float saturationMax)
+        {
+            return ColorHSV(hueMin, hueMax, saturationMin, saturationMax, 0f, 1f, 1f, 1f);
+        }
+
+        public static Color ColorHSV(float hueMin, float hueMax, float saturationMin, float saturationMax, float valueMin, float valueMax)
+        {
+            return ColorHSV(hueMin, hueMax, saturationMin, saturationMax, valueMin, valueMax, 1f, 1f);
+        }
+
+        public static Color ColorHSV(float hueMin, float hueMax, float saturationMin, float saturationMax, float valueMin, float valueMax, float alphaMin, float alphaMax)
+        {
+            float h = Mathf.Lerp(hueMin, hueMax, value);
+            float s = Mathf.Lerp(saturationMin, saturationMax, value);
+            float v = Mathf.Lerp(valueMin, valueMax, value);
+            Color c = Color.HSVToRGB(h, s, v, true);
+            c.a = Mathf.Lerp(alphaMin, alphaMax, value);
+            return c;
+        }
+    }
+}
