@@ -92,6 +92,29 @@ namespace Braverex.Tests
         }
 
         [Fact]
+        public void RobotChannelDropsUnknownCommandsAndKeepsRunning()
+        {
+            using PlayerRun run = new PlayerRun("-headless", "-world", "CuatroParedes");
+            WsClient robot = run.Robot();
+            robot.Expect("LOCKSTEP-STATUS");
+            robot.Command("KEEP-ALIVE", id: 3);
+            robot.Command("NO-SUCH-COMMAND", id: 4);
+            Assert.True(run.WaitForLog("Command[id=4, name=NO-SUCH-COMMAND]"), run.Log);
+            Assert.DoesNotContain("name=KEEP-ALIVE", run.Log);
+            WsClient sim = run.Sim();
+            sim.Command("STEP", new { ticks = "2" });
+            Assert.Equal("2", (string)sim.Expect("STEP-COMPLETE")["contents"]["tick"]);
+        }
+
+        [Fact]
+        public void InstanceSetsPortsAndStatusFile()
+        {
+            using PlayerRun run = new PlayerRun("-headless", "-world", "CuatroParedes", "-instance", "3");
+            JObject status = StatusFile(run, "logs/sim_instance_3.status");
+            Assert.Equal(3, (int)status["instanceId"]);
+        }
+
+        [Fact]
         public void WrongSimPasswordAnswersErrorAndDieToThatClient()
         {
             using PlayerRun run = new PlayerRun("-headless", "-world", "CuatroParedes");

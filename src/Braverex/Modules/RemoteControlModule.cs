@@ -110,6 +110,11 @@ namespace Braverex.Modules
 
     public void ProcessCommands()
     {
+      // Start runs before BraverexFramework has made the manager, so it is taken on first use.
+      if (_braverexManager == null)
+      {
+        _braverexManager = GetComponent<BraverexFramework>().GetBraverexManager();
+      }
       commandQueueSize = _commands.Count;
       if (_commands.Count > 0 && !queueIsPaused)
       {
