@@ -4,6 +4,8 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Net.WebSockets;
 using System.Text;
 using System.Threading;
@@ -19,7 +21,6 @@ namespace Braverex.Tests
     /// </summary>
     public sealed class PlayerRun : IDisposable
     {
-        private static int _nextPort = 41000 + Environment.ProcessId % 500 * 40;
         private readonly Process _process;
         private readonly List<string> _log = new List<string>();
         private readonly List<WsClient> _clients = new List<WsClient>();
@@ -34,8 +35,8 @@ namespace Braverex.Tests
 
         public PlayerRun(Action<string> prepareHome, params string[] args)
         {
-            RobotPort = Interlocked.Add(ref _nextPort, 40);
-            SimPort = RobotPort + 20;
+            RobotPort = FreePort();
+            SimPort = FreePort();
             prepareHome?.Invoke(Home);
             ProcessStartInfo info = new ProcessStartInfo("dotnet")
             {
@@ -55,6 +56,28 @@ namespace Braverex.Tests
             _process.ErrorDataReceived += (s, e) => { if (e.Data != null) lock (_log) _log.Add(e.Data); };
             _process.BeginOutputReadLine();
             _process.BeginErrorReadLine();
+        }
+
+        /// <summary>A port that is free now, with the next one free too (the camera stream's).</summary>
+        private static int FreePort()
+        {
+            while (true)
+            {
+                TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+                probe.Start();
+                int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+                probe.Stop();
+                try
+                {
+                    TcpListener next = new TcpListener(IPAddress.Any, port + 1);
+                    next.Start();
+                    next.Stop();
+                    return port;
+                }
+                catch (SocketException)
+                {
+                }
+            }
         }
 
         public string Log
