@@ -126,6 +126,7 @@ namespace UnityEngine
                 }
             }
             Component c = (Component)Cloner.CreateInstance(componentType);
+            Cloner.FillSerializedDefaults(c, 0);
             AttachComponent(c);
             EngineLoop.ComponentAdded(c);
             return c;

@@ -375,6 +375,40 @@ namespace UnityEngine
             return stubField ? value : NotSerialized;
         }
 
+        /// <summary>
+        /// As Unity's serializer does for a new component, creates the null serialized fields of
+        /// serializable classes, lists and arrays of the project's scripts.
+        /// </summary>
+        internal static void FillSerializedDefaults(object target, int depth)
+        {
+            if (depth > 3)
+            {
+                return;
+            }
+            foreach (FieldInfo f in SerializedFields(target.GetType()))
+            {
+                Type t = f.FieldType;
+                if (f.DeclaringType.Assembly == StubAssembly || f.GetValue(target) != null || typeof(Object).IsAssignableFrom(t))
+                {
+                    continue;
+                }
+                if (t.IsArray)
+                {
+                    f.SetValue(target, Array.CreateInstance(t.GetElementType(), 0));
+                }
+                else if (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>)
+                         || t.IsClass && !t.IsAbstract && t != typeof(string) && t.GetCustomAttribute<SerializableAttribute>() != null && t.Assembly != typeof(object).Assembly)
+                {
+                    object value = CreateInstance(t);
+                    f.SetValue(target, value);
+                    if (!(value is IList))
+                    {
+                        FillSerializedDefaults(value, depth + 1);
+                    }
+                }
+            }
+        }
+
         private static readonly object NotSerialized = new object();
 
         private static object Element(object item, Dictionary<object, object> map, bool stubField)
