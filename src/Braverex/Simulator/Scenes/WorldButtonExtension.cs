@@ -3,7 +3,6 @@
  * reused button fires only the latest binding.
  */
 using System;
-using Braverex.Utils.Tools;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
