@@ -26,7 +26,7 @@ namespace Player
             {
                 RobotType = BraverexSimContext.RobotTypes.Default,
                 RobotBaseName = "braverex",
-                HasTouchUI = false,
+                HasTouchUI = true,
                 RobotPrefab = EngineLoop.BuildAsset(DefaultRobot)
             });
         }
@@ -142,6 +142,11 @@ namespace Player
             model.sharedMaterials = new[] { new Material(Shader.Find("Standard")) { name = "Body" }, face };
             Camera phoneCamera = Build.Object("smartphone_frontCam", phone.transform, new Vector3(0f, 0f, 0.005f), typeof(Camera)).GetComponent<Camera>();
             phoneCamera.targetTexture = new RenderTexture(320, 240, 24);
+
+            // Emotions: the face on the smartphone model and the emotion sounds through the
+            // SoundManager; both start after the framework, whose manager and smartphone they read.
+            robot.AddComponent<EmotionModule>();
+            robot.AddComponent<EmotionSoundModule>();
             return robot;
         }
 

@@ -25,6 +25,7 @@ namespace Player
             Application.companyName = "Braverex";
             Application.productName = "BraverexSim";
             Scenes.Register();
+            Assets.Register();
             Prefabs.Register();
             EngineLoop.Boot(args, typeof(BraverexFramework).Assembly);
         }

@@ -6,6 +6,7 @@
 using Braverex.Simulator;
 using Braverex.Simulator.Scenes.Objects;
 using Braverex.Simulator.UI;
+using Crosstales.RTVoice;
 using TMPro;
 using UnityEngine;
 using UnityEngine.EventSystems;
@@ -74,6 +75,9 @@ namespace Player
             simControl.AddComponent<WebSocketRemoteSimControl>();
             simControl.AddComponent<SimControlModule>();
             simControl.AddComponent<DontDestroyMe>();
+
+            // The text-to-speech speaker that the robots' SoundManager takes as its singleton.
+            Build.Object("RTVoice", null, typeof(Speaker));
         }
 
         private static void MainCamera(Vector3 position)

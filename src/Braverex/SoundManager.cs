@@ -20,6 +20,7 @@ namespace Braverex
         /// </summary>
         private readonly Queue<AudioClip> _clipQueue = new Queue<AudioClip>();
         private readonly Queue<string> _messageQueue = new Queue<string>();
+        private Coroutine _soundFinishedCoroutine;
         private SpeechBubbleManager _speechBubbleManager;
         public AudioSource BraverexAudioSource;
         public Speaker RTSpeaker;
@@ -44,8 +45,11 @@ namespace Braverex
                 BraverexAudioSource.clip = _clipQueue.Dequeue();
                 BraverexAudioSource.Play();
                 // The coroutine clears the bubble once the clip's length has passed, measured in
-                // scaled game time.
-                StartCoroutine(OnSoundFinished(BraverexAudioSource.clip.length));
+                // scaled game time. The previous clip's one is stopped, so that it cannot clear
+                // this clip's caption when both fall due in the same frame.
+                if (_soundFinishedCoroutine != null)
+                    StopCoroutine(_soundFinishedCoroutine);
+                _soundFinishedCoroutine = StartCoroutine(OnSoundFinished(BraverexAudioSource.clip.length));
                 _speechBubbleManager.CurrentMessage = _messageQueue.Dequeue();
                 if (VisualizeAudio)
                     _speechBubbleManager.WriteCurrentMessage();

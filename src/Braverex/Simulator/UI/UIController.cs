@@ -342,7 +342,7 @@ namespace Braverex.Simulator.UI
                     smartphoneRenderer = currentBraverex.GetComponent<BraverexFramework>().smartphone.transform
                         .Find("smartphoneModel").GetComponent<MeshRenderer>();
 
-                    braverexTouchUI.GetComponentInChildren<RawImage>().texture = smartphoneRenderer
+                    braverexTouchUI.GetComponentInChildren<RawImage>(true).texture = smartphoneRenderer
                         .sharedMaterials[1].GetTexture("_EmissionMap");
                 }
 

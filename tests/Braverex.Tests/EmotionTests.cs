@@ -1,0 +1,218 @@
+using System;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using Braverex.Simulator;
+using Crosstales.RTVoice;
+using Newtonsoft.Json.Linq;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using UnityEngine.UI;
+using Xunit;
+
+namespace Braverex.Tests
+{
+    /// <summary>
+    /// Emotions, emotion sounds and the speech bubble. The face, the bubble and the audio source
+    /// are not on the wire, so the player runs in this process, frame by frame (20 ms each), and
+    /// the commands come through its robot port.
+    /// </summary>
+    public class EmotionTests
+    {
+        /// <summary>
+        /// The player in this process with the world CuatroParedes loaded, as a user without flags
+        /// runs it (real-time, not lockstep). The scripts' boot hooks are left out: they read the
+        /// test host's command line, whose --port they would take for the robot port.
+        /// </summary>
+        private sealed class World : IDisposable
+        {
+            private readonly string _oldHome = Environment.GetEnvironmentVariable("HOME");
+            private readonly string _home = Directory.CreateTempSubdirectory("braverex-").FullName;
+
+            public WsClient Robot { get; private set; }
+            public readonly GameObject Braverex;
+
+            public World(bool visualizeAudio = true)
+            {
+                EngineLoop.Reset();
+                Environment.SetEnvironmentVariable("HOME", _home);
+                Application.companyName = "Braverex";
+                Application.productName = "BraverexSim";
+                PlayerPrefs.SetInt("VisualizeAudio", visualizeAudio ? 1 : 0);
+                PlayerPrefs.SetFloat("AudioTextSpeed", 0.05f);
+                BraverexSimContext.BasePort = FreePort();
+                BraverexSimContext.SimBasePort = FreePort();
+                Player.Scenes.Register();
+                Player.Assets.Register();
+                Player.Prefabs.Register();
+                EngineLoop.Boot(new string[0]);
+                Time.captureDeltaTime = 0.02f;
+                SceneManager.LoadScene("CuatroParedes");
+                FramesUntil(() =>
+                {
+                    try
+                    {
+                        Robot = new WsClient(BraverexSimContext.BasePort);
+                        return true;
+                    }
+                    catch (Exception)
+                    {
+                        return false;
+                    }
+                });
+                Braverex = UnityEngine.Object.FindAnyObjectByType<SoundManager>().gameObject;
+                Thread.Sleep(200);
+                Robot.Send("PASSWORD");
+                Await("LOCKSTEP-STATUS");
+            }
+
+            public Texture Face => Braverex.transform.Find("head/PanPivot/TiltPivot/smartphone/smartphoneModel")
+                .GetComponent<MeshRenderer>().sharedMaterials[1].GetTexture("_EmissionMap");
+
+            public AudioSource Audio => Braverex.GetComponent<AudioSource>();
+
+            public SpeechBubbleManager Bubble => Braverex.GetComponent<SpeechBubbleManager>();
+
+            public void Frames(int n)
+            {
+                for (int i = 0; i < n; i++)
+                {
+                    EngineLoop.Frame();
+                }
+            }
+
+            /// <summary>Runs frames (letting the sockets deliver) until the condition holds.</summary>
+            public void FramesUntil(Func<bool> condition)
+            {
+                Assert.True(PlayerRun.Until(() =>
+                {
+                    EngineLoop.Frame();
+                    Thread.Sleep(2);
+                    return condition();
+                }, 10000));
+            }
+
+            /// <summary>Runs frames until the robot port sends a status of that name.</summary>
+            public JObject Await(string name)
+            {
+                JObject status = null;
+                FramesUntil(() =>
+                {
+                    try
+                    {
+                        status = Robot.Expect(name, 5);
+                        return true;
+                    }
+                    catch (TimeoutException)
+                    {
+                        return false;
+                    }
+                });
+                return status;
+            }
+
+            public void Dispose()
+            {
+                Robot.Dispose();
+                EngineLoop.Reset();
+                Environment.SetEnvironmentVariable("HOME", _oldHome);
+                Directory.Delete(_home, true);
+            }
+
+            private static int FreePort()
+            {
+                TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+                probe.Start();
+                int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+                probe.Stop();
+                return port;
+            }
+        }
+
+        [Fact]
+        public void SetEmotionPostsItAndShowsTheFaceOnThePhoneAndTheTouchPanel()
+        {
+            using World world = new World();
+            world.Robot.Command("SET-EMOTION", new { emotion = "sad" });
+            Assert.Equal("sad", (string)world.Await("EMOTION")["contents"]["emotion"]);
+            Assert.Same(Resources.Load("Textures/Faces/sad"), world.Face);
+            world.Frames(1);
+            RawImage panel = GameObject.Find("BraverexInterface/UICanvas").transform.Find("TouchGroup/TouchScreen").GetComponent<RawImage>();
+            Assert.Same(world.Face, panel.texture);
+        }
+
+        [Fact]
+        public void EmotionAndSoundNamesAreExactAndUnknownOnesFallBack()
+        {
+            using World world = new World();
+            world.Robot.Command("SET-EMOTION", new { emotion = "happy" });
+            world.Await("EMOTION");
+            Assert.Equal("smile", world.Face.name);
+            world.Robot.Command("SET-EMOTION", new { emotion = "Happy" });
+            Assert.Equal("Happy", (string)world.Await("EMOTION")["contents"]["emotion"]);
+            Assert.Equal("normal", world.Face.name);
+
+            world.Robot.Command("PLAY-SOUND", new { sound = "nosuch" });
+            world.Robot.Command("PLAY-SOUND", new { sound = "purr" });
+            world.FramesUntil(() => world.Audio.isPlaying);
+            Assert.Matches("^purring0[1-3]_r01$", world.Audio.clip.name);
+            world.Frames(60);
+            Assert.False(world.Audio.isPlaying);
+        }
+
+        [Fact]
+        public void PlaySoundPlaysTheClipsInTurnAndTypesEachCaptionUntilItsClipEnds()
+        {
+            using World world = new World();
+            world.Robot.Command("PLAY-SOUND", new { sound = "laugh" });
+            world.Robot.Command("PLAY-SOUND", new { sound = "ouch" });
+            world.FramesUntil(() => world.Audio.isPlaying);
+            Assert.Matches("^laugh0[1-8]_r01$", world.Audio.clip.name);
+            world.Frames(15);
+            Assert.True(world.Bubble.SpeechBubble.activeSelf);
+            Assert.Equal("[BRAVE", world.Bubble.SpeechText.text);
+
+            world.FramesUntil(() => world.Audio.clip.name.StartsWith("ouch"));
+            world.Frames(6);
+            Assert.True(world.Bubble.SpeechBubble.activeSelf);
+            Assert.Equal("[BR", world.Bubble.SpeechText.text);
+            world.FramesUntil(() => !world.Audio.isPlaying);
+            Assert.False(world.Bubble.SpeechBubble.activeSelf);
+            Assert.Equal("", world.Bubble.SpeechText.text);
+        }
+
+        [Fact]
+        public void SpeakSaysTheTextThroughTheSpeakerOnTheRobotsAudioSource()
+        {
+            using World world = new World();
+            Speaker speaker = UnityEngine.Object.FindAnyObjectByType<Speaker>();
+            world.Braverex.GetComponent<SoundManager>().Speak("Hello there", new RTVoice { RTVoiceModel = speaker.Voices[0] });
+            Assert.True(speaker.isSpeaking);
+            Assert.True(world.Audio.isPlaying);
+            world.Frames(36);
+            Assert.Equal("Hello there", world.Bubble.SpeechText.text);
+            Assert.True(speaker.isSpeaking);
+            world.Frames(5);
+            Assert.False(speaker.isSpeaking);
+            Assert.False(world.Audio.isPlaying);
+        }
+
+        [Fact]
+        public void WithoutVisualizeAudioOnlySpeechWithNoVoiceShowsTheBubble()
+        {
+            using World world = new World(visualizeAudio: false);
+            world.Robot.Command("PLAY-SOUND", new { sound = "laugh" });
+            world.FramesUntil(() => world.Audio.isPlaying);
+            world.Frames(10);
+            Assert.False(world.Bubble.SpeechBubble.activeSelf);
+
+            world.Braverex.GetComponent<SoundManager>().Stop();
+            world.Braverex.GetComponent<SoundManager>().Speak("Hi", null);
+            world.Frames(6);
+            Assert.False(UnityEngine.Object.FindAnyObjectByType<Speaker>().isSpeaking);
+            Assert.True(world.Bubble.SpeechBubble.activeSelf);
+            Assert.Equal("Hi", world.Bubble.SpeechText.text);
+        }
+    }
+}
