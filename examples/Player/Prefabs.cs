@@ -20,15 +20,49 @@ namespace Player
     {
         public const float WheelRadius = 0.03f;
 
-        public static void Register()
+        public static void Register(string[] args)
         {
-            RobotTypeManager.RegisterRobotType(new RobotTypePreferences
+            RobotTypePreferences defaultType = new RobotTypePreferences
             {
                 RobotType = BraverexSimContext.RobotTypes.Default,
                 RobotBaseName = "braverex",
                 HasTouchUI = false,
                 RobotPrefab = EngineLoop.BuildAsset(DefaultRobot)
-            });
+            };
+            RobotTypePreferences agvType = new RobotTypePreferences
+            {
+                RobotType = BraverexSimContext.RobotTypes.AGV,
+                RobotBaseName = "agv",
+                HasTouchUI = false,
+                RobotPrefab = EngineLoop.BuildAsset(AgvRobot)
+            };
+
+            // The selected robot type is the first one registered, as a product build has its own
+            // robot; the player's -robotType AGV plays the AGV product.
+            if (SelectedType(args) == BraverexSimContext.RobotTypes.AGV)
+            {
+                RobotTypeManager.RegisterRobotType(agvType);
+                RobotTypeManager.RegisterRobotType(defaultType);
+            }
+            else
+            {
+                RobotTypeManager.RegisterRobotType(defaultType);
+                RobotTypeManager.RegisterRobotType(agvType);
+            }
+        }
+
+        /// <summary>The robot type named after -robotType (any case), Default when none is given.</summary>
+        private static BraverexSimContext.RobotTypes SelectedType(string[] args)
+        {
+            for (int i = 0; i + 1 < args.Length; i++)
+            {
+                if (string.Equals(args[i].TrimStart('-'), "robotType", System.StringComparison.OrdinalIgnoreCase)
+                    && System.Enum.TryParse(args[i + 1], true, out BraverexSimContext.RobotTypes type))
+                {
+                    return type;
+                }
+            }
+            return BraverexSimContext.RobotTypes.Default;
         }
 
         /// <summary>
@@ -47,6 +81,7 @@ namespace Player
             robot.AddComponent<RemoteControlModule>();
             robot.AddComponent<WebSocketRemoteControlModule>();
             robot.AddComponent<RemoteRobModule>();
+            MovementLog(robot, framework);
 
             Rigidbody body = robot.AddComponent<Rigidbody>();
             body.mass = 1f;
@@ -54,6 +89,7 @@ namespace Player
             BoxCollider bodyCollider = robot.AddComponent<BoxCollider>();
             bodyCollider.center = new Vector3(0f, 0.04f, 0f);
             bodyCollider.size = new Vector3(0.14f, 0.06f, 0.2f);
+            robot.layer = LayerMask.NameToLayer(OwnCollidersLayer);
             Build.Object("body", robot.transform, new Vector3(0f, 0.04f, 0f), typeof(MeshRenderer));
 
             // Drive: each wheel has its visual, a ground contact point (the "nollider") and the
@@ -65,18 +101,22 @@ namespace Player
             WheelColliderController physical = robot.AddComponent<WheelColliderController>();
             physical.BraverexBody = body;
             physical.EnablePID = true;
-            physical.Kp = 0.002f;
-            physical.Ki = 0.0005f;
+            // With these gains the wheels' rpm settles on the commanded speed in about 0.3 s.
+            physical.Kp = 0.001f;
+            physical.Ki = 0.01f;
             physical.Kd = 0f;
             physical.MaxTorque = 0.2f;
-            physical.LeftWheelControl = new WheelControl { WheelController = leftWc, Kp = 0.002f, Ki = 0.0005f, MaxTorque = 0.2f };
-            physical.RightWheelControl = new WheelControl { WheelController = rightWc, Kp = 0.002f, Ki = 0.0005f, MaxTorque = 0.2f };
+            physical.LeftWheelControl = new WheelControl { WheelController = leftWc, Kp = 0.001f, Ki = 0.01f, MaxTorque = 0.2f };
+            physical.RightWheelControl = new WheelControl { WheelController = rightWc, Kp = 0.001f, Ki = 0.01f, MaxTorque = 0.2f };
 
             WheelNonPhysicsController simple = robot.AddComponent<WheelNonPhysicsController>();
             simple.BraverexBody = body;
             simple.LeftWheel = leftNp;
             simple.RightWheel = rightNp;
             simple.VehicleHeight = WheelRadius;
+            // The controller's turn rate carries one more 1/WheelDistance; this factor (the wheel
+            // distance, 14 cm) makes a turn follow the wheels' travel.
+            simple.RealisticTurnFactor = 0.14f;
             simple.WheelBodyExtension = Build.Object("WheelBodyExtension", robot.transform, new Vector3(0f, 0.01f, -0.08f));
             simple.BodySliderObject = Build.Object("BodySlider", robot.transform, new Vector3(0f, 0.01f, -0.08f));
 
@@ -155,11 +195,97 @@ namespace Player
             return new WheelNonPhysicsControl { WheelVisual = visual, WheelNollider = nollider, WheelRadius = WheelRadius };
         }
 
+        /// <summary>A wheel of the given radius, as the AGV has.</summary>
+        private static WheelNonPhysicsControl Wheel(string name, Transform parent, float x, float radius, out WheelController physicsWheel)
+        {
+            GameObject wheel = Build.Object(name, parent, new Vector3(x, radius, 0f));
+            GameObject visual = Build.Object("WheelVisual", wheel.transform, typeof(MeshRenderer));
+            GameObject nollider = Build.Object("WheelNollider", wheel.transform);
+            physicsWheel = wheel.AddComponent<WheelController>();
+            physicsWheel.radius = radius;
+            return new WheelNonPhysicsControl { WheelVisual = visual, WheelNollider = nollider, WheelRadius = radius };
+        }
+
         private static void IRSensor(Transform parent, string name, float yaw, float distance)
         {
             GameObject sensor = Build.Object(name, parent, typeof(VirtualIRSensor));
             sensor.transform.localRotation = Quaternion.Euler(0f, yaw, 0f);
             sensor.transform.localPosition = sensor.transform.localRotation * new Vector3(0f, 0f, distance);
+            sensor.GetComponent<VirtualIRSensor>().IgnoredLayers = LayerMask.GetMask(OwnCollidersLayer);
+        }
+
+        /// <summary>
+        /// The layer of the robots' own colliders; the IR sensors mask it out, so they do not see
+        /// their own robot.
+        /// </summary>
+        private const string OwnCollidersLayer = "WheelControllerIgnore";
+
+        /// <summary>
+        /// The movement log (the LoggingModule), configured on in the robot's module list. It
+        /// reads the body's rotation from the "bodyWrapper" child.
+        /// </summary>
+        private static void MovementLog(GameObject robot, BraverexFramework framework)
+        {
+            robot.AddComponent<MovementLoggingModule>();
+            framework.modulesConfig.Add(new ModuleConfig { moduleName = BraverexSimContext.ModuleEnum.LoggingModule, loadModule = true });
+            Build.Object("bodyWrapper", robot.transform);
+        }
+
+        /// <summary>
+        /// The AGV: a larger two-wheel drive base (5 cm wheels, 30 cm apart) with the remote
+        /// control modules, both drive controllers, an LED controller and a phone mount; AGVRob has
+        /// no head.
+        /// </summary>
+        public static GameObject AgvRobot()
+        {
+            const float radius = 0.05f;
+            GameObject robot = Build.Object("AGV", null);
+            robot.SetActive(false);
+            robot.tag = "BraverexAgent";
+            BraverexFramework framework = robot.AddComponent<BraverexFramework>();
+            framework.RobotType = BraverexSimContext.RobotTypes.AGV;
+            framework.modulesConfig = new List<ModuleConfig>();
+            robot.AddComponent<RemoteControlModule>();
+            robot.AddComponent<WebSocketRemoteControlModule>();
+            robot.AddComponent<RemoteRobModule>();
+
+            Rigidbody body = robot.AddComponent<Rigidbody>();
+            body.mass = 5f;
+            body.useGravity = false;
+            BoxCollider bodyCollider = robot.AddComponent<BoxCollider>();
+            bodyCollider.center = new Vector3(0f, 0.08f, 0f);
+            bodyCollider.size = new Vector3(0.34f, 0.12f, 0.5f);
+            robot.layer = LayerMask.NameToLayer(OwnCollidersLayer);
+            Build.Object("body", robot.transform, new Vector3(0f, 0.08f, 0f), typeof(MeshRenderer));
+
+            GameObject wheels = Build.Object("Wheels", robot.transform);
+            WheelNonPhysicsControl leftNp = Wheel("LeftWheel", wheels.transform, -0.15f, radius, out WheelController leftWc);
+            WheelNonPhysicsControl rightNp = Wheel("RightWheel", wheels.transform, 0.15f, radius, out WheelController rightWc);
+
+            WheelColliderController physical = robot.AddComponent<WheelColliderController>();
+            physical.BraverexBody = body;
+            physical.EnablePID = true;
+            physical.Kp = 0.003f;
+            physical.Ki = 0.02f;
+            physical.MaxTorque = 0.5f;
+            physical.LeftWheelControl = new WheelControl { WheelController = leftWc };
+            physical.RightWheelControl = new WheelControl { WheelController = rightWc };
+
+            WheelNonPhysicsController simple = robot.AddComponent<WheelNonPhysicsController>();
+            simple.BraverexBody = body;
+            simple.LeftWheel = leftNp;
+            simple.RightWheel = rightNp;
+            simple.VehicleHeight = radius;
+            simple.RealisticTurnFactor = 0.3f;
+            simple.WheelBodyExtension = Build.Object("WheelBodyExtension", robot.transform, new Vector3(0f, 0.02f, -0.2f));
+            simple.BodySliderObject = Build.Object("BodySlider", robot.transform, new Vector3(0f, 0.02f, -0.2f));
+
+            Build.Object("LEDs", robot.transform, new Vector3(0f, 0.15f, 0f), typeof(LEDController));
+
+            GameObject phone = Build.Object("smartphone", robot.transform, new Vector3(0f, 0.16f, 0.2f), typeof(Rigidbody));
+            phone.GetComponent<Rigidbody>().isKinematic = true;
+            framework.smartphone = phone;
+            return robot;
         }
     }
 }

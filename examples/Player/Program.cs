@@ -25,7 +25,7 @@ namespace Player
             Application.companyName = "Braverex";
             Application.productName = "BraverexSim";
             Scenes.Register();
-            Prefabs.Register();
+            Prefabs.Register(args);
             EngineLoop.Boot(args, typeof(BraverexFramework).Assembly);
         }
     }

@@ -28,10 +28,14 @@ namespace Player
             Build.Object("EventSystem", null, typeof(EventSystem));
         }
 
-        /// <summary>A 2 × 2 m floor closed by four walls, one spawner in the middle.</summary>
+        /// <summary>
+        /// A 2 × 2 m floor closed by four walls, one spawner in the middle facing +z, and a box
+        /// 60 cm in front of it for the robot to drive up to.
+        /// </summary>
         public static void CuatroParedes()
         {
-            Terrain(2f, 2f);
+            GameObject terrain = Terrain(2f, 2f);
+            Build.Box("Obstacle", terrain.transform, new Vector3(0f, 0.1f, 0.6f), new Vector3(0.4f, 0.2f, 0.1f));
             World(new Vector3(0f, 0f, 0f), Quaternion.identity);
         }
 

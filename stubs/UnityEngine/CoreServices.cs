@@ -117,13 +117,15 @@ namespace UnityEngine
 
         public static string unityVersion => "6000.0";
 
-        /// <summary>Follows $HOME, as Unity's player does on Linux.</summary>
+        /// <summary>Follows $HOME, as Unity's player does on Linux; like Unity, the folder exists once asked for.</summary>
         public static string persistentDataPath
         {
             get
             {
                 string home = Environment.GetEnvironmentVariable("HOME") ?? Path.GetTempPath();
-                return Path.Combine(home, ".config", "unity3d", companyName, productName);
+                string path = Path.Combine(home, ".config", "unity3d", companyName, productName);
+                Directory.CreateDirectory(path);
+                return path;
             }
         }
 

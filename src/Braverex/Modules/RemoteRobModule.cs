@@ -143,7 +143,7 @@ namespace Braverex.Modules
 
         /// <summary>
         /// Latest wheel positions, read every tick by the degree-tracking code; within this class
-        /// only ResetModuleState writes them.
+        /// only ResetModuleState and RESET-WHEELS write them.
         /// </summary>
         public float wheelStatusR = 0f;
         public float wheelStatusL = 0f;
@@ -464,8 +464,8 @@ namespace Braverex.Modules
                         float curR = wheelStatusR;
                         float curL = wheelStatusL;
                         // Uses the same accumulation and stall rule as the DegreeUnlock check in
-                        // FixedUpdate, except that both wheels are compared against one degrees
-                        // value.
+                        // FixedUpdate, except that both wheels are compared against one absolute
+                        // degrees value.
                         float dR = Mathf.Abs(curR - _currentAction.lastWheelR);
                         float dL = Mathf.Abs(curL - _currentAction.lastWheelL);
                         _currentAction.acumR += dR;
@@ -474,8 +474,8 @@ namespace Braverex.Modules
                             _currentAction.blockCount++;
                         _currentAction.lastWheelR = curR;
                         _currentAction.lastWheelL = curL;
-                        if (_currentAction.acumR >= _currentAction.degrees) _currentAction.rightStop = true;
-                        if (_currentAction.acumL >= _currentAction.degrees) _currentAction.leftStop = true;
+                        if (_currentAction.acumR >= Mathf.Abs(_currentAction.degrees)) _currentAction.rightStop = true;
+                        if (_currentAction.acumL >= Mathf.Abs(_currentAction.degrees)) _currentAction.leftStop = true;
                         if ((_currentAction.rightStop && _currentAction.leftStop) || _currentAction.blockCount >= 25)
                         {
                             isComplete = true;
@@ -1034,6 +1034,9 @@ namespace Braverex.Modules
             {
                 m.Log(LogLvl.TRACE, TAG, "RESET-WHEELS");
                 _iRob.ResetWheelEncoders(RobMotorEnum.ALL_MOTOR);
+                // A MOVEBY-DEGREES sent before the next tick counts from the zeroed encoders.
+                wheelStatusR = 0f;
+                wheelStatusL = 0f;
             }));
 
             // Queued action system commands
