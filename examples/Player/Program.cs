@@ -26,7 +26,7 @@ namespace Player
             Application.productName = "BraverexSim";
             Scenes.Register();
             Assets.Register();
-            Prefabs.Register();
+            Prefabs.Register(args);
             EngineLoop.Boot(args, typeof(BraverexFramework).Assembly);
         }
     }

@@ -45,7 +45,7 @@ namespace Braverex.Tests
                 BraverexSimContext.SimBasePort = FreePort();
                 Player.Scenes.Register();
                 Player.Assets.Register();
-                Player.Prefabs.Register();
+                Player.Prefabs.Register(new string[0]);
                 EngineLoop.Boot(new string[0]);
                 Time.captureDeltaTime = 0.02f;
                 SceneManager.LoadScene("CuatroParedes");
