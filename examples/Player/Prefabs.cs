@@ -142,7 +142,21 @@ namespace Player
             model.sharedMaterials = new[] { new Material(Shader.Find("Standard")) { name = "Body" }, face };
             Camera phoneCamera = Build.Object("smartphone_frontCam", phone.transform, new Vector3(0f, 0f, 0.005f), typeof(Camera)).GetComponent<Camera>();
             phoneCamera.targetTexture = new RenderTexture(320, 240, 24);
+
+            Vision(robot, phone);
             return robot;
+        }
+
+        /// <summary>
+        /// The vision modules: VisionModule on the root starts and ticks the camera stream, blob
+        /// tracking and object detection that sit on the smartphone and use its front camera.
+        /// </summary>
+        private static void Vision(GameObject robot, GameObject phone)
+        {
+            robot.AddComponent<VisionModule>();
+            phone.AddComponent<CameraStreamModule>().IsStreaming = true;
+            phone.AddComponent<BlobTrackingModule>();
+            phone.AddComponent<ObjectDetectionModule>();
         }
 
         private static WheelNonPhysicsControl Wheel(string name, Transform parent, float x, out WheelController physicsWheel)

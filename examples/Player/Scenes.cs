@@ -3,6 +3,7 @@
  * tags, layers, child paths and Inspector values. Standard worlds are registered by their
  * SceneLoader.WorldScene names.
  */
+using Braverex.Modules;
 using Braverex.Simulator;
 using Braverex.Simulator.Scenes.Objects;
 using Braverex.Simulator.UI;
@@ -19,6 +20,7 @@ namespace Player
         {
             EngineLoop.RegisterScene("MainMenu", MainMenu);
             EngineLoop.RegisterScene("CuatroParedes", CuatroParedes);
+            EngineLoop.RegisterScene("PhotoWorld", PhotoWorld);
         }
 
         /// <summary>The first scene; it holds the camera and the event system.</summary>
@@ -33,6 +35,34 @@ namespace Player
         {
             Terrain(2f, 2f);
             World(new Vector3(0f, 0f, 0f), Quaternion.identity);
+        }
+
+        /// <summary>
+        /// The arena of CuatroParedes with two things to look at 60 cm in front of the spawner, under
+        /// InteractableObjects: a red box tagged Interactable to the right (blob tracking) and a
+        /// detectable "Box" to the left (object detection).
+        /// </summary>
+        public static void PhotoWorld()
+        {
+            Terrain(2f, 2f);
+            World(new Vector3(0f, 0f, 0f), Quaternion.identity);
+            Transform objects = GameObject.Find("InteractableObjects").transform;
+
+            GameObject red = Build.Box("RedBox", objects, new Vector3(0.15f, 0.1f, 0.6f), new Vector3(0.1f, 0.1f, 0.1f));
+            red.tag = "Interactable";
+            red.GetComponent<MeshRenderer>().sharedMaterial = new Material(Shader.Find("Standard")) { name = "Red", color = Color.red };
+
+            GameObject box = Build.Box("DetectableBox", objects, new Vector3(-0.15f, 0.1f, 0.6f), new Vector3(0.1f, 0.1f, 0.1f));
+            DetectableObject detectable = box.AddComponent<DetectableObject>();
+            detectable.Name = "Box";
+            detectable.DetectableCollider = box.GetComponent<BoxCollider>();
+            detectable.MinDetectionRotation = new Vector3(-45f, -45f, -45f);
+            detectable.MaxDetectionRotation = new Vector3(45f, 45f, 45f);
+            detectable.MinVisiblePercent = 0.5f;
+            detectable.MinSize = 10;
+            detectable.MaxDistance = 2;
+            detectable.minConfidence = 0.6f;
+            detectable.maxConfidence = 0.9f;
         }
 
         /// <summary>Floor and four walls under "Terrain", as the arena worlds have them.</summary>

@@ -56,6 +56,9 @@ namespace UnityEngine
 
         internal static long NextSequence() => ++_sequence;
 
+        /// <summary>Grows whenever an object or component is created, so a cache of them knows when to rebuild.</summary>
+        internal static long Sequence => _sequence;
+
         internal static int BuildIndex(string name) => SceneOrder.IndexOf(name);
 
         internal static bool HasScene(string name) => Scenes.ContainsKey(name);

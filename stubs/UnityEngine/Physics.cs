@@ -362,13 +362,13 @@ namespace UnityEngine
             bool hitTriggers = queryTriggerInteraction == QueryTriggerInteraction.Collide
                 || (queryTriggerInteraction == QueryTriggerInteraction.UseGlobal && queriesHitTriggers);
 
-            foreach (Collider collider in EngineLoop.AllComponents<Collider>())
+            foreach (Collider collider in LoadedColliders())
             {
-                if (!collider.enabled || (collider.isTrigger && !hitTriggers))
+                if (collider.destroyed || !collider.enabled || (collider.isTrigger && !hitTriggers))
                 {
                     continue;
                 }
-                if ((layerMask & (1 << collider.gameObject.layer)) == 0)
+                if (!collider.gameObject.activeInHierarchy || (layerMask & (1 << collider.gameObject.layer)) == 0)
                 {
                     continue;
                 }
@@ -386,6 +386,21 @@ namespace UnityEngine
                 }
             }
             return hits;
+        }
+
+        // Every collider of the loaded objects, active or not, in creation order; rebuilt only when
+        // an object or component has been created since, as the casts check the rest themselves.
+        private static List<Collider> _loadedColliders;
+        private static long _loadedCollidersSequence = -1;
+
+        private static List<Collider> LoadedColliders()
+        {
+            if (_loadedColliders == null || _loadedCollidersSequence != EngineLoop.Sequence)
+            {
+                _loadedColliders = EngineLoop.SceneObjects().SelectMany(g => g.components).OfType<Collider>().ToList();
+                _loadedCollidersSequence = EngineLoop.Sequence;
+            }
+            return _loadedColliders;
         }
 
         /// <summary>

@@ -48,8 +48,8 @@ namespace Braverex.Modules
         }
         
         /// <summary>
-        /// Frames are held back until the frame counter reaches this id. UpdateStream then resets
-        /// it to -1, which lets every later due tick send.
+        /// Frames are held back until the frame counter reaches this id, and the frame sent then
+        /// carries it. UpdateStream then resets it to -1, which lets every later due tick send.
         /// </summary>
         public override void SetSyncId(int id) {
             _syncId = id;
@@ -206,11 +206,11 @@ namespace Braverex.Modules
             if (IsStreaming && _lastFrameTime >= _deltaTimeThreshold) {
                 if (_frameId >= _syncId)
                 {
-                    _syncId = -1;
                     if (SendCameraFrame())
                     {
                         _lastFrameTime = 0;
                     }
+                    _syncId = -1;
                 }
                 _frameId++;
             }
