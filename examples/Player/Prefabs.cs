@@ -187,7 +187,20 @@ namespace Player
             // SoundManager; both start after the framework, whose manager and smartphone they read.
             robot.AddComponent<EmotionModule>();
             robot.AddComponent<EmotionSoundModule>();
+            Vision(robot, phone);
             return robot;
+        }
+
+        /// <summary>
+        /// The vision modules: VisionModule on the root starts and ticks the camera stream, blob
+        /// tracking and object detection that sit on the smartphone and use its front camera.
+        /// </summary>
+        private static void Vision(GameObject robot, GameObject phone)
+        {
+            robot.AddComponent<VisionModule>();
+            phone.AddComponent<CameraStreamModule>().IsStreaming = true;
+            phone.AddComponent<BlobTrackingModule>();
+            phone.AddComponent<ObjectDetectionModule>();
         }
 
         private static WheelNonPhysicsControl Wheel(string name, Transform parent, float x, out WheelController physicsWheel)
