@@ -27,6 +27,7 @@ namespace Player
                 RobotType = BraverexSimContext.RobotTypes.Default,
                 RobotBaseName = "braverex",
                 HasTouchUI = false,
+                SlowRobotPrefab = EngineLoop.BuildAsset(SlowRobot),
                 RobotPrefab = EngineLoop.BuildAsset(DefaultRobot)
             });
         }
@@ -55,6 +56,7 @@ namespace Player
             bodyCollider.center = new Vector3(0f, 0.04f, 0f);
             bodyCollider.size = new Vector3(0.14f, 0.06f, 0.2f);
             Build.Object("body", robot.transform, new Vector3(0f, 0.04f, 0f), typeof(MeshRenderer));
+            Pushers(robot);
 
             // Drive: each wheel has its visual, a ground contact point (the "nollider") and the
             // physics wheel; WheelBodyExtension and BodySlider stand for the body's support.
@@ -142,6 +144,63 @@ namespace Player
             model.sharedMaterials = new[] { new Material(Shader.Find("Standard")) { name = "Body" }, face };
             Camera phoneCamera = Build.Object("smartphone_frontCam", phone.transform, new Vector3(0f, 0f, 0.005f), typeof(Camera)).GetComponent<Camera>();
             phoneCamera.targetTexture = new RenderTexture(320, 240, 24);
+            return robot;
+        }
+
+        /// <summary>
+        /// The pusher modules and the parts they show under "body": the pusher and the object
+        /// pusher (each with the "fake_collider" body that robot moves freeze), and the box pusher,
+        /// a low plate in front whose trigger picks boxes up onto its "object_plane". The plate
+        /// stays below the IR sensors' rays. The body's own collider, tagged RobotBodyCollider, is
+        /// what pedestrians see.
+        /// </summary>
+        private static void Pushers(GameObject robot)
+        {
+            Transform body = robot.transform.Find("body");
+            body.gameObject.tag = "RobotBodyCollider";
+            body.gameObject.AddComponent<BoxCollider>().size = new Vector3(0.14f, 0.06f, 0.2f);
+            foreach (string name in new[] { "pusher", "pusher_objects" })
+            {
+                GameObject pusher = Build.Object(name, body, new Vector3(0f, -0.02f, 0.12f), typeof(MeshRenderer));
+                pusher.transform.localScale = new Vector3(0.14f, 0.03f, 0.01f);
+                pusher.SetActive(false);
+                Build.Object("fake_collider", pusher.transform, typeof(Rigidbody)).GetComponent<Rigidbody>().isKinematic = true;
+            }
+            GameObject boxPusher = Build.Object("pusher_boxes", body, new Vector3(0f, -0.04f, 0.13f), typeof(MeshRenderer));
+            BoxCollider plate = boxPusher.AddComponent<BoxCollider>();
+            plate.size = new Vector3(0.12f, 0.04f, 0.06f);
+            plate.isTrigger = true;
+            Build.Object("object_plane", boxPusher.transform, new Vector3(0f, 0.02f, 0f));
+            boxPusher.SetActive(false);
+            robot.AddComponent<PusherModule>();
+            robot.AddComponent<ObjectPusherModule>();
+            robot.AddComponent<BoxPusherModule>();
+        }
+
+        /// <summary>
+        /// The slow robot that the parking and road worlds place: a body mesh, SpawnInfo, the
+        /// detector that looks for robots and signs, and the physics wheel drive that the road
+        /// world sets. It has no framework: nothing connects to it.
+        /// </summary>
+        public static GameObject SlowRobot()
+        {
+            GameObject robot = Build.Object("SlowBraverex", null);
+            Rigidbody body = robot.AddComponent<Rigidbody>();
+            body.mass = 1f;
+            Build.Object("body", robot.transform, new Vector3(0f, 0.04f, 0f), typeof(MeshRenderer)).transform.localScale = new Vector3(0.14f, 0.06f, 0.2f);
+            robot.AddComponent<SpawnInfo>().LiftPercentage = 0.5f;
+            robot.AddComponent<SlowBraverexObjectDetector>().DetectionRadius = 3f;
+            GameObject wheels = Build.Object("Wheels", robot.transform);
+            Wheel("LeftWheel", wheels.transform, -0.07f, out WheelController leftWc);
+            Wheel("RightWheel", wheels.transform, 0.07f, out WheelController rightWc);
+            WheelColliderController drive = robot.AddComponent<WheelColliderController>();
+            drive.BraverexBody = body;
+            drive.EnablePID = true;
+            drive.Kp = 0.002f;
+            drive.Ki = 0.0005f;
+            drive.MaxTorque = 0.2f;
+            drive.LeftWheelControl = new WheelControl { WheelController = leftWc };
+            drive.RightWheelControl = new WheelControl { WheelController = rightWc };
             return robot;
         }
 

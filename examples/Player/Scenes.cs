@@ -4,6 +4,8 @@
  * SceneLoader.WorldScene names.
  */
 using System.Collections.Generic;
+using Braverex;
+using Braverex.Modules;
 using Braverex.Simulator;
 using Braverex.Simulator.Scenes;
 using Braverex.Simulator.Scenes.Objects;
@@ -22,6 +24,7 @@ namespace Player
             EngineLoop.RegisterScene("MainMenu", MainMenu);
             EngineLoop.RegisterScene("CuatroParedes", CuatroParedes);
             RegisterArenas();
+            RegisterObjectWorlds();
         }
 
         /// <summary>The first scene; it holds the camera and the event system.</summary>
@@ -262,6 +265,326 @@ namespace Player
             World(new Vector3(0f, 0f, -1f), Quaternion.identity);
             SlopeRandomHeightSceneController controller = SceneController<SlopeRandomHeightSceneController>();
             controller.Slope5Degrees = Build.Box("Slope5Degrees", null, new Vector3(0f, 0f, 0.5f), new Vector3(0.6f, 0.13f, 1.5f));
+        }
+
+        // ---- Object worlds: mazes, boxes, recycling, colours, parking, roads and the city ----
+
+        /// <summary>The worlds whose controllers place objects, robots and pedestrians.</summary>
+        private static void RegisterObjectWorlds()
+        {
+            EngineLoop.RegisterScene("Laberinto", Laberinto);
+            EngineLoop.RegisterScene("BoxesArUcos", BoxesArUcos);
+            EngineLoop.RegisterScene("Reciclaje", Reciclaje);
+            EngineLoop.RegisterScene("EleColors", EleColors);
+            EngineLoop.RegisterScene("AparcamientoOcupado", AparcamientoOcupado);
+            EngineLoop.RegisterScene("CarreteraPeatones", CarreteraPeatones);
+            EngineLoop.RegisterScene("CarreteraSlowBraverex", CarreteraSlowBraverex);
+            EngineLoop.RegisterScene("CiudadSimple", CiudadSimple);
+        }
+
+        /// <summary>A flat zone that only its renderer's bounds make: no collider.</summary>
+        private static GameObject Zone(string name, Transform parent, Vector3 localPosition, Vector3 size)
+        {
+            GameObject zone = Build.Object(name, parent, localPosition, typeof(MeshRenderer));
+            zone.transform.localScale = size;
+            return zone;
+        }
+
+        /// <summary>
+        /// A 3 × 3 m floor; the maze controller instantiates one of two maze configurations under
+        /// Terrain, respawns the robot in one of its spawn zones, and puts the goal and the two
+        /// obstacles in its goal and obstacle zones.
+        /// </summary>
+        public static void Laberinto()
+        {
+            Terrain(3f, 3f);
+            World(Vector3.zero, Quaternion.identity);
+            MazeRandomSceneController controller = SceneController<MazeRandomSceneController>();
+            controller.MazeConfigs = new List<GameObject>
+            {
+                EngineLoop.BuildAsset(() => MazeConfig("MazeConfig1", 1f)),
+                EngineLoop.BuildAsset(() => MazeConfig("MazeConfig2", -1f))
+            };
+            controller.MazeGoal = Build.Object("Goal", null, typeof(MeshRenderer));
+            controller.Obstacles = new List<GameObject>
+            {
+                Build.Box("Obstacle1", null, new Vector3(0f, 0.1f, 0f), new Vector3(0.2f, 0.2f, 0.2f)),
+                Build.Box("Obstacle2", null, new Vector3(0.3f, 0.1f, 0f), new Vector3(0.2f, 0.2f, 0.2f))
+            };
+        }
+
+        /// <summary>
+        /// A maze configuration: three spawn zones along one side (each gives the robot its yaw),
+        /// the goal zone on the other, three obstacle zones between, and a cone among the maze's
+        /// interactable objects. <paramref name="side"/> 1 or -1 mirrors it along z.
+        /// </summary>
+        private static GameObject MazeConfig(string name, float side)
+        {
+            GameObject config = Build.Object(name, null);
+            Transform spawns = Build.Object("SpawnSpawners", config.transform).transform;
+            for (int i = 0; i < 3; i++)
+            {
+                GameObject spawn = Zone("SpawnZone" + (i + 1), spawns, new Vector3(i - 1f, 0f, -1.1f * side), new Vector3(0.4f, 0.01f, 0.4f));
+                spawn.transform.localRotation = Quaternion.Euler(0f, side > 0f ? 90f * i : 180f, 0f);
+            }
+            Zone("GoalSpawner", config.transform, new Vector3(0f, 0f, 1.1f * side), new Vector3(0.6f, 0.01f, 0.4f));
+            Transform obstacles = Build.Object("ObstacleSpawners", config.transform).transform;
+            for (int i = 0; i < 3; i++)
+            {
+                Zone("ObstacleZone" + (i + 1), obstacles, new Vector3(i - 1f, 0f, 0f), new Vector3(0.5f, 0.01f, 0.5f));
+            }
+            Transform interactables = Build.Object("MazeInteractables", config.transform).transform;
+            Build.Object("Cone", interactables, new Vector3(1.2f, 0.1f, 0.5f * side), typeof(MeshRenderer));
+            return config;
+        }
+
+        /// <summary>
+        /// A 5 × 3 m arena sized by a FloorScaler. The controller reads the walls where the scene
+        /// has them, before FloorScaler's first Update: SouthWall at -x, 3.5 m behind where the
+        /// robot starts, NorthWall at +x with the ArUco markers in front of it. FloorScaler then
+        /// puts NorthWall at -x and SouthWall at +x, which leaves the same arena. Three delivery
+        /// zones before the markers accept two tag ids each; three box areas lie between them
+        /// and the robot, the middle one straight ahead of it.
+        /// </summary>
+        public static void BoxesArUcos()
+        {
+            GameObject terrain = Terrain(5f, 3f);
+            ArenaWalls(terrain);
+            Transform walls = terrain.transform.Find("Walls");
+            Wall(walls, "SouthWall", new Vector3(-2.5f, 0.15f, 0f), 90f, 3f);
+            Wall(walls, "NorthWall", new Vector3(2.5f, 0.15f, 0f), 270f, 3f);
+            FloorScaler scaler = terrain.AddComponent<FloorScaler>();
+            scaler.Floor = terrain.transform.Find("Floor").gameObject;
+            scaler.Floor.GetComponent<MeshRenderer>().sharedMaterial = new Material(Shader.Find("Standard")) { name = "Floor", mainTexture = new Texture2D(512, 512) };
+            scaler.scale = scaler.Floor.transform.localScale;
+            scaler.NorthWall = walls.Find("NorthWall").gameObject;
+            scaler.SouthWall = walls.Find("SouthWall").gameObject;
+            scaler.EastWall = walls.Find("EastWall").gameObject;
+            scaler.WestWall = walls.Find("WestWall").gameObject;
+            World(new Vector3(-1.5f, 0f, 0f), Quaternion.Euler(0f, 90f, 0f));
+
+            BoxesArUcosRandomScene controller = SceneController<BoxesArUcosRandomScene>();
+            controller.Terrain = terrain;
+            controller.box = EngineLoop.BuildAsset(ArUcoBox);
+            controller.ArUcos = new List<GameObject>();
+            controller.DeliveryZones = new List<GameObject>();
+            controller.SpawnableAreas = new List<GameObject>();
+            for (int i = 0; i < 3; i++)
+            {
+                float z = (i - 1) * 0.9f;
+                controller.ArUcos.Add(Build.Object("ArUco" + i, null, new Vector3(2.3f, 0.2f, z), typeof(MeshRenderer)));
+                GameObject zone = Zone("DeliveryZone" + i, null, new Vector3(2.1f, 0f, z), new Vector3(0.4f, 0.01f, 0.6f));
+                zone.AddComponent<UnloadBoxZone>().ValidIds = new List<int> { 2 * i, 2 * i + 1 };
+                controller.DeliveryZones.Add(zone);
+                controller.SpawnableAreas.Add(Zone("BoxArea" + i, null, new Vector3(1.6f, 0f, z), new Vector3(0.3f, 0.01f, 0.6f)));
+            }
+        }
+
+        /// <summary>
+        /// A 10 cm box that the box pusher can pick up, with an ArUco tag on its front and back
+        /// face; the tags have the marker images of ids 0 to 5.
+        /// </summary>
+        private static GameObject ArUcoBox()
+        {
+            GameObject box = Build.Box("ArUcoBox", null, Vector3.zero, new Vector3(0.1f, 0.1f, 0.1f));
+            box.AddComponent<Rigidbody>();
+            box.AddComponent<AttachableObject>();
+            box.AddComponent<DetectableObject>();
+            box.AddComponent<ArUcoConfigurator>();
+            Texture2D[] markers = new Texture2D[6];
+            for (int i = 0; i < markers.Length; i++)
+            {
+                markers[i] = new Texture2D(4, 4) { name = "ArUco" + i };
+            }
+            foreach ((string face, float z) in new[] { ("TagFront", 0.51f), ("TagBack", -0.51f) })
+            {
+                GameObject side = Build.Object(face, box.transform, new Vector3(0f, 0f, z), typeof(MeshRenderer));
+                side.transform.localScale = new Vector3(0.8f, 0.8f, 0.01f);
+                Tag tag = side.AddComponent<Tag>();
+                tag.Face = side.GetComponent<MeshRenderer>();
+                tag.Face.sharedMaterial = new Material(Shader.Find("Standard")) { name = "ArUco" };
+                tag.ArucoTextures = markers;
+            }
+            return box;
+        }
+
+        /// <summary>
+        /// A 3 × 3 m floor with three areas to fill from a pool of two waste objects, and three
+        /// bin panels to shuffle.
+        /// </summary>
+        public static void Reciclaje()
+        {
+            Terrain(3f, 3f);
+            World(new Vector3(0f, 0f, -1f), Quaternion.identity);
+            RecyclingRandomScene controller = SceneController<RecyclingRandomScene>();
+            controller.SpawnablePrefabs = new List<GameObject>
+            {
+                EngineLoop.BuildAsset(() => Waste("Can")),
+                EngineLoop.BuildAsset(() => Waste("Bottle"))
+            };
+            controller.SpawnableAreas = new List<GameObject>();
+            controller.Panels = new List<GameObject>();
+            for (int i = 0; i < 3; i++)
+            {
+                controller.SpawnableAreas.Add(Zone("WasteArea" + i, null, new Vector3(i - 1f, 0f, 0f), new Vector3(0.5f, 0.01f, 0.5f)));
+                controller.Panels.Add(Build.Object("Panel" + i, null, new Vector3(i - 1f, 0.3f, 1.4f), typeof(MeshRenderer)));
+            }
+        }
+
+        private static GameObject Waste(string name)
+        {
+            GameObject waste = Build.Box(name, null, Vector3.zero, new Vector3(0.06f, 0.12f, 0.06f));
+            waste.tag = "Interactable";
+            waste.AddComponent<DetectableObject>().Name = name;
+            return waste;
+        }
+
+        /// <summary>
+        /// A 3 × 3 m floor with three coloured cylinders, four zones they may be dropped in, and
+        /// three QR goals on the walls to shuffle, each with its own facing.
+        /// </summary>
+        public static void EleColors()
+        {
+            Terrain(3f, 3f);
+            World(Vector3.zero, Quaternion.identity);
+            ColorNavigationRandomSceneController controller = SceneController<ColorNavigationRandomSceneController>();
+            controller.Cylinders = new List<GameObject>();
+            controller.CylinderSpawners = new List<GameObject>();
+            controller.QRGoals = new List<GameObject>();
+            string[] colours = { "Red", "Green", "Blue" };
+            for (int i = 0; i < 3; i++)
+            {
+                GameObject cylinder = Build.Object(colours[i] + "Cylinder", null, new Vector3(i - 1f, 0f, 0.5f), typeof(MeshRenderer), typeof(CapsuleCollider));
+                cylinder.transform.localScale = new Vector3(0.1f, 0.15f, 0.1f);
+                cylinder.tag = "Interactable";
+                controller.Cylinders.Add(cylinder);
+            }
+            for (int i = 0; i < 4; i++)
+            {
+                float x = i % 2 == 0 ? -0.8f : 0.8f;
+                float z = i < 2 ? -0.6f : 0.6f;
+                controller.CylinderSpawners.Add(Zone("CylinderZone" + i, null, new Vector3(x, 0f, z), new Vector3(0.5f, 0.01f, 0.5f)));
+            }
+            controller.QRGoals.Add(Build.Object("QRGoal0", null, new Vector3(0f, 0.8f, 1.45f), typeof(MeshRenderer)));
+            controller.QRGoals.Add(Build.Object("QRGoal1", null, new Vector3(1.45f, 0.8f, 0f), typeof(MeshRenderer)));
+            controller.QRGoals.Add(Build.Object("QRGoal2", null, new Vector3(-1.45f, 0.8f, 0f), typeof(MeshRenderer)));
+            controller.QRGoals[0].transform.rotation = Quaternion.Euler(0f, 180f, 0f);
+            controller.QRGoals[1].transform.rotation = Quaternion.Euler(0f, 270f, 0f);
+            controller.QRGoals[2].transform.rotation = Quaternion.Euler(0f, 90f, 0f);
+        }
+
+        /// <summary>
+        /// A car park: four parking bays in a row, each a zone collider where a slow robot may be
+        /// parked; the robot starts in the lane in front of them.
+        /// </summary>
+        public static void AparcamientoOcupado()
+        {
+            Terrain(3f, 2f);
+            World(new Vector3(-1f, 0f, -0.5f), Quaternion.Euler(0f, 90f, 0f));
+            OccupiedParkingSceneController controller = SceneController<OccupiedParkingSceneController>();
+            controller.InteractableObjects = GameObject.Find("InteractableObjects");
+            for (int i = 0; i < 4; i++)
+            {
+                GameObject bay = Build.Object("ParkingBay" + i, null, new Vector3(i * 0.4f - 0.6f, 0f, 0.4f), typeof(BoxCollider));
+                bay.transform.localScale = new Vector3(0.3f, 0.01f, 0.4f);
+                bay.GetComponent<BoxCollider>().isTrigger = true;
+                controller.SlowRobotSpawnZones.Add(bay.GetComponent<BoxCollider>());
+            }
+        }
+
+        /// <summary>
+        /// A road along x with a pedestrian crossing ahead of the robot. The pedestrian stands on
+        /// the crossing's far end facing across the road; its detection sphere (1 m) starts it
+        /// walking when a robot's body enters, and the despawn trigger past the near side sends it
+        /// back to where it started. Two signs stand by the road. The controller is built before
+        /// the pedestrian, so it places the pedestrian before the pedestrian's Start takes that
+        /// place as its spawn position.
+        /// </summary>
+        public static void CarreteraPeatones()
+        {
+            Terrain(4f, 2f);
+            PedestrianRoadRandomSceneController controller = SceneController<PedestrianRoadRandomSceneController>();
+            World(new Vector3(-1.8f, 0f, 0f), Quaternion.Euler(0f, 90f, 0f));
+            controller.CrossingPedestrianSpawner = Zone("CrossingSpawner", null, Vector3.zero, new Vector3(0.4f, 0.01f, 2f)).GetComponent<MeshRenderer>();
+
+            GameObject pedestrianObj = Build.Object("Pedestrian", null, new Vector3(0f, 0f, 1.5f), typeof(BoxCollider), typeof(Animator));
+            pedestrianObj.tag = "PedestrianCollider";
+            pedestrianObj.transform.rotation = Quaternion.Euler(0f, 180f, 0f);
+            pedestrianObj.GetComponent<BoxCollider>().center = new Vector3(0f, 0.9f, 0f);
+            pedestrianObj.GetComponent<BoxCollider>().size = new Vector3(0.4f, 1.8f, 0.3f);
+            GameObject sphere = Build.Object("RobotDetectionSphere", pedestrianObj.transform, typeof(SphereCollider));
+            sphere.SetActive(false);
+            sphere.GetComponent<SphereCollider>().isTrigger = true;
+            Pedestrian pedestrian = pedestrianObj.AddComponent<Pedestrian>();
+            pedestrian.PedestrianObj = pedestrianObj;
+            pedestrian.RobotDetectionSphere = sphere.GetComponent<SphereCollider>();
+            pedestrian.DetectionRadius = 1;
+            pedestrian.CanWalk = true;
+            sphere.AddComponent<PedestrianTrigger>().Pedestrian = pedestrian;
+            controller.PedestrianObj = pedestrianObj;
+
+            GameObject despawn = Build.Object("DespawnPedestrian", null, new Vector3(0f, 0.5f, -1.2f), typeof(BoxCollider), typeof(Rigidbody));
+            despawn.transform.localScale = new Vector3(1f, 1f, 0.2f);
+            despawn.GetComponent<BoxCollider>().isTrigger = true;
+            despawn.GetComponent<Rigidbody>().isKinematic = true;
+            despawn.AddComponent<PedestrianDespawn>().Pedestrian = pedestrian;
+            controller.DespawnPedestrianCollider = despawn;
+            controller.RoadSigns = new List<GameObject>
+            {
+                Build.Object("CrossingSign", null, new Vector3(-0.5f, 0.3f, 0.8f), typeof(MeshRenderer)),
+                Build.Object("SpeedSign", null, new Vector3(1f, 0.3f, 0.8f), typeof(MeshRenderer))
+            };
+        }
+
+        /// <summary>
+        /// A road along x where a slow robot starts ahead of the user's robot and drives at the
+        /// speed of the nearest sign: a 50 sign by its start and a STOP sign further on.
+        /// </summary>
+        public static void CarreteraSlowBraverex()
+        {
+            Terrain(4f, 2f);
+            World(new Vector3(-1.8f, 0f, -0.3f), Quaternion.Euler(0f, 90f, 0f));
+            SlowRoadRandomSceneController controller = SceneController<SlowRoadRandomSceneController>();
+            GameObject area = Build.Object("SlowRobotSpawnerArea", null, new Vector3(-0.8f, 0f, 0f), typeof(BoxCollider));
+            area.transform.localScale = new Vector3(1f, 0.01f, 0.5f);
+            area.GetComponent<BoxCollider>().isTrigger = true;
+            controller.SlowRobotSpawnerArea = area.GetComponent<BoxCollider>();
+            Transform interactables = GameObject.Find("InteractableObjects").transform;
+            controller.RoadSigns = new List<GameObject>
+            {
+                SpeedSign("50", interactables, new Vector3(-0.6f, 0.3f, 0.5f)),
+                SpeedSign("STOP", interactables, new Vector3(1.5f, 0.3f, 0.5f))
+            };
+        }
+
+        /// <summary>A road sign whose QR code reads <paramref name="text"/>.</summary>
+        private static GameObject SpeedSign(string text, Transform parent, Vector3 position)
+        {
+            GameObject sign = Build.Object("Sign" + text, parent, position, typeof(MeshRenderer));
+            sign.tag = "Interactable";
+            Build.Object("QR", sign.transform, typeof(QRInfo)).GetComponent<QRInfo>().IdString = text;
+            return sign;
+        }
+
+        /// <summary>
+        /// A city block: the robot's spawner starts inactive and a dummy robot stands parked; the
+        /// city controller, which decides in its Awake, gets its references before it wakes.
+        /// </summary>
+        public static void CiudadSimple()
+        {
+            Terrain(4f, 4f);
+            World(new Vector3(-1.5f, 0f, -1.5f), Quaternion.identity);
+            GameObject spawner = GameObject.Find("BraverexSpawner");
+            spawner.SetActive(false);
+            GameObject dummy = Build.Object("DummyRobot", null, new Vector3(1f, 0.04f, 1f), typeof(MeshRenderer));
+            dummy.SetActive(false);
+            GameObject go = Build.Object("SceneController", null);
+            go.SetActive(false);
+            go.AddComponent<RandomSceneController>();
+            RandomRobotCityController controller = go.AddComponent<RandomRobotCityController>();
+            controller.ActiveRobotSpawner = spawner;
+            controller.DummyRobot = dummy;
+            go.SetActive(true);
         }
     }
 }

@@ -1,12 +1,6 @@
 using System;
-using System.Collections.Generic;
-using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
-using System.Reflection;
 using System.Threading;
-using Braverex.Simulator;
 using UnityEngine;
 using Xunit;
 
@@ -18,62 +12,16 @@ namespace Braverex.Tests
     /// </summary>
     public class ArenaTests : IDisposable
     {
-        private readonly string _home = Directory.CreateTempSubdirectory("braverex-").FullName;
-        private readonly string _oldHome = Environment.GetEnvironmentVariable("HOME");
-        private readonly Dictionary<PropertyInfo, object> _context = typeof(BraverexSimContext)
-            .GetProperties(BindingFlags.Public | BindingFlags.Static).Where(p => p.CanWrite)
-            .ToDictionary(p => p, p => p.GetValue(null));
-        private int _simPort;
-
-        public ArenaTests()
-        {
-            Environment.SetEnvironmentVariable("HOME", _home);
-        }
+        private readonly InProcessPlayer _player = new InProcessPlayer();
 
         public void Dispose()
         {
-            EngineLoop.Reset();
-            foreach (KeyValuePair<PropertyInfo, object> p in _context)
-            {
-                p.Key.SetValue(null, p.Value);
-            }
-            Environment.SetEnvironmentVariable("HOME", _oldHome);
-            Directory.Delete(_home, true);
+            _player.Dispose();
         }
 
-        private static int FreePort()
-        {
-            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            return port;
-        }
+        private void Boot(string world, params string[] flags) => _player.Boot(world, flags);
 
-        /// <summary>
-        /// Boots the player as its Main does with these arguments. The bootstrapper reads the
-        /// process's own arguments once per process, so its guard is re-armed and the arguments
-        /// are parsed again here.
-        /// </summary>
-        private void Boot(string world, params string[] flags)
-        {
-            EngineLoop.Reset();
-            _simPort = FreePort();
-            string[] args = new[] { "-headless", "-world", world, "-port", FreePort().ToString(), "-simPort", _simPort.ToString() }.Concat(flags).ToArray();
-            typeof(HeadlessBootstrapper).GetField("_initialized", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
-            Player.Program.Boot(args);
-            HeadlessBootstrapper.ParseCommandLineArguments(args);
-            HeadlessBootstrapper.ApplyDeterminismAndPerformanceSettings();
-            HeadlessBootstrapper.EnsureRunnerExists();
-        }
-
-        private static void Frames(int n)
-        {
-            for (int i = 0; i < n; i++)
-            {
-                EngineLoop.Frame();
-            }
-        }
+        private void Frames(int n) => _player.Frames(n);
 
         /// <summary>Boots on a world and runs until its layout has been drawn and applied.</summary>
         private void Play(string world, params string[] flags)
@@ -213,7 +161,7 @@ namespace Braverex.Tests
             Vector3 seven = FloorAfter("CuatroParedes", "-randomMode", "-seed", "7");
             Vector3 eight = FloorAfter("CuatroParedes", "-randomMode", "-seed", "8");
             Assert.NotEqual(seven, eight);
-            using WsClient sim = new WsClient(_simPort);
+            using WsClient sim = new WsClient(_player.SimPort);
             Thread.Sleep(200);
             sim.Send("PASSWORD: REMOTE-SIM");
             Assert.Equal(seven, ResetSim(sim, 7));
@@ -221,7 +169,7 @@ namespace Braverex.Tests
         }
 
         /// <summary>Sends RESET-SIM and runs frames until the world is reloaded and laid out.</summary>
-        private static Vector3 ResetSim(WsClient sim, int seed)
+        private Vector3 ResetSim(WsClient sim, int seed)
         {
             GameObject before = GameObject.Find("SceneController");
             sim.Command("RESET-SIM", new { seed = seed.ToString() });

@@ -59,7 +59,7 @@ namespace Braverex.Tests
         }
 
         /// <summary>A port that is free now, with the next one free too (the camera stream's).</summary>
-        private static int FreePort()
+        internal static int FreePort()
         {
             while (true)
             {

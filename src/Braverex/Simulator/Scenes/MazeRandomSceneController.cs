@@ -201,8 +201,7 @@ namespace Braverex.Simulator.Scenes
                         obstacleSpawnerIndex = UnityEngine.Random
                             .Range(
                                 0,
-                                _obstacleSpawners.Count
-                                - 1);
+                                _obstacleSpawners.Count);
                     }
 
                     GameObject _ = _obstacleSpawners[obstacleSpawnerIndex];

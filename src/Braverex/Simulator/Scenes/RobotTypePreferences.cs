@@ -1,7 +1,8 @@
 /*
  * What the simulator knows about one robot type: the type, the base name shown in the interface
- * (e.g. "braverex" gives the label "BRAVEREX 0 CAMERA"), whether it has a touch screen panel, and
- * the prefab spawned for it. The player registers one per type with RobotTypeManager.
+ * (e.g. "braverex" gives the label "BRAVEREX 0 CAMERA"), whether it has a touch screen panel,
+ * the prefab spawned for it, and the prefab of its slow, self-driving kind that the parking and
+ * road worlds place. The player registers one per type with RobotTypeManager.
  */
 using System;
 using UnityEngine;
@@ -19,5 +20,11 @@ namespace Braverex.Simulator.Scenes
         /// Instantiated by the scene spawners; it must carry a BraverexFramework on its root.
         /// </summary>
         public GameObject RobotPrefab;
+
+        /// <summary>
+        /// Instantiated by the parking and road worlds; it carries a mesh, SpawnInfo and a
+        /// SlowBraverexObjectDetector.
+        /// </summary>
+        public GameObject SlowRobotPrefab;
     }
 }

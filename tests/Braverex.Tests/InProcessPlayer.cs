@@ -1,0 +1,93 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using Braverex.Simulator;
+using Newtonsoft.Json.Linq;
+using UnityEngine;
+using Xunit;
+
+namespace Braverex.Tests
+{
+    /// <summary>
+    /// The player run in this process, for worlds whose results show only in the objects: HOME in
+    /// a temporary folder, free ports, frames run by the test. Disposing resets the engine, puts
+    /// back the simulator's static context and HOME, and deletes the folder.
+    /// </summary>
+    public sealed class InProcessPlayer : IDisposable
+    {
+        private readonly string _home = Directory.CreateTempSubdirectory("braverex-").FullName;
+        private readonly string _oldHome = Environment.GetEnvironmentVariable("HOME");
+        private readonly Dictionary<PropertyInfo, object> _context = typeof(BraverexSimContext)
+            .GetProperties(BindingFlags.Public | BindingFlags.Static).Where(p => p.CanWrite)
+            .ToDictionary(p => p, p => p.GetValue(null));
+
+        public int SimPort { get; private set; }
+
+        public InProcessPlayer()
+        {
+            Environment.SetEnvironmentVariable("HOME", _home);
+        }
+
+        /// <summary>
+        /// Boots the player as its Main does with these arguments. The bootstrapper reads the
+        /// process's own arguments once per process, so its guard is re-armed and the arguments
+        /// are parsed again here.
+        /// </summary>
+        public void Boot(string world, params string[] flags)
+        {
+            EngineLoop.Reset();
+            SimPort = PlayerRun.FreePort();
+            string[] args = new[] { "-headless", "-world", world, "-port", PlayerRun.FreePort().ToString(), "-simPort", SimPort.ToString() }.Concat(flags).ToArray();
+            typeof(HeadlessBootstrapper).GetField("_initialized", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
+            Player.Program.Boot(args);
+            HeadlessBootstrapper.ParseCommandLineArguments(args);
+            HeadlessBootstrapper.ApplyDeterminismAndPerformanceSettings();
+            HeadlessBootstrapper.EnsureRunnerExists();
+        }
+
+        public void Frames(int n)
+        {
+            for (int i = 0; i < n; i++)
+            {
+                EngineLoop.Frame();
+            }
+        }
+
+        /// <summary>Connects to the simulator port as a controller does.</summary>
+        public WsClient Sim()
+        {
+            WsClient sim = new WsClient(SimPort);
+            Thread.Sleep(200);
+            sim.Send("PASSWORD: REMOTE-SIM");
+            return sim;
+        }
+
+        /// <summary>Sends STEP and runs frames until its STEP-COMPLETE comes; returns its contents.</summary>
+        public JObject Step(WsClient sim, object parameters)
+        {
+            sim.Command("STEP", parameters);
+            JObject done = null;
+            Assert.True(PlayerRun.Until(() =>
+            {
+                EngineLoop.Frame();
+                done = sim.Drain(0).LastOrDefault(s => WsClient.Name(s) == "STEP-COMPLETE");
+                return done != null;
+            }, 20000), "no STEP-COMPLETE");
+            return (JObject)done["contents"];
+        }
+
+        public void Dispose()
+        {
+            EngineLoop.Reset();
+            foreach (KeyValuePair<PropertyInfo, object> p in _context)
+            {
+                p.Key.SetValue(null, p.Value);
+            }
+            Environment.SetEnvironmentVariable("HOME", _oldHome);
+            Directory.Delete(_home, true);
+        }
+    }
+}
