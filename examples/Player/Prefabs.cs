@@ -187,7 +187,27 @@ namespace Player
             // SoundManager; both start after the framework, whose manager and smartphone they read.
             robot.AddComponent<EmotionModule>();
             robot.AddComponent<EmotionSoundModule>();
+
+            PhoneSensors(robot, phone);
             return robot;
+        }
+
+        /// <summary>
+        /// The phone's sensors: accelerometer, orientation, battery and ambient light on the
+        /// smartphone, started and ticked by the SensingModule beside the framework. The light
+        /// sensor sits on the phone's top edge and faces along its up axis (the ceiling while the
+        /// head is level).
+        /// </summary>
+        private static void PhoneSensors(GameObject robot, GameObject phone)
+        {
+            phone.AddComponent<AccelModule>().Smartphone = phone;
+            phone.AddComponent<OrientationModule>().Smartphone = phone;
+            phone.AddComponent<BatteryModule>().Smartphone = phone;
+            GameObject sensor = Build.Object("smartphone_lightSensor", phone.transform, new Vector3(0.01f, 0.07f, 0.004f));
+            BrightnessModule brightness = phone.AddComponent<BrightnessModule>();
+            brightness.Smartphone = phone;
+            brightness.SensorTransform = sensor.transform;
+            robot.AddComponent<SensingModule>();
         }
 
         private static WheelNonPhysicsControl Wheel(string name, Transform parent, float x, out WheelController physicsWheel)

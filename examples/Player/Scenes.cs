@@ -42,6 +42,34 @@ namespace Player
             Build.Box("Obstacle", terrain.transform, new Vector3(0f, 0.1f, 0.6f), new Vector3(0.4f, 0.2f, 0.1f));
             FourWalls(terrain);
             World(new Vector3(0f, 0f, 0f), Quaternion.identity);
+            SpotLight();
+            LightSensorPreview();
+        }
+
+        /// <summary>
+        /// A spot light 1.5 m over the spawn point, shining down in Unity's default 30 degree
+        /// cone: the phone's light sensor reads it at the start and loses it once the robot has
+        /// driven about 35 cm away.
+        /// </summary>
+        private static void SpotLight()
+        {
+            Light spot = Build.Object("Spot Light", null, new Vector3(0f, 1.5f, 0f), typeof(Light)).GetComponent<Light>();
+            spot.transform.rotation = Quaternion.Euler(90f, 0f, 0f);
+            spot.type = LightType.Spot;
+            spot.range = 3f;
+            spot.intensity = 1f;
+        }
+
+        /// <summary>
+        /// The light sensor preview on the interface's canvas: its RawImage shows the current
+        /// robot's light sensor texture and its child label the raw and lux readings.
+        /// </summary>
+        private static void LightSensorPreview()
+        {
+            GameObject ui = GameObject.Find("BraverexInterface");
+            GameObject preview = Build.UI("LightSensorPreview", ui.transform.Find("UICanvas"), typeof(RawImage));
+            Build.UI("Value", preview.transform, typeof(TextMeshProUGUI));
+            preview.AddComponent<LightSensorPreview>().RobotInterface = ui.GetComponent<UIController>();
         }
 
         /// <summary>Floor and four walls under "Terrain", as the arena worlds have them.</summary>

@@ -207,6 +207,7 @@ namespace UnityEngine
                 }
             }
             Camera.RenderAllStandIn();
+            UnityEngine.UI.RawImage.DrawAllStandIn();
             ResumeCoroutines(co => co.waitingOn is WaitForEndOfFrame);
             ProcessDestroys();
             if (_pendingScene != null)

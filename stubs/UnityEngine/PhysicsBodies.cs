@@ -5,7 +5,9 @@ namespace UnityEngine
 {
     /// <summary>
     /// Holds a body's settings and velocities. Forces change the velocity at the next fixed step;
-    /// a non-kinematic body then moves by its velocity. No gravity and no collision response.
+    /// a non-kinematic body then moves by its velocity. A kinematic body is moved by its
+    /// transform (or its parent's), and its linear velocity is that of its movement over the last
+    /// fixed step. No gravity and no collision response.
     /// </summary>
     public class Rigidbody : Component
     {
@@ -19,6 +21,8 @@ namespace UnityEngine
         [NonSerialized] private Vector3 _targetPosition;
         [NonSerialized] private bool _hasTargetRotation;
         [NonSerialized] private Quaternion _targetRotation;
+        [NonSerialized] private bool _hasSteppedPosition;
+        [NonSerialized] private Vector3 _steppedPosition;
 
         public float mass
         {
@@ -191,7 +195,8 @@ namespace UnityEngine
         /// <summary>
         /// One fixed step: pending forces join the velocity, damping and freezes apply, then the
         /// transform moves by the velocity (or to a MovePosition/MoveRotation target).
-        /// A kinematic body only goes to its targets.
+        /// A kinematic body only goes to its targets, and its velocity becomes its movement since
+        /// the previous step over dt (zero at its first step).
         /// </summary>
         internal void StepStandIn(float dt)
         {
@@ -256,6 +261,18 @@ namespace UnityEngine
             }
             _hasTargetPosition = false;
             _hasTargetRotation = false;
+
+            if (isKinematic)
+            {
+                Vector3 now = transform.position;
+                linearVelocity = _hasSteppedPosition && dt > 0f ? (now - _steppedPosition) / dt : Vector3.zero;
+                _steppedPosition = now;
+                _hasSteppedPosition = true;
+            }
+            else
+            {
+                _hasSteppedPosition = false;
+            }
         }
     }
 

@@ -102,6 +102,7 @@ namespace Braverex.Modules
         /// </summary>
         protected void NotifyAcceleration(float xaccel, float yaccel, float zaccel)
         {
+            UpdateNotificationPeriod();
             foreach (IAccelerationListener listener in listeners)
             {
                 listener.OnAcceleration(xaccel, yaccel, zaccel);

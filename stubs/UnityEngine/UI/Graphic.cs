@@ -1,5 +1,6 @@
 // Stand-in for Unity's UI: Graphic and the drawable UI components (Image, RawImage, Text). They
-// hold their state; nothing is drawn.
+// hold their state; nothing is drawn, but a RawImage showing a render texture creates it as a
+// first use would.
 using UnityEngine.EventSystems;
 
 namespace UnityEngine.UI
@@ -102,6 +103,22 @@ namespace UnityEngine.UI
         }
 
         public Texture mainTexture => _texture;
+
+        /// <summary>
+        /// Called by the frame loop after the cameras: an enabled RawImage on an active object
+        /// draws its texture, which creates a render texture not yet created, as Unity creates one
+        /// on its first use.
+        /// </summary>
+        internal static void DrawAllStandIn()
+        {
+            foreach (RawImage image in EngineLoop.AllComponents<RawImage>())
+            {
+                if (image != null && image.enabled && image.gameObject.activeInHierarchy && image._texture is RenderTexture rt && !rt.IsCreated())
+                {
+                    rt.Create();
+                }
+            }
+        }
     }
 
     /// <summary>A legacy UI label. Setting null text stores an empty string.</summary>

@@ -1,0 +1,276 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using Braverex.Simulator;
+using Newtonsoft.Json.Linq;
+using TMPro;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using UnityEngine.UI;
+using Xunit;
+
+namespace Braverex.Tests
+{
+    /// <summary>
+    /// The smartphone's sensors on the robot port of a headless (lockstep) run: orientation,
+    /// acceleration, phone battery and ambient light, their reporting pace and restart; and the
+    /// light sensor preview, which is not on the wire, in a player run in this process.
+    /// </summary>
+    public class SensorTests
+    {
+        private static float Num(JObject status, string key) =>
+            float.Parse((string)status["contents"][key], CultureInfo.InvariantCulture);
+
+        /// <summary>Starts a headless CuatroParedes run with the given PlayerPrefs integers.</summary>
+        private static PlayerRun Start(out WsClient robot, out WsClient sim, params (string Key, int Value)[] prefs)
+        {
+            PlayerRun run = new PlayerRun(home =>
+            {
+                string folder = Directory.CreateDirectory(Path.Combine(home, ".config", "unity3d", "Braverex", "BraverexSim")).FullName;
+                File.WriteAllLines(Path.Combine(folder, "prefs"), prefs.Select(p => "i\t" + p.Key + "\t" + p.Value));
+            }, "-headless", "-world", "CuatroParedes");
+            robot = run.Robot();
+            robot.Expect("LOCKSTEP-STATUS");
+            sim = run.Sim();
+            sim.Expect("LOCKSTEP-STATUS");
+            return run;
+        }
+
+        private static JObject Step(WsClient sim, int ticks)
+        {
+            sim.Command("STEP", new { ticks = ticks.ToString() });
+            return sim.Expect("STEP-COMPLETE");
+        }
+
+        private static List<JObject> Named(List<JObject> statuses, string name) =>
+            statuses.Where(s => WsClient.Name(s) == name).ToList();
+
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void OrientationYawFollowsTheTurnAndFlipGyroSensorMirrorsIt(bool flip)
+        {
+            using PlayerRun run = Start(out WsClient robot, out WsClient sim, ("FlipGyroSensor", flip ? 1 : 0));
+            // The first ten readings take the phone's yaw as zero.
+            Step(sim, 10);
+            robot.Command("SET-SENSOR-FREQUENCY", new { frequency = "MAX" });
+            robot.Command("MOVE", new { lspeed = "60", rspeed = "-60", time = "1" });
+            Assert.True(run.WaitForLog("MOVE Left: 60"), run.Log);
+            Step(sim, 20);
+            robot.Drain();
+
+            // A reading is posted every third tick at most: step one tick at a time until one
+            // comes, and compare it with that tick's pose (a right turn raises the pose's yaw).
+            JObject orientation = null;
+            float poseYaw = 0f;
+            for (int i = 0; i < 4 && orientation == null; i++)
+            {
+                poseYaw = Num(Step(sim, 1), "yaw");
+                robot.Expect("STEP-COMPLETE");
+                orientation = robot.Drain(0).LastOrDefault(s => WsClient.Name(s) == "ORIENTATION");
+            }
+            Assert.NotNull(orientation);
+            Assert.InRange(poseYaw, 50f, 120f);
+            Assert.Equal(flip ? poseYaw : -poseYaw, Num(orientation, "yaw"), 3);
+            Assert.Equal(0f, Num(orientation, "pitch"));
+            Assert.Equal(0f, Num(orientation, "roll"));
+        }
+
+        [Fact]
+        public void AccelerationIsZeroStandingAndPointsToTheTurnAxisWhileTurning()
+        {
+            using PlayerRun run = Start(out WsClient robot, out WsClient sim);
+            robot.Command("SET-SENSOR-FREQUENCY", new { frequency = "HIGH" });
+            Step(sim, 20);
+            List<JObject> standing = Named(robot.Drain(), "ACCELERATION");
+            Assert.NotEmpty(standing);
+            Assert.All(standing, s => Assert.Equal(new[] { 0f, 0f, 0f }, new[] { Num(s, "xaccel"), Num(s, "yaccel"), Num(s, "zaccel") }));
+
+            // Turning on the spot, the phone 2 cm in front of the axis swings round it at about
+            // 3 rad/s: about 0.17 m/s² towards the axis, behind it (local -z, sent as y), × 10000.
+            robot.Command("MOVE", new { lspeed = "60", rspeed = "-60", time = "1" });
+            Assert.True(run.WaitForLog("MOVE Left: 60"), run.Log);
+            Step(sim, 40);
+            List<JObject> turning = Named(robot.Drain(), "ACCELERATION").Skip(1).ToList();
+            Assert.NotEmpty(turning);
+            Assert.All(turning, s => Assert.InRange(Num(s, "yaccel"), -1800f, -1500f));
+            Assert.All(turning, s => Assert.Equal(0f, Num(s, "zaccel")));
+        }
+
+        [Fact]
+        public void PhoneBatteryDrainsOverTheConfiguredMinutes()
+        {
+            using PlayerRun run = Start(out WsClient robot, out WsClient sim, ("PhoneBatteryDurationMinutes", 1));
+            Step(sim, 300);
+            // A one-minute battery loses a tenth in 6 s; LOW frequency posts once a second.
+            Assert.Equal(new[] { 98f, 97f, 95f, 93f, 92f, 90f }, Named(robot.Drain(), "BAT-PHONE").Select(s => Num(s, "level")));
+        }
+
+        [Fact]
+        public void AmbientLightFallsAsTheRobotDrivesOutOfTheSpotLight()
+        {
+            using PlayerRun run = Start(out WsClient robot, out WsClient sim);
+            robot.Command("SET-SENSOR-FREQUENCY", new { frequency = "HIGH" });
+            robot.Command("MOVE", new { lspeed = "-60", rspeed = "-60", time = "2" });
+            Assert.True(run.WaitForLog("MOVE Left: -60"), run.Log);
+            Assert.InRange(Num(Step(sim, 120), "z"), -0.42f, -0.38f);
+            List<float> levels = Named(robot.Drain(), "AMBIENTLIGHT").Select(s => Num(s, "level")).ToList();
+            // Under the spot: ambient, the room's light and the spot; 40 cm back only the first two.
+            Assert.Equal(172f, levels.First());
+            Assert.Equal(49f, levels.Last());
+            Assert.Equal(levels.OrderByDescending(l => l), levels);
+        }
+
+        [Fact]
+        public void AuthenticationResendsTheReadingsAndSensorFrequencySetsThePace()
+        {
+            using PlayerRun run = Start(out WsClient robot, out WsClient sim);
+            // No StatusFrequency preference gives LOW: one post a second.
+            Step(sim, 60);
+            Assert.Single(Named(robot.Drain(), "ACCELERATION"));
+
+            // The robot stands, so orientation and light do not change; after a new
+            // authentication their next readings post all the same.
+            WsClient second = run.Robot();
+            second.Expect("LOCKSTEP-STATUS");
+            Step(sim, 1);
+            Assert.Equal(0f, Num(second.Expect("ORIENTATION"), "yaw"));
+            Assert.Equal(172f, Num(second.Expect("AMBIENTLIGHT"), "level"));
+
+            robot.Command("SET-SENSOR-FREQUENCY", new { frequency = "HIGH" });
+            robot.Command("MOVE", new { lspeed = "0", rspeed = "0", time = "0.1" });
+            Assert.True(run.WaitForLog("MOVE Left: 0"), run.Log);
+            robot.Drain();
+            Step(sim, 50);
+            Assert.Equal(4, Named(robot.Drain(), "ACCELERATION").Count);
+        }
+
+        /// <summary>
+        /// The light sensor preview: the player in this process (frames of 20 ms, real-time, not
+        /// lockstep) with CuatroParedes loaded and the robot port connected.
+        /// </summary>
+        [Fact]
+        public void PreviewShowsTheReadingsAndABoardOverTheRobotShadesTheSensor()
+        {
+            string oldHome = Environment.GetEnvironmentVariable("HOME");
+            string home = Directory.CreateTempSubdirectory("braverex-").FullName;
+            WsClient robot = null;
+            try
+            {
+                EngineLoop.Reset();
+                Environment.SetEnvironmentVariable("HOME", home);
+                BraverexSimContext.BasePort = FreePort();
+                BraverexSimContext.SimBasePort = FreePort();
+                // The scripts' boot hooks are left out: they would read the test host's command line.
+                Application.companyName = "Braverex";
+                Application.productName = "BraverexSim";
+                Player.Scenes.Register();
+                Player.Assets.Register();
+                Player.Prefabs.Register(new string[0]);
+                EngineLoop.Boot(new string[0]);
+                Time.captureDeltaTime = 0.02f;
+                SceneManager.LoadScene("CuatroParedes");
+                FramesUntil(() => (robot = TryConnect(BraverexSimContext.BasePort)) != null);
+                // Readings post at most once a second (LOW, on the wall clock here): the first
+                // reading after the password then posts, and so does a change a second later.
+                Thread.Sleep(1100);
+                robot.Send("PASSWORD");
+                Assert.Equal(172f, Num(Await(robot, "AMBIENTLIGHT"), "level"));
+                Frames(1);
+                GameObject preview = GameObject.Find("BraverexInterface/UICanvas/LightSensorPreview");
+                TextMeshProUGUI label = preview.GetComponentInChildren<TextMeshProUGUI>();
+                Assert.Equal("R:196 / V:172", label.text);
+                // The preview holds the summed light: ambient + room light + spot, blue the highest.
+                Assert.Equal(196f / 255f, ReadPreview(preview).b, 3);
+
+                // A board 30 cm over the phone blocks the spot and the room light: ambient only.
+                Thread.Sleep(1100);
+                Player.Build.Box("Board", null, new Vector3(0f, 0.5f, 0f), new Vector3(0.5f, 0.02f, 0.5f));
+                Assert.Equal(35f, Num(Await(robot, "AMBIENTLIGHT"), "level"));
+                Frames(1);
+                Assert.Equal("R:66 / V:35", label.text);
+                Assert.Equal(66f / 255f, ReadPreview(preview).b, 3);
+            }
+            finally
+            {
+                robot?.Dispose();
+                EngineLoop.Reset();
+                Environment.SetEnvironmentVariable("HOME", oldHome);
+                Directory.Delete(home, true);
+            }
+        }
+
+        /// <summary>The colour in the middle of the preview's texture.</summary>
+        private static Color ReadPreview(GameObject preview)
+        {
+            RenderTexture rt = Assert.IsType<RenderTexture>(preview.GetComponent<RawImage>().texture);
+            RenderTexture.active = rt;
+            Texture2D read = new Texture2D(rt.width, rt.height);
+            read.ReadPixels(new Rect(0, 0, rt.width, rt.height), 0, 0);
+            RenderTexture.active = null;
+            return read.GetPixel(8, 8);
+        }
+
+        private static void Frames(int n)
+        {
+            for (int i = 0; i < n; i++)
+            {
+                EngineLoop.Frame();
+            }
+        }
+
+        private static void FramesUntil(Func<bool> condition)
+        {
+            Assert.True(PlayerRun.Until(() =>
+            {
+                EngineLoop.Frame();
+                Thread.Sleep(2);
+                return condition();
+            }, 10000));
+        }
+
+        private static JObject Await(WsClient robot, string name)
+        {
+            JObject status = null;
+            FramesUntil(() =>
+            {
+                try
+                {
+                    status = robot.Expect(name, 5);
+                    return true;
+                }
+                catch (TimeoutException)
+                {
+                    return false;
+                }
+            });
+            return status;
+        }
+
+        private static WsClient TryConnect(int port)
+        {
+            try
+            {
+                return new WsClient(port);
+            }
+            catch (Exception)
+            {
+                return null;
+            }
+        }
+
+        private static int FreePort()
+        {
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            return port;
+        }
+    }
+}
