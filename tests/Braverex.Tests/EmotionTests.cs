@@ -1,13 +1,8 @@
 using System;
-using System.IO;
-using System.Net;
-using System.Net.Sockets;
 using System.Threading;
-using Braverex.Simulator;
 using Crosstales.RTVoice;
 using Newtonsoft.Json.Linq;
 using UnityEngine;
-using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 using Xunit;
 
@@ -21,48 +16,24 @@ namespace Braverex.Tests
     public class EmotionTests
     {
         /// <summary>
-        /// The player in this process with the world CuatroParedes loaded, as a user without flags
-        /// runs it (real-time, not lockstep). The scripts' boot hooks are left out: they read the
-        /// test host's command line, whose --port they would take for the robot port.
+        /// The player in this process with the world CuatroParedes loaded, running freely at real
+        /// speed in frames of 20 ms, its robot port connected.
         /// </summary>
         private sealed class World : IDisposable
         {
-            private readonly string _oldHome = Environment.GetEnvironmentVariable("HOME");
-            private readonly string _home = Directory.CreateTempSubdirectory("braverex-").FullName;
+            private readonly InProcessPlayer _player = new InProcessPlayer();
 
             public WsClient Robot { get; private set; }
             public readonly GameObject Braverex;
 
             public World(bool visualizeAudio = true)
             {
-                EngineLoop.Reset();
-                Environment.SetEnvironmentVariable("HOME", _home);
-                Application.companyName = "Braverex";
-                Application.productName = "BraverexSim";
+                _player.Boot("CuatroParedes", "-freeRun", "-speed", "1");
                 PlayerPrefs.SetInt("VisualizeAudio", visualizeAudio ? 1 : 0);
                 PlayerPrefs.SetFloat("AudioTextSpeed", 0.05f);
-                BraverexSimContext.BasePort = FreePort();
-                BraverexSimContext.SimBasePort = FreePort();
-                Player.Scenes.Register();
-                Player.Assets.Register();
-                Player.Prefabs.Register(new string[0]);
-                EngineLoop.Boot(new string[0]);
                 Time.captureDeltaTime = 0.02f;
-                SceneManager.LoadScene("CuatroParedes");
-                FramesUntil(() =>
-                {
-                    try
-                    {
-                        Robot = new WsClient(BraverexSimContext.BasePort);
-                        return true;
-                    }
-                    catch (Exception)
-                    {
-                        return false;
-                    }
-                });
+                Robot = _player.ConnectRobot();
                 Braverex = UnityEngine.Object.FindAnyObjectByType<SoundManager>().gameObject;
-                Thread.Sleep(200);
                 Robot.Send("PASSWORD");
                 Await("LOCKSTEP-STATUS");
             }
@@ -74,59 +45,16 @@ namespace Braverex.Tests
 
             public SpeechBubbleManager Bubble => Braverex.GetComponent<SpeechBubbleManager>();
 
-            public void Frames(int n)
-            {
-                for (int i = 0; i < n; i++)
-                {
-                    EngineLoop.Frame();
-                }
-            }
+            public void Frames(int n) => _player.Frames(n);
 
-            /// <summary>Runs frames (letting the sockets deliver) until the condition holds.</summary>
-            public void FramesUntil(Func<bool> condition)
-            {
-                Assert.True(PlayerRun.Until(() =>
-                {
-                    EngineLoop.Frame();
-                    Thread.Sleep(2);
-                    return condition();
-                }, 10000));
-            }
+            public void FramesUntil(Func<bool> condition) => _player.FramesUntil(condition);
 
-            /// <summary>Runs frames until the robot port sends a status of that name.</summary>
-            public JObject Await(string name)
-            {
-                JObject status = null;
-                FramesUntil(() =>
-                {
-                    try
-                    {
-                        status = Robot.Expect(name, 5);
-                        return true;
-                    }
-                    catch (TimeoutException)
-                    {
-                        return false;
-                    }
-                });
-                return status;
-            }
+            public JObject Await(string name) => _player.Await(Robot, name);
 
             public void Dispose()
             {
                 Robot.Dispose();
-                EngineLoop.Reset();
-                Environment.SetEnvironmentVariable("HOME", _oldHome);
-                Directory.Delete(_home, true);
-            }
-
-            private static int FreePort()
-            {
-                TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-                probe.Start();
-                int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-                probe.Stop();
-                return port;
+                _player.Dispose();
             }
         }
 

@@ -26,6 +26,8 @@ namespace Braverex.Tests
 
         public int SimPort { get; private set; }
 
+        public int RobotPort { get; private set; }
+
         public InProcessPlayer()
         {
             Environment.SetEnvironmentVariable("HOME", _home);
@@ -40,7 +42,8 @@ namespace Braverex.Tests
         {
             EngineLoop.Reset();
             SimPort = PlayerRun.FreePort();
-            string[] args = new[] { "-headless", "-world", world, "-port", PlayerRun.FreePort().ToString(), "-simPort", SimPort.ToString() }.Concat(flags).ToArray();
+            RobotPort = PlayerRun.FreePort();
+            string[] args = new[] { "-headless", "-world", world, "-port", RobotPort.ToString(), "-simPort", SimPort.ToString() }.Concat(flags).ToArray();
             typeof(HeadlessBootstrapper).GetField("_initialized", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
             Player.Program.Boot(args);
             HeadlessBootstrapper.ParseCommandLineArguments(args);
@@ -54,6 +57,56 @@ namespace Braverex.Tests
             {
                 EngineLoop.Frame();
             }
+        }
+
+        /// <summary>Runs frames (letting the sockets deliver) until the condition holds.</summary>
+        public void FramesUntil(Func<bool> condition)
+        {
+            Assert.True(PlayerRun.Until(() =>
+            {
+                EngineLoop.Frame();
+                Thread.Sleep(2);
+                return condition();
+            }, 10000));
+        }
+
+        /// <summary>Runs frames until the client gets a status of that name.</summary>
+        public JObject Await(WsClient client, string name)
+        {
+            JObject status = null;
+            FramesUntil(() =>
+            {
+                try
+                {
+                    status = client.Expect(name, 5);
+                    return true;
+                }
+                catch (TimeoutException)
+                {
+                    return false;
+                }
+            });
+            return status;
+        }
+
+        /// <summary>Runs frames until the robot port takes a connection; the password is the caller's.</summary>
+        public WsClient ConnectRobot()
+        {
+            WsClient robot = null;
+            FramesUntil(() =>
+            {
+                try
+                {
+                    robot = new WsClient(RobotPort);
+                    return true;
+                }
+                catch (Exception)
+                {
+                    return false;
+                }
+            });
+            Thread.Sleep(200);
+            return robot;
         }
 
         /// <summary>Connects to the simulator port as a controller does.</summary>

@@ -1,16 +1,10 @@
-using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
-using System.Threading;
-using Braverex.Simulator;
 using Newtonsoft.Json.Linq;
 using TMPro;
 using UnityEngine;
-using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 using Xunit;
 
@@ -151,58 +145,35 @@ namespace Braverex.Tests
         }
 
         /// <summary>
-        /// The light sensor preview: the player in this process (frames of 20 ms, real-time, not
-        /// lockstep) with CuatroParedes loaded and the robot port connected.
+        /// The light sensor preview: the player in this process, running freely at real speed in
+        /// frames of 20 ms, with CuatroParedes loaded and the robot port connected.
         /// </summary>
         [Fact]
         public void PreviewShowsTheReadingsAndABoardOverTheRobotShadesTheSensor()
         {
-            string oldHome = Environment.GetEnvironmentVariable("HOME");
-            string home = Directory.CreateTempSubdirectory("braverex-").FullName;
-            WsClient robot = null;
-            try
-            {
-                EngineLoop.Reset();
-                Environment.SetEnvironmentVariable("HOME", home);
-                BraverexSimContext.BasePort = FreePort();
-                BraverexSimContext.SimBasePort = FreePort();
-                // The scripts' boot hooks are left out: they would read the test host's command line.
-                Application.companyName = "Braverex";
-                Application.productName = "BraverexSim";
-                Player.Scenes.Register();
-                Player.Assets.Register();
-                Player.Prefabs.Register(new string[0]);
-                EngineLoop.Boot(new string[0]);
-                Time.captureDeltaTime = 0.02f;
-                SceneManager.LoadScene("CuatroParedes");
-                FramesUntil(() => (robot = TryConnect(BraverexSimContext.BasePort)) != null);
-                // Readings post at most once a second (LOW, on the wall clock here): the first
-                // reading after the password then posts, and so does a change a second later.
-                Thread.Sleep(1100);
-                robot.Send("PASSWORD");
-                Assert.Equal(172f, Num(Await(robot, "AMBIENTLIGHT"), "level"));
-                Frames(1);
-                GameObject preview = GameObject.Find("BraverexInterface/UICanvas/LightSensorPreview");
-                TextMeshProUGUI label = preview.GetComponentInChildren<TextMeshProUGUI>();
-                Assert.Equal("R:196 / V:172", label.text);
-                // The preview holds the summed light: ambient + room light + spot, blue the highest.
-                Assert.Equal(196f / 255f, ReadPreview(preview).b, 3);
+            using InProcessPlayer player = new InProcessPlayer();
+            player.Boot("CuatroParedes", "-freeRun", "-speed", "1");
+            Time.captureDeltaTime = 0.02f;
+            using WsClient robot = player.ConnectRobot();
+            // Readings post at most once a second of simulated time (LOW): the first reading
+            // after the password then posts, and so does a change a second later.
+            player.Frames(55);
+            robot.Send("PASSWORD");
+            Assert.Equal(172f, Num(player.Await(robot, "AMBIENTLIGHT"), "level"));
+            player.Frames(1);
+            GameObject preview = GameObject.Find("BraverexInterface/UICanvas/LightSensorPreview");
+            TextMeshProUGUI label = preview.GetComponentInChildren<TextMeshProUGUI>();
+            Assert.Equal("R:196 / V:172", label.text);
+            // The preview holds the summed light: ambient + room light + spot, blue the highest.
+            Assert.Equal(196f / 255f, ReadPreview(preview).b, 3);
 
-                // A board 30 cm over the phone blocks the spot and the room light: ambient only.
-                Thread.Sleep(1100);
-                Player.Build.Box("Board", null, new Vector3(0f, 0.5f, 0f), new Vector3(0.5f, 0.02f, 0.5f));
-                Assert.Equal(35f, Num(Await(robot, "AMBIENTLIGHT"), "level"));
-                Frames(1);
-                Assert.Equal("R:66 / V:35", label.text);
-                Assert.Equal(66f / 255f, ReadPreview(preview).b, 3);
-            }
-            finally
-            {
-                robot?.Dispose();
-                EngineLoop.Reset();
-                Environment.SetEnvironmentVariable("HOME", oldHome);
-                Directory.Delete(home, true);
-            }
+            // A board 30 cm over the phone blocks the spot and the room light: ambient only.
+            player.Frames(55);
+            Player.Build.Box("Board", null, new Vector3(0f, 0.5f, 0f), new Vector3(0.5f, 0.02f, 0.5f));
+            Assert.Equal(35f, Num(player.Await(robot, "AMBIENTLIGHT"), "level"));
+            player.Frames(1);
+            Assert.Equal("R:66 / V:35", label.text);
+            Assert.Equal(66f / 255f, ReadPreview(preview).b, 3);
         }
 
         /// <summary>The colour in the middle of the preview's texture.</summary>
@@ -214,63 +185,6 @@ namespace Braverex.Tests
             read.ReadPixels(new Rect(0, 0, rt.width, rt.height), 0, 0);
             RenderTexture.active = null;
             return read.GetPixel(8, 8);
-        }
-
-        private static void Frames(int n)
-        {
-            for (int i = 0; i < n; i++)
-            {
-                EngineLoop.Frame();
-            }
-        }
-
-        private static void FramesUntil(Func<bool> condition)
-        {
-            Assert.True(PlayerRun.Until(() =>
-            {
-                EngineLoop.Frame();
-                Thread.Sleep(2);
-                return condition();
-            }, 10000));
-        }
-
-        private static JObject Await(WsClient robot, string name)
-        {
-            JObject status = null;
-            FramesUntil(() =>
-            {
-                try
-                {
-                    status = robot.Expect(name, 5);
-                    return true;
-                }
-                catch (TimeoutException)
-                {
-                    return false;
-                }
-            });
-            return status;
-        }
-
-        private static WsClient TryConnect(int port)
-        {
-            try
-            {
-                return new WsClient(port);
-            }
-            catch (Exception)
-            {
-                return null;
-            }
-        }
-
-        private static int FreePort()
-        {
-            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            return port;
         }
     }
 }
