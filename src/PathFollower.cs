@@ -66,6 +66,9 @@ public class PathFollower : MonoBehaviour, IUIListener
             _rb = GetComponent<Rigidbody>();
         }
         ConfigureRigidbody();
+        // Subscribes so the UI's reset reaches OnReset. Start runs once the follower is first
+        // enabled, after the UI controller's own Start has set up its listener list.
+        GameObject.Find("BraverexInterface").GetComponent<UIController>().Suscribe(this);
     }
 
     private void ZeroRigidbodyVelocity()

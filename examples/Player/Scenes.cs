@@ -27,6 +27,7 @@ namespace Player
             RegisterArenas();
             EngineLoop.RegisterScene("PhotoWorld", PhotoWorld);
             RegisterObjectWorlds();
+            RegisterOptionWorlds();
         }
 
         /// <summary>The first scene; it holds the camera and the event system.</summary>
@@ -93,14 +94,15 @@ namespace Player
         /// <summary>
         /// What every world has: camera, light, event system, the interface with its spawner
         /// manager, one robot spawner, the parents of robots and objects, and the simulator
-        /// control object that serves the simulator port.
+        /// control object that serves the simulator port. <paramref name="canvasExtras"/> adds a
+        /// world's own UI to the canvas before UIController wakes and binds it.
         /// </summary>
-        public static void World(Vector3 spawnPosition, Quaternion spawnRotation)
+        public static void World(Vector3 spawnPosition, Quaternion spawnRotation, System.Action<Transform> canvasExtras = null)
         {
             MainCamera(new Vector3(0f, 2f, -2f));
             Build.Object("Directional Light", null, new Vector3(0f, 3f, 0f), typeof(Light));
             Build.Object("EventSystem", null, typeof(EventSystem));
-            Interface();
+            Interface(canvasExtras);
 
             GameObject spawner = Build.Object("BraverexSpawner", null, spawnPosition, typeof(BraverexSpawner));
             spawner.transform.rotation = spawnRotation;
@@ -128,7 +130,7 @@ namespace Player
         }
 
         /// <summary>BraverexInterface and the UI paths that UIController binds in Awake and Start.</summary>
-        private static void Interface()
+        private static void Interface(System.Action<Transform> canvasExtras)
         {
             GameObject ui = Build.Object("BraverexInterface", null);
             ui.AddComponent<BraverexSpawnerManager>();
@@ -160,6 +162,7 @@ namespace Player
             Build.UI("EyeBtn", buttons, typeof(Button));
             Transform speed = Build.UI("SpeedBtn", buttons, typeof(Button)).transform;
             Build.UI("Text", speed, typeof(TextMeshProUGUI));
+            canvasExtras?.Invoke(canvas);
 
             // UIController last: its Awake binds the buttons above.
             ui.AddComponent<UIController>();
@@ -622,6 +625,107 @@ namespace Player
             controller.ActiveRobotSpawner = spawner;
             controller.DummyRobot = dummy;
             go.SetActive(true);
+        }
+
+        // ---- Scene options: the Options panel and the city with a path-following robot ----
+
+        /// <summary>The worlds with an Options panel.</summary>
+        private static void RegisterOptionWorlds()
+        {
+            EngineLoop.RegisterScene("CiudadFollow", CiudadFollow);
+        }
+
+        /// <summary>
+        /// A city block ringed by a looping road: the path robot (Robot2) waits at the road's first
+        /// point until its detector (1.5 m) sees a robot, then follows RobotPaths/Robot2Path at the
+        /// speeds and stops of the mode chosen in the Options panel. The user's robot starts 2.5 m
+        /// behind it facing it. Corner points (speed 20) are curves, mid-side points (30)
+        /// straights; the follower's speed factor turns a speed of 30 into 0.3 m/s.
+        /// </summary>
+        public static void CiudadFollow()
+        {
+            Terrain(6f, 6f);
+            World(new Vector3(-2.5f, 0f, -1.5f), Quaternion.Euler(0f, 90f, 0f), OptionsPanel);
+
+            GameObject path = Build.Object("Robot2Path", Build.Object("RobotPaths", null).transform);
+            Vector3[] points =
+            {
+                new Vector3(0f, 0f, -1.5f), new Vector3(1.5f, 0f, -1.5f), new Vector3(1.5f, 0f, 0f), new Vector3(1.5f, 0f, 1.5f),
+                new Vector3(0f, 0f, 1.5f), new Vector3(-1.5f, 0f, 1.5f), new Vector3(-1.5f, 0f, 0f), new Vector3(-1.5f, 0f, -1.5f)
+            };
+            for (int i = 0; i < points.Length; i++)
+            {
+                Build.Object("Point" + i, path.transform, points[i], typeof(FollowPathPoint)).GetComponent<FollowPathPoint>().Speed = i % 2 == 0 ? 30f : 20f;
+            }
+            path.AddComponent<FollowPathSequence>().Loop = true;
+
+            // Built inactive and woken at once, as a scene load wakes it, so every component finds
+            // the others in its Awake.
+            GameObject robot = Build.Object("Robot2", null, points[0], typeof(Rigidbody));
+            robot.SetActive(false);
+            robot.transform.rotation = Quaternion.Euler(0f, 90f, 0f);
+            Build.Object("body", robot.transform, new Vector3(0f, 0.04f, 0f), typeof(MeshRenderer)).transform.localScale = new Vector3(0.14f, 0.06f, 0.2f);
+            Transform pivot = Build.Object("ScalePivot", Build.Object("RotationPivot", robot.transform).transform).transform;
+            Build.Object("CylinderMidBall", pivot, new Vector3(0f, 0.12f, 0f), typeof(MeshRenderer)).transform.localScale = new Vector3(0.05f, 0.05f, 0.05f);
+            robot.AddComponent<SlowBraverexObjectDetector>().DetectionRadius = 1.5f;
+            PathFollower follower = robot.AddComponent<PathFollower>();
+            follower.speedFactor = 0.01f;
+            follower.LeftWheelVisual = Build.Object("LeftWheelVisual", robot.transform, new Vector3(-0.07f, Prefabs.WheelRadius, 0f), typeof(MeshRenderer));
+            follower.RightWheelVisual = Build.Object("RightWheelVisual", robot.transform, new Vector3(0.07f, Prefabs.WheelRadius, 0f), typeof(MeshRenderer));
+            robot.AddComponent<PathFollowModeController>();
+            robot.SetActive(true);
+        }
+
+        /// <summary>
+        /// The Options panel that SceneConfigManager reads: OptionsBtn in the button bar, and under
+        /// OptionsGroup the Apply and Reset buttons and one row per option in the scroll view's
+        /// Content, each with a Label and its Inputs: ModeSelector (toggles Mode1..Mode3 in a
+        /// group), Speed and StopTimes (Min and Max fields), StopChance (one field, in percent) and
+        /// GreenBall (toggles On and Off in a group).
+        /// </summary>
+        private static void OptionsPanel(Transform canvas)
+        {
+            Build.UI("OptionsBtn", canvas.Find("ButtonsLayout"), typeof(Button));
+            Transform background = Build.UI("OptionsBg", Build.UI("OptionsGroup", canvas).transform).transform;
+            Build.UI("ApplyBtn", background, typeof(Button));
+            Build.UI("ResetBtn", background, typeof(Button));
+            Transform viewport = Build.UI("Viewport", Build.UI("Scroll View", background, typeof(ScrollRect)).transform).transform;
+            Transform content = Build.UI("Content", viewport).transform;
+            ChoiceRow(content, "ModeSelector", "Mode", "Mode1", "Mode2", "Mode3");
+            FieldRow(content, "Speed", "Speed", ("Min", "20"), ("Max", "30"));
+            FieldRow(content, "StopTimes", "Stop times (s)", ("Min", "1"), ("Max", "3"));
+            FieldRow(content, "StopChance", "Stop chance (%)", ("Value", "50"));
+            ChoiceRow(content, "GreenBall", "Green ball", "On", "Off");
+        }
+
+        private static Transform OptionRow(Transform content, string name, string label)
+        {
+            Transform row = Build.UI(name, content).transform;
+            Build.UI("Label", row, typeof(TextMeshProUGUI)).GetComponent<TextMeshProUGUI>().text = label;
+            return Build.UI("Inputs", row).transform;
+        }
+
+        /// <summary>A row of toggles in one group; the first is on.</summary>
+        private static void ChoiceRow(Transform content, string name, string label, params string[] choices)
+        {
+            Transform inputs = OptionRow(content, name, label);
+            ToggleGroup group = inputs.gameObject.AddComponent<ToggleGroup>();
+            foreach (string choice in choices)
+            {
+                Toggle toggle = Build.UI(choice, inputs, typeof(Toggle)).GetComponent<Toggle>();
+                toggle.group = group;
+                toggle.isOn = choice == choices[0];
+            }
+        }
+
+        /// <summary>A row of text fields, each named after the value it holds.</summary>
+        private static void FieldRow(Transform content, string name, string label, params (string Name, string Text)[] fields)
+        {
+            Transform inputs = OptionRow(content, name, label);
+            foreach ((string Name, string Text) field in fields)
+            {
+                Build.UI(field.Name, inputs, typeof(TMP_InputField)).GetComponent<TMP_InputField>().text = field.Text;
+            }
         }
     }
 }
