@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -62,12 +63,13 @@ namespace Braverex.Tests
         /// <summary>Runs frames (letting the sockets deliver) until the condition holds.</summary>
         public void FramesUntil(Func<bool> condition)
         {
-            Assert.True(PlayerRun.Until(() =>
+            Stopwatch clock = Stopwatch.StartNew();
+            while (!condition())
             {
+                Assert.True(clock.ElapsedMilliseconds < 20000, "the condition did not come true");
                 EngineLoop.Frame();
-                Thread.Sleep(2);
-                return condition();
-            }, 10000));
+                Thread.Yield();
+            }
         }
 
         /// <summary>Runs frames until the client gets a status of that name.</summary>
@@ -123,12 +125,7 @@ namespace Braverex.Tests
         {
             sim.Command("STEP", parameters);
             JObject done = null;
-            Assert.True(PlayerRun.Until(() =>
-            {
-                EngineLoop.Frame();
-                done = sim.Drain(0).LastOrDefault(s => WsClient.Name(s) == "STEP-COMPLETE");
-                return done != null;
-            }, 20000), "no STEP-COMPLETE");
+            FramesUntil(() => (done = sim.Drain(0).LastOrDefault(s => WsClient.Name(s) == "STEP-COMPLETE")) != null);
             return (JObject)done["contents"];
         }
 
