@@ -28,14 +28,23 @@ namespace Player
                 RobotBaseName = "braverex",
                 HasTouchUI = true,
                 SlowRobotPrefab = EngineLoop.BuildAsset(SlowRobot),
-                RobotPrefab = EngineLoop.BuildAsset(DefaultRobot)
+                RobotPrefab = EngineLoop.BuildAsset(DefaultRobot),
+                // A custom world's spawner may switch the pushers of its robot.
+                OptionalEditorModules = new List<BraverexSimContext.ModuleEnum>
+                {
+                    BraverexSimContext.ModuleEnum.PusherModule,
+                    BraverexSimContext.ModuleEnum.ObjectPusherModule,
+                    BraverexSimContext.ModuleEnum.BoxPusherModule
+                }
             };
             RobotTypePreferences agvType = new RobotTypePreferences
             {
                 RobotType = BraverexSimContext.RobotTypes.AGV,
                 RobotBaseName = "agv",
                 HasTouchUI = false,
-                RobotPrefab = EngineLoop.BuildAsset(AgvRobot)
+                RobotPrefab = EngineLoop.BuildAsset(AgvRobot),
+                // The AGV has no box pusher.
+                IncompatibleWorldScenes = new List<SceneLoader.WorldScene> { SceneLoader.WorldScene.BoxesArUcos }
             };
 
             // The selected robot type is the first one registered, as a product build has its own

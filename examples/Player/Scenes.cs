@@ -8,6 +8,7 @@ using Braverex;
 using Braverex.Modules;
 using Braverex.Simulator;
 using Braverex.Simulator.Scenes;
+using Braverex.Simulator.Scenes.Custom;
 using Braverex.Simulator.Scenes.Objects;
 using Braverex.Simulator.UI;
 using Crosstales.RTVoice;
@@ -27,6 +28,7 @@ namespace Player
             RegisterArenas();
             EngineLoop.RegisterScene("PhotoWorld", PhotoWorld);
             RegisterObjectWorlds();
+            RegisterCustomWorlds();
         }
 
         /// <summary>The first scene; it holds the camera and the event system.</summary>
@@ -622,6 +624,335 @@ namespace Player
             controller.ActiveRobotSpawner = spawner;
             controller.DummyRobot = dummy;
             go.SetActive(true);
+        }
+
+        // ---- Custom worlds: a world file played in scene CustomWorld, and the world selection ----
+
+        private static void RegisterCustomWorlds()
+        {
+            EngineLoop.RegisterScene("CustomWorld", CustomWorld);
+            EngineLoop.RegisterScene("WorldSelect_Dynamic", WorldSelectDynamic);
+        }
+
+        /// <summary>The side of a custom world's grid cell, in metres.</summary>
+        private const float CellSize = 0.5f;
+
+        /// <summary>
+        /// The world of the file BraverexSimContext.LoadedCustomWorld names: the common objects
+        /// without their spawner (the file has its own), the grid, the floor, and the
+        /// CustomWorldManager with a few placeholder prefabs of each kind and four materials.
+        /// </summary>
+        public static void CustomWorld()
+        {
+            World(Vector3.zero, Quaternion.identity);
+            Object.DestroyImmediate(GameObject.Find("BraverexSpawner"));
+
+            Grid grid = Build.Object("WorldGrid", null, typeof(Grid)).GetComponent<Grid>();
+            grid.cellSize = new Vector3(CellSize, CellSize, CellSize);
+            grid.cellSwizzle = GridLayout.CellSwizzle.XZY;
+            GameObject floor = Build.Box("Floor", null, Vector3.zero, new Vector3(1f, 0.1f, 1f));
+            floor.tag = "TerrainFloor";
+
+            // Inactive while its Inspector values are set: its Awake builds the world.
+            GameObject go = Build.Object("CustomWorldManager", null);
+            go.SetActive(false);
+            CustomWorldManager manager = go.AddComponent<CustomWorldManager>();
+            manager.WorldGrid = grid;
+            manager.Floor = floor;
+            foreach (string name in new[] { "GRID", "WOOD", "RED", "BLUE" })
+            {
+                manager.m_MaterialPrefabs.Add(new CustomWorldManager.MaterialPrefab { name = name, prefab = new Material(Shader.Find("Standard")) { name = name } });
+            }
+            manager.m_TerrainPrefabs.Add(EngineLoop.BuildAsset(() => TerrainPiece("BLOCK", new Vector3(CellSize, CellSize, CellSize))));
+            manager.m_TerrainPrefabs.Add(EngineLoop.BuildAsset(() => TerrainPiece("WALL", new Vector3(CellSize, 0.3f, 0.05f))));
+            manager.m_WorldObjectPrefabs.Add(EngineLoop.BuildAsset(CustomBox));
+            manager.m_WorldObjectPrefabs.Add(EngineLoop.BuildAsset(QRPanel));
+            manager.m_WorldObjectPrefabs.Add(EngineLoop.BuildAsset(ArUcoPanel));
+            manager.m_WorldObjectPrefabs.Add(EngineLoop.BuildAsset(RoadSign));
+            manager.m_RobotSpawnerPrefabs.Add(EngineLoop.BuildAsset(CustomSpawner));
+            manager.m_SpecialZonePrefabs.Add(EngineLoop.BuildAsset(() => ZoneElement<LoadUnloadZone>("LOAD_ZONE")));
+            manager.m_SpecialZonePrefabs.Add(EngineLoop.BuildAsset(() => ZoneElement<FinalPositionZone>("FINAL_ZONE")));
+            manager.m_SpecialZonePrefabs.Add(EngineLoop.BuildAsset(() => ZoneElement<ObjectSpawnZone>("SPAWN_ZONE")));
+            go.SetActive(true);
+        }
+
+        /// <summary>
+        /// A custom world element: CustomWorldObjectData on the root and the pivot chain. The
+        /// manager puts the root at a cell's corner (its +x, +z side), so PositionPivot sits half
+        /// a cell back, in the cell's centre.
+        /// </summary>
+        private static GameObject CustomElement(string objectName, CustomWorldManager.ObjectType type, out Transform scalePivot)
+        {
+            GameObject root = Build.Object(objectName, null);
+            CustomWorldObjectData data = root.AddComponent<CustomWorldObjectData>();
+            data.ObjectName = objectName;
+            data.Type = type;
+            Transform position = Build.Object("PositionPivot", root.transform, new Vector3(-CellSize / 2f, 0f, -CellSize / 2f)).transform;
+            Transform rotation = Build.Object("RotationPivot", position).transform;
+            scalePivot = Build.Object("ScalePivot", rotation).transform;
+            return root;
+        }
+
+        /// <summary>A box standing on the ground of its cell; its renderer takes the world's material.</summary>
+        private static GameObject Part(GameObject element, Transform parent, string name, Vector3 size, float y)
+        {
+            GameObject part = Build.Box(name, parent, new Vector3(0f, y, 0f), size);
+            element.GetComponent<CustomWorldObjectData>().PaintableRenderers.Add(part.GetComponent<MeshRenderer>());
+            return part;
+        }
+
+        private static GameObject TerrainPiece(string name, Vector3 size)
+        {
+            GameObject piece = CustomElement(name, CustomWorldManager.ObjectType.TERRAIN, out Transform scalePivot);
+            piece.tag = "CustomWorldTerrain";
+            Part(piece, scalePivot, "Piece", size, size.y / 2f);
+            return piece;
+        }
+
+        /// <summary>A 10 cm box that the simulator port reports and moves, by its name in the world.</summary>
+        private static GameObject CustomBox()
+        {
+            GameObject box = CustomElement("BOX", CustomWorldManager.ObjectType.INTERACTABLE, out Transform scalePivot);
+            box.tag = "Interactable";
+            Part(box, scalePivot, "Box", new Vector3(0.1f, 0.1f, 0.1f), 0.05f);
+            return box;
+        }
+
+        /// <summary>A panel whose QR code reads the world's property value.</summary>
+        private static GameObject QRPanel()
+        {
+            GameObject panel = CustomElement("QR_PANEL", CustomWorldManager.ObjectType.STATIC, out Transform scalePivot);
+            GameObject board = Part(panel, scalePivot, "Panel", new Vector3(0.3f, 0.3f, 0.02f), 0.3f);
+            Build.Object("QR", board.transform, typeof(QRInfo));
+            return panel;
+        }
+
+        /// <summary>A panel with an ArUco tag whose id is the world's property value.</summary>
+        private static GameObject ArUcoPanel()
+        {
+            GameObject panel = CustomElement("ARUCO_PANEL", CustomWorldManager.ObjectType.STATIC, out Transform scalePivot);
+            GameObject board = Part(panel, scalePivot, "Panel", new Vector3(0.3f, 0.3f, 0.02f), 0.3f);
+            ArUcoTag(board.transform);
+            return panel;
+        }
+
+        private static Tag ArUcoTag(Transform parent)
+        {
+            GameObject face = Build.Object("ArUco", parent, new Vector3(0f, 0f, -0.51f), typeof(MeshRenderer));
+            Tag tag = face.AddComponent<Tag>();
+            tag.Face = face.GetComponent<MeshRenderer>();
+            tag.Face.sharedMaterial = new Material(Shader.Find("Standard")) { name = "ArUco" };
+            tag.ArucoTextures = new Texture2D[6];
+            for (int i = 0; i < tag.ArucoTextures.Length; i++)
+            {
+                tag.ArucoTextures[i] = new Texture2D(4, 4) { name = "ArUco" + i };
+            }
+            return tag;
+        }
+
+        /// <summary>A road sign with a STOP and a PEATON plate, carried as a QR code or an ArUco tag.</summary>
+        private static GameObject RoadSign()
+        {
+            GameObject sign = CustomElement("ROAD_SIGN", CustomWorldManager.ObjectType.STATIC, out Transform scalePivot);
+            Part(sign, scalePivot, "Post", new Vector3(0.03f, 0.5f, 0.03f), 0.25f);
+            GameObject plate = Build.Object("Plate", scalePivot, new Vector3(0f, 0.55f, 0f), typeof(MeshRenderer));
+            plate.GetComponent<MeshRenderer>().sharedMaterial = new Material(Shader.Find("Standard")) { name = "Plate" };
+            RoadSignData data = sign.AddComponent<RoadSignData>();
+            data.PlateRenderer = plate.GetComponent<MeshRenderer>();
+            data.QRCode = Build.Object("QR", plate.transform, typeof(QRInfo)).GetComponent<QRInfo>();
+            data.TagCode = ArUcoTag(plate.transform);
+            data.Signs = new List<RoadSignData.SignInfo>
+            {
+                new RoadSignData.SignInfo { Type = RoadSignData.SignType.STOP, SignTexture = new Texture2D(4, 4) { name = "STOP" } },
+                new RoadSignData.SignInfo { Type = RoadSignData.SignType.PEATON, SignTexture = new Texture2D(4, 4) { name = "PEATON" } }
+            };
+            return sign;
+        }
+
+        /// <summary>A robot spawner; the robot stands in the cell's centre, turned with the RotationPivot.</summary>
+        private static GameObject CustomSpawner()
+        {
+            GameObject spawner = CustomElement("SPAWNER", CustomWorldManager.ObjectType.SPAWNER, out Transform scalePivot);
+            spawner.AddComponent<SpawnerOptions>();
+            scalePivot.parent.gameObject.AddComponent<BraverexSpawner>();
+            return spawner;
+        }
+
+        /// <summary>
+        /// A flat zone over its cell; load and final-position zones show one material per type
+        /// (NONE, LOAD, UNLOAD, LOAD_UNLOAD).
+        /// </summary>
+        private static GameObject ZoneElement<T>(string name) where T : MonoBehaviour
+        {
+            GameObject zone = CustomElement(name, CustomWorldManager.ObjectType.SPECIAL_ZONE, out Transform scalePivot);
+            GameObject area = Zone("Area", scalePivot, new Vector3(0f, 0.005f, 0f), new Vector3(CellSize, 0.01f, CellSize));
+            T component = area.AddComponent<T>();
+            List<Material> materials = new List<Material>();
+            foreach (string type in new[] { "NONE", "LOAD", "UNLOAD", "LOAD_UNLOAD" })
+            {
+                materials.Add(new Material(Shader.Find("Standard")) { name = type });
+            }
+            Renderer renderer = area.GetComponent<MeshRenderer>();
+            switch (component)
+            {
+                case LoadUnloadZone load:
+                    load.ZoneRenderer = renderer;
+                    load.ZoneMaterials = materials;
+                    break;
+                case FinalPositionZone final:
+                    final.ZoneRenderer = renderer;
+                    final.ZoneMaterials = materials;
+                    break;
+                case ObjectSpawnZone spawn:
+                    spawn.ZoneRenderer = renderer;
+                    break;
+            }
+            return zone;
+        }
+
+        /// <summary>
+        /// The world selection: two tabs, the built-in worlds (WorldSelector) and the world files
+        /// (WorldCustomSelector), each list in a ScrollRect with a vertical scrollbar and with the
+        /// row template that it clones; the new-world button; and the modal panels for a built-in
+        /// world's information and templates.
+        /// </summary>
+        public static void WorldSelectDynamic()
+        {
+            MainCamera(new Vector3(0f, 1f, -2f));
+            Build.Object("EventSystem", null, typeof(EventSystem));
+            Transform canvas = Build.UI("WorldSelectCanvas", null, typeof(Canvas)).transform;
+
+            TabGroup tabs = Build.UI("Tabs", canvas, typeof(TabGroup)).GetComponent<TabGroup>();
+            GameObject standardPage = WorldList(canvas, "StandardWorlds");
+            GameObject customPage = WorldList(canvas, "CustomWorlds");
+            TabButton standardTab = Tab(tabs, "StandardTab", standardPage);
+            TabButton customTab = Tab(tabs, "CustomTab", customPage);
+
+            Transform modal = Build.UI("Modal", canvas, typeof(CustomWorldSelectorModalController)).transform;
+            CustomWorldSelectorModalController modalController = modal.GetComponent<CustomWorldSelectorModalController>();
+            modalController.StandardWorldInfoModal = Build.UI("InfoModal", modal);
+            modalController.InfoTitle = Build.UI("Title", modalController.StandardWorldInfoModal.transform, typeof(Text)).GetComponent<Text>();
+            modalController.InfoDescription = Build.UI("Description", modalController.StandardWorldInfoModal.transform, typeof(Text)).GetComponent<Text>();
+            modalController.StandardWorldInfoModal.SetActive(false);
+            modalController.StandardWorldEditModal = Build.UI("EditModal", modal);
+            Transform templates = Build.UI("Templates", modalController.StandardWorldEditModal.transform).transform;
+            modalController.TemplateButton = Build.UI("TemplateButton", templates, typeof(Button));
+            Build.UI("Text", modalController.TemplateButton.transform, typeof(Text));
+            modalController.TemplateButton.SetActive(false);
+            modalController.StandardWorldEditModal.SetActive(false);
+
+            GameObject standardList = Build.UI("Worlds", standardPage.transform);
+            standardList.SetActive(false);
+            WorldSelector worlds = standardList.AddComponent<WorldSelector>();
+            worlds.WorldsTabGroup = tabs;
+            worlds.WorldsTabButton = standardTab;
+            worlds.ModalController = modalController;
+            worlds.AllowEditWorlds = true;
+            worlds.defaultWorldIcon = Sprite.Create(new Texture2D(4, 4), new Rect(0f, 0f, 4f, 4f), new Vector2(0.5f, 0.5f));
+            worlds.WorldSelectorTemplate = StandardRow(standardList.transform);
+            // AllWorlds is a private serialized field: the scene file sets it, here reflection does.
+            typeof(WorldSelector).GetField("AllWorlds", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .SetValue(worlds, StandardWorlds());
+            standardList.SetActive(true);
+
+            GameObject customList = Build.UI("Worlds", customPage.transform);
+            customList.SetActive(false);
+            WorldCustomSelector custom = customList.AddComponent<WorldCustomSelector>();
+            custom.WorldsTabGroup = tabs;
+            custom.WorldsTabButton = customTab;
+            custom.ModalController = modalController;
+            custom.AllowEditWorlds = true;
+            custom.defaultWorldIcon = worlds.defaultWorldIcon;
+            custom.newWorldIcon = Sprite.Create(new Texture2D(4, 4), new Rect(0f, 0f, 4f, 4f), new Vector2(0.5f, 0.5f));
+            custom.WorldSelectorTemplate = CustomRow(customList.transform);
+            custom.NewWorldButton = Build.UI("NewWorldButton", customPage.transform, typeof(Button));
+            custom.NewWorldButton.GetComponent<Button>().onClick.AddPersistentListener(custom, "EditNewWorld");
+            customList.SetActive(true);
+
+            // The custom list starts hidden; selecting its tab shows it, and its Start runs then.
+            customPage.SetActive(false);
+        }
+
+        /// <summary>A page: a ScrollRect with its vertical scrollbar; the list goes under it.</summary>
+        private static GameObject WorldList(Transform canvas, string name)
+        {
+            GameObject page = Build.UI(name, canvas, typeof(ScrollRect));
+            Scrollbar scrollbar = Build.UI("Scrollbar", page.transform, typeof(Scrollbar)).GetComponent<Scrollbar>();
+            page.GetComponent<ScrollRect>().verticalScrollbar = scrollbar;
+            return page;
+        }
+
+        private static TabButton Tab(TabGroup group, string name, GameObject page)
+        {
+            TabButton tab = Build.UI(name, group.transform, typeof(Image), typeof(TabButton)).GetComponent<TabButton>();
+            tab.Group = group;
+            tab.Page = page;
+            tab.Background = tab.GetComponent<Image>();
+            group.TabButtons.Add(tab);
+            return tab;
+        }
+
+        /// <summary>The image and the name button that both row templates have under "WorldSelector".</summary>
+        private static GameObject Row(Transform list, out Transform selector)
+        {
+            GameObject row = Build.UI("WorldTemplate", list);
+            selector = Build.UI("WorldSelector", row.transform).transform;
+            Build.UI("WorldImage", selector, typeof(Image));
+            Transform button = Build.UI("WorldButton", selector, typeof(Button)).transform;
+            Build.UI("WorldName", button, typeof(Text));
+            Build.UI("WorldDescription", button, typeof(Text));
+            return row;
+        }
+
+        private static GameObject StandardRow(Transform list)
+        {
+            GameObject row = Row(list, out _);
+            Build.UI("StandardEdit", row.transform, typeof(Button));
+            Build.UI("StandardInfo", row.transform, typeof(Button)).SetActive(false);
+            row.SetActive(false);
+            return row;
+        }
+
+        /// <summary>
+        /// The custom row: its CustomWorldButton plays the world from the name button, and its
+        /// context menu (opened by ContextButton) edits, renames, copies or deletes it.
+        /// </summary>
+        private static GameObject CustomRow(Transform list)
+        {
+            GameObject row = Row(list, out Transform selector);
+            CustomWorldButton world = selector.gameObject.AddComponent<CustomWorldButton>();
+            selector.Find("WorldButton").GetComponent<Button>().onClick.AddPersistentListener(world, "LoadWorld");
+            Build.UI("ContextButton", selector, typeof(Button)).GetComponent<Button>().onClick.AddPersistentListener(world, "ToggleContextMenu");
+            world.ContextMenu = Build.UI("ContextMenu", selector);
+            world.NameInput = Build.UI("NameInput", world.ContextMenu.transform, typeof(TMP_InputField)).GetComponent<TMP_InputField>();
+            foreach ((string button, string action) in new[] { ("EditBtn", "EditWorld"), ("RenameBtn", "RenameWorld"), ("DuplicateBtn", "DuplicateWorld"), ("DeleteBtn", "DeleteWorld") })
+            {
+                Build.UI(button, world.ContextMenu.transform, typeof(Button)).GetComponent<Button>().onClick.AddPersistentListener(world, action);
+            }
+            world.ContextMenu.SetActive(false);
+            row.SetActive(false);
+            return row;
+        }
+
+        /// <summary>
+        /// The built-in worlds this player has, in the order shown, and one that stays hidden
+        /// (DevWorld, disabled). CuatroParedes can be opened in the editor as its "Base" template.
+        /// </summary>
+        private static World[] StandardWorlds()
+        {
+            List<World> worlds = new List<World>();
+            foreach (string scene in new[] { "CuatroParedes", "CuatroParedesCilindro", "CuatroParedesCuatroCilindros", "DodgeBlock", "AparcamientoJusto", "Rampa", "PhotoWorld", "Laberinto", "BoxesArUcos", "Reciclaje", "EleColors", "AparcamientoOcupado", "CarreteraPeatones", "CarreteraSlowBraverex", "CiudadSimple", "DevWorld" })
+            {
+                worlds.Add(new World
+                {
+                    WorldName = scene,
+                    Scene = System.Enum.Parse<SceneLoader.WorldScene>(scene),
+                    DescriptionId = "",
+                    Templates = scene == "CuatroParedes" ? new List<string> { "Base" } : new List<string>(),
+                    Enabled = scene != "DevWorld"
+                });
+            }
+            return worlds.ToArray();
         }
     }
 }

@@ -55,5 +55,15 @@ namespace Braverex.Simulator.Scenes
             }
             return _robotTypes[0];
         }
+
+        /// <summary>
+        /// The type of the selected robot; Default, with an error in the log, while no type is
+        /// registered.
+        /// </summary>
+        public static BraverexSimContext.RobotTypes GetSelectedRobotType()
+        {
+            RobotTypePreferences preferences = GetSelectedRobotPreferences();
+            return preferences != null ? preferences.RobotType : BraverexSimContext.RobotTypes.Default;
+        }
     }
 }

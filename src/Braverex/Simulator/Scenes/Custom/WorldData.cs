@@ -8,7 +8,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using Newtonsoft.Json;
-using Braverex.Simulator.EinsteinEngine;
 using UnityEngine;
 
 namespace Braverex.Simulator.Scenes.Custom

@@ -44,6 +44,13 @@ namespace Braverex.Simulator.Scenes.Objects
                 Debug.LogError("BraverexSpawner: robot prefab " + robotType.RobotPrefab.name + " has no BraverexFramework");
             }
 
+            // A custom world's spawner sets which optional modules its robot loads.
+            SpawnerOptions options = GetComponentInParent<SpawnerOptions>();
+            if (options != null && framework != null)
+            {
+                options.ApplyModules(framework.modulesConfig, robotType);
+            }
+
             if (!robot.activeSelf)
             {
                 robot.SetActive(true);

@@ -1,9 +1,10 @@
 /*
  * Spawns the scene's robots, one per active BraverexSpawner, from the prefab of the selected robot
- * type (RobotTypeManager) and under the scene object "SpawnedRobots". SceneSpawners keeps the
- * spawners in the order used: the robot of SceneSpawners[i] gets BraverexIDX i. When the list is
- * not filled in the Inspector, the scene's active spawners are found. Start spawns the robots, and
- * its early execution order makes them exist before the scene controllers and the UI start. A
+ * type (RobotTypeManager), or of the type a custom world's spawner fixes (SpawnerOptions), and
+ * under the scene object "SpawnedRobots". SceneSpawners keeps the spawners in the order used: the
+ * robot of SceneSpawners[i] gets BraverexIDX i. When the list is not filled in the Inspector, the
+ * scene's active spawners are found. Start spawns the robots, and its early execution order makes
+ * them exist before the scene controllers and the UI start. A
  * spawner that still has its robot keeps it: UIController.ResetSimulation calls SpawnRobots right
  * after asking for the scene reload, and the reloaded scene's manager spawns the fresh robots, so
  * no second robot is started while the old one still holds its ports.
@@ -53,7 +54,16 @@ namespace Braverex.Simulator.Scenes.Objects
             {
                 if (SceneSpawners[i].SpawnedRobot == null)
                 {
-                    SceneSpawners[i].SpawnRobot(robotType, parent, i);
+                    // A custom world's spawner may fix its own robot type; an unregistered one
+                    // gets no robot (GetRobotPreferences logs it).
+                    SpawnerOptions options = SceneSpawners[i].GetComponentInParent<SpawnerOptions>();
+                    RobotTypePreferences spawnerType = options != null && options.UseFixedRobot
+                        ? RobotTypeManager.GetRobotPreferences(options.SelectedRobot)
+                        : robotType;
+                    if (spawnerType != null && spawnerType.RobotPrefab != null)
+                    {
+                        SceneSpawners[i].SpawnRobot(spawnerType, parent, i);
+                    }
                 }
             }
         }
