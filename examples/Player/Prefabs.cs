@@ -8,7 +8,9 @@ using System.Collections.Generic;
 using Braverex;
 using Braverex.Modules;
 using Braverex.Simulator;
+using Braverex.Simulator.Modules;
 using Braverex.Simulator.Scenes;
+using Braverex.Simulator.Scenes.Objects;
 using Crosstales.RTVoice;
 using NWH.WheelController3D;
 using TMPro;
@@ -200,6 +202,7 @@ namespace Player
             robot.AddComponent<EmotionSoundModule>();
             Vision(robot, phone);
             PhoneSensors(robot, phone);
+            LoadPlatform(robot);
             return robot;
         }
 
@@ -243,6 +246,32 @@ namespace Player
             robot.AddComponent<PusherModule>();
             robot.AddComponent<ObjectPusherModule>();
             robot.AddComponent<BoxPusherModule>();
+        }
+
+        /// <summary>
+        /// The ItemLoadController and what it loads onto: a kinematic platform on top of the body
+        /// and "LoadedItems" over it, where a loaded BOX (a 10 cm box whose FixedJoint holds it to
+        /// the platform) is put.
+        /// </summary>
+        private static void LoadPlatform(GameObject robot)
+        {
+            GameObject platform = Build.Object("LoadPlatform", robot.transform, new Vector3(0f, 0.07f, 0f), typeof(Rigidbody));
+            platform.GetComponent<Rigidbody>().isKinematic = true;
+            ItemLoadController loader = robot.AddComponent<ItemLoadController>();
+            loader.LoadPlatformRigidBody = platform.GetComponent<Rigidbody>();
+            loader.LoadedItemsObject = Build.Object("LoadedItems", platform.transform, new Vector3(0f, 0.05f, 0f));
+            loader.LoadableItems = new List<ItemLoadController.LoadableItemPrefabs>
+            {
+                new ItemLoadController.LoadableItemPrefabs { Item = LoadableItem.BOX, Prefab = EngineLoop.BuildAsset(LoadedBox) }
+            };
+        }
+
+        private static GameObject LoadedBox()
+        {
+            GameObject box = Build.Object("BOX", null, typeof(Rigidbody), typeof(FixedJoint));
+            box.GetComponent<Rigidbody>().useGravity = false;
+            Build.Object("Box", box.transform, typeof(MeshRenderer)).transform.localScale = new Vector3(0.1f, 0.1f, 0.1f);
+            return box;
         }
 
         /// <summary>

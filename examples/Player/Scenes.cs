@@ -146,10 +146,22 @@ namespace Player
             simControl.tag = "SimControl";
             simControl.AddComponent<WebSocketRemoteSimControl>();
             simControl.AddComponent<SimControlModule>();
+            SimModules(simControl);
             simControl.AddComponent<DontDestroyMe>();
 
             // The text-to-speech speaker that the robots' SoundManager takes as its singleton.
             Build.Object("RTVoice", null, typeof(Speaker));
+        }
+
+        /// <summary>
+        /// The simulator control object's pose and load modules: robot poses (SIM-LOCATION),
+        /// object poses (SIM-OBJECT-LOCATION) and loading (SIM-LOAD-ITEM, SIM-UNLOAD-ITEM).
+        /// </summary>
+        private static void SimModules(GameObject simControl)
+        {
+            simControl.AddComponent<SimLocationModule>();
+            simControl.AddComponent<SimObjectLocationModule>();
+            simControl.AddComponent<Braverex.Simulator.Modules.SimLoadUnloadModule>();
         }
 
         private static void MainCamera(Vector3 position)
@@ -930,6 +942,7 @@ namespace Player
                 case LoadUnloadZone load:
                     load.ZoneRenderer = renderer;
                     load.ZoneMaterials = materials;
+                    LoadZoneTrigger(area);
                     break;
                 case FinalPositionZone final:
                     final.ZoneRenderer = renderer;
@@ -940,6 +953,20 @@ namespace Player
                     break;
             }
             return zone;
+        }
+
+        /// <summary>
+        /// The load zone's trigger: the area's cell up to 2 cm high, where a robot's body enters,
+        /// on the Ignore Raycast layer so that the wheels' ground rays pass through it; it stays
+        /// below the IR sensors' rays.
+        /// </summary>
+        private static void LoadZoneTrigger(GameObject area)
+        {
+            area.layer = LayerMask.NameToLayer("Ignore Raycast");
+            BoxCollider trigger = area.AddComponent<BoxCollider>();
+            trigger.isTrigger = true;
+            trigger.center = new Vector3(0f, 0.5f, 0f);
+            trigger.size = new Vector3(1f, 2f, 1f);
         }
 
         /// <summary>

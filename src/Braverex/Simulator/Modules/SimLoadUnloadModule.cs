@@ -138,11 +138,10 @@ namespace Braverex.Simulator.Modules
                     if (CanNotify())
                     {
                         var loadControl = entry.Value.gameObject.GetComponent<ItemLoadController>(); 
-                        // A robot without an ItemLoadController ends the whole pass early, and
-                        // robots after it get no report this tick.
+                        // A robot without an ItemLoadController is skipped.
                         if (loadControl == null)
                         {
-                            return;
+                            continue;
                         }
                         
                         var loaded = loadControl.IsLoaded();

@@ -2,10 +2,12 @@
  * An area of a custom world where a robot loads the zone's item, unloads it, or both. The zone's
  * type follows its two switches: LOAD, UNLOAD, LOAD_UNLOAD or NONE, and its renderer shows the
  * material of that type (ZoneMaterials holds one per type, in that order). The world file keeps
- * the type's name as the zone's property.
+ * the type's name as the zone's property. A robot whose collider is inside the zone's trigger has
+ * it as its ItemLoadController's current zone, where it loads and unloads.
  */
 using System;
 using System.Collections.Generic;
+using Braverex.Simulator.Modules;
 using UnityEngine;
 
 namespace Braverex.Simulator.Scenes.Objects
@@ -86,6 +88,28 @@ namespace Braverex.Simulator.Scenes.Objects
         public string GetZoneType()
         {
             return _type.ToString();
+        }
+
+        private void OnTriggerEnter(Collider other)
+        {
+            ItemLoadController loader = other.GetComponentInParent<ItemLoadController>();
+            if (loader != null)
+            {
+                loader.currentZone = this;
+            }
+        }
+
+        /// <summary>
+        /// Leaving clears the robot's zone only when it is still this one, so a robot that has
+        /// already entered a neighbouring zone keeps that.
+        /// </summary>
+        private void OnTriggerExit(Collider other)
+        {
+            ItemLoadController loader = other.GetComponentInParent<ItemLoadController>();
+            if (loader != null && loader.currentZone == this)
+            {
+                loader.currentZone = null;
+            }
         }
     }
 }
