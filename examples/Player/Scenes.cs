@@ -19,7 +19,7 @@ using UnityEngine.UI;
 
 namespace Player
 {
-    public static class Scenes
+    public static partial class Scenes
     {
         public static void Register()
         {
@@ -764,6 +764,7 @@ namespace Player
         {
             EngineLoop.RegisterScene("CustomWorld", CustomWorld);
             EngineLoop.RegisterScene("WorldSelect_Dynamic", WorldSelectDynamic);
+            EngineLoop.RegisterScene("CustomWorldEditor", CustomWorldEditor);
         }
 
         /// <summary>The side of a custom world's grid cell, in metres.</summary>
@@ -771,14 +772,23 @@ namespace Player
 
         /// <summary>
         /// The world of the file BraverexSimContext.LoadedCustomWorld names: the common objects
-        /// without their spawner (the file has its own), the grid, the floor, and the
-        /// CustomWorldManager with a few placeholder prefabs of each kind and four materials.
+        /// without their spawner (the file has its own) and the custom world's content.
         /// </summary>
         public static void CustomWorld()
         {
             World(Vector3.zero, Quaternion.identity);
             Object.DestroyImmediate(GameObject.Find("BraverexSpawner"));
+            CustomWorldContent(null);
+        }
 
+        /// <summary>
+        /// What the custom world and the world editor share: the grid, the floor, and the
+        /// CustomWorldManager with a few placeholder prefabs of each kind and five materials (JAZZ
+        /// an easter egg). <paramref name="setUp"/> sets the editor's values on the manager
+        /// before its Awake builds the world.
+        /// </summary>
+        private static CustomWorldManager CustomWorldContent(System.Action<CustomWorldManager> setUp)
+        {
             Grid grid = Build.Object("WorldGrid", null, typeof(Grid)).GetComponent<Grid>();
             grid.cellSize = new Vector3(CellSize, CellSize, CellSize);
             grid.cellSwizzle = GridLayout.CellSwizzle.XZY;
@@ -791,13 +801,14 @@ namespace Player
             CustomWorldManager manager = go.AddComponent<CustomWorldManager>();
             manager.WorldGrid = grid;
             manager.Floor = floor;
-            foreach (string name in new[] { "GRID", "WOOD", "RED", "BLUE" })
+            foreach (string name in new[] { "GRID", "WOOD", "RED", "BLUE", "JAZZ" })
             {
-                manager.m_MaterialPrefabs.Add(new CustomWorldManager.MaterialPrefab { name = name, prefab = new Material(Shader.Find("Standard")) { name = name } });
+                manager.m_MaterialPrefabs.Add(new CustomWorldManager.MaterialPrefab { name = name, prefab = new Material(Shader.Find("Standard")) { name = name }, isEasterEgg = name == "JAZZ" });
             }
             manager.m_TerrainPrefabs.Add(EngineLoop.BuildAsset(() => TerrainPiece("BLOCK", new Vector3(CellSize, CellSize, CellSize))));
             manager.m_TerrainPrefabs.Add(EngineLoop.BuildAsset(() => TerrainPiece("WALL", new Vector3(CellSize, 0.3f, 0.05f))));
             manager.m_WorldObjectPrefabs.Add(EngineLoop.BuildAsset(CustomBox));
+            manager.m_WorldObjectPrefabs.Add(EngineLoop.BuildAsset(PaperCup));
             manager.m_WorldObjectPrefabs.Add(EngineLoop.BuildAsset(QRPanel));
             manager.m_WorldObjectPrefabs.Add(EngineLoop.BuildAsset(ArUcoPanel));
             manager.m_WorldObjectPrefabs.Add(EngineLoop.BuildAsset(RoadSign));
@@ -805,20 +816,27 @@ namespace Player
             manager.m_SpecialZonePrefabs.Add(EngineLoop.BuildAsset(() => ZoneElement<LoadUnloadZone>("LOAD_ZONE")));
             manager.m_SpecialZonePrefabs.Add(EngineLoop.BuildAsset(() => ZoneElement<FinalPositionZone>("FINAL_ZONE")));
             manager.m_SpecialZonePrefabs.Add(EngineLoop.BuildAsset(() => ZoneElement<ObjectSpawnZone>("SPAWN_ZONE")));
+            // Load zones are for worlds of AGVs only (RobotsAvailableTo).
+            manager.m_SpecialZonePrefabs[0].GetComponent<CustomWorldObjectData>().RobotsAvailableTo.Add(BraverexSimContext.RobotTypes.AGV);
+            setUp?.Invoke(manager);
             go.SetActive(true);
+            return manager;
         }
 
         /// <summary>
         /// A custom world element: CustomWorldObjectData on the root and the pivot chain. The
         /// manager puts the root at a cell's corner (its +x, +z side), so PositionPivot sits half
-        /// a cell back, in the cell's centre.
+        /// a cell back, in the cell's centre. The editor may move and turn every element.
         /// </summary>
         private static GameObject CustomElement(string objectName, CustomWorldManager.ObjectType type, out Transform scalePivot)
         {
             GameObject root = Build.Object(objectName, null);
             CustomWorldObjectData data = root.AddComponent<CustomWorldObjectData>();
             data.ObjectName = objectName;
+            data.EditorName = objectName;
             data.Type = type;
+            data.CanMove = true;
+            data.CanRotate = true;
             Transform position = Build.Object("PositionPivot", root.transform, new Vector3(-CellSize / 2f, 0f, -CellSize / 2f)).transform;
             Transform rotation = Build.Object("RotationPivot", position).transform;
             scalePivot = Build.Object("ScalePivot", rotation).transform;
@@ -837,6 +855,9 @@ namespace Player
         {
             GameObject piece = CustomElement(name, CustomWorldManager.ObjectType.TERRAIN, out Transform scalePivot);
             piece.tag = "CustomWorldTerrain";
+            // The editor scales a piece's height, in cells, and paints it.
+            piece.GetComponent<CustomWorldObjectData>().CanScale = true;
+            piece.GetComponent<CustomWorldObjectData>().CanPaint = true;
             Part(piece, scalePivot, "Piece", size, size.y / 2f);
             return piece;
         }
@@ -846,8 +867,20 @@ namespace Player
         {
             GameObject box = CustomElement("BOX", CustomWorldManager.ObjectType.INTERACTABLE, out Transform scalePivot);
             box.tag = "Interactable";
+            box.GetComponent<CustomWorldObjectData>().CanPaint = true;
             Part(box, scalePivot, "Box", new Vector3(0.1f, 0.1f, 0.1f), 0.05f);
             return box;
+        }
+
+        /// <summary>A paper cup: the editor lets it take the easter-egg materials too.</summary>
+        private static GameObject PaperCup()
+        {
+            GameObject cup = CustomElement("CUP", CustomWorldManager.ObjectType.INTERACTABLE, out Transform scalePivot);
+            cup.tag = "Interactable";
+            cup.GetComponent<CustomWorldObjectData>().EditorName = "Paper Cup";
+            cup.GetComponent<CustomWorldObjectData>().CanPaint = true;
+            Part(cup, scalePivot, "Cup", new Vector3(0.06f, 0.1f, 0.06f), 0.05f);
+            return cup;
         }
 
         /// <summary>A panel whose QR code reads the world's property value.</summary>
@@ -901,23 +934,28 @@ namespace Player
             return sign;
         }
 
-        /// <summary>A robot spawner; the robot stands in the cell's centre, turned with the RotationPivot.</summary>
+        /// <summary>
+        /// A robot spawner; the robot stands in the cell's centre, turned with the RotationPivot.
+        /// A flat pad marks it, where the editor clicks it.
+        /// </summary>
         private static GameObject CustomSpawner()
         {
             GameObject spawner = CustomElement("SPAWNER", CustomWorldManager.ObjectType.SPAWNER, out Transform scalePivot);
+            Build.Box("Pad", scalePivot, new Vector3(0f, 0.005f, 0f), new Vector3(CellSize, 0.01f, CellSize));
             spawner.AddComponent<SpawnerOptions>();
             scalePivot.parent.gameObject.AddComponent<BraverexSpawner>();
             return spawner;
         }
 
         /// <summary>
-        /// A flat zone over its cell; load and final-position zones show one material per type
-        /// (NONE, LOAD, UNLOAD, LOAD_UNLOAD).
+        /// A flat zone over its cell, solid so the editor can click it; load and final-position
+        /// zones show one material per type (NONE, LOAD, UNLOAD, LOAD_UNLOAD).
         /// </summary>
         private static GameObject ZoneElement<T>(string name) where T : MonoBehaviour
         {
             GameObject zone = CustomElement(name, CustomWorldManager.ObjectType.SPECIAL_ZONE, out Transform scalePivot);
             GameObject area = Zone("Area", scalePivot, new Vector3(0f, 0.005f, 0f), new Vector3(CellSize, 0.01f, CellSize));
+            area.AddComponent<BoxCollider>();
             T component = area.AddComponent<T>();
             List<Material> materials = new List<Material>();
             foreach (string type in new[] { "NONE", "LOAD", "UNLOAD", "LOAD_UNLOAD" })

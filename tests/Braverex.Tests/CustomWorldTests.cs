@@ -247,8 +247,12 @@ namespace Braverex.Tests
             Click(GameObject.Find("WorldSelectCanvas/CustomWorlds/NewWorldButton"));
             Assert.Equal(("Base", ""), (BraverexSimContext.EditorTemplate, BraverexSimContext.LoadedCustomWorld));
             _player.Frames(1);
+            Assert.Equal("CustomWorldEditor", SceneManager.GetActiveScene().name);
 
-            Click(rows["MAZE"], "WorldSelector/WorldButton");
+            OpenSelection();
+            Click(GameObject.Find("WorldSelectCanvas/Tabs/CustomTab"));
+            _player.Frames(1);
+            Click(Rows("CustomWorlds")["MAZE"], "WorldSelector/WorldButton");
             _player.Frames(2);
             Assert.Equal(("CustomWorld", maze, BraverexSimContext.WorldTabs.CUSTOM),
                 (SceneManager.GetActiveScene().name, BraverexSimContext.LoadedCustomWorld, BraverexSimContext.WorldSelectTab));

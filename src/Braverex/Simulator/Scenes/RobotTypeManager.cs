@@ -44,6 +44,28 @@ namespace Braverex.Simulator.Scenes
         }
 
         /// <summary>
+        /// The type whose RobotBaseName is that name (as the world editor lists it); null, with an
+        /// error in the log, when no registered type has it.
+        /// </summary>
+        public static RobotTypePreferences GetRobotPreferences(string robotBaseName)
+        {
+            RobotTypePreferences preferences = _robotTypes.Find(p => p.RobotBaseName == robotBaseName);
+            if (preferences == null)
+            {
+                Debug.LogError("RobotTypeManager: no robot type is named " + robotBaseName);
+            }
+            return preferences;
+        }
+
+        /// <summary>
+        /// Every registered type, the selected one first; a new list each call.
+        /// </summary>
+        public static List<BraverexSimContext.RobotTypes> GetAllRobotTypes()
+        {
+            return _robotTypes.ConvertAll(p => p.RobotType);
+        }
+
+        /// <summary>
         /// Null, with an error in the log, while no type is registered.
         /// </summary>
         public static RobotTypePreferences GetSelectedRobotPreferences()

@@ -2,9 +2,11 @@
  * An area of a custom world where an object appears when the world is played: one of the zone's
  * prefabs, painted with one of its materials, both drawn with UnityEngine.Random (so a seeded run
  * draws the same), at a point drawn inside the area's renderer bounds on the area's floor. The
- * lists keep their default entry first.
+ * lists keep their default entry first. In the world editor the zone shows instead a hologram of
+ * its default object, and the world file keeps its lists as its property value.
  */
 using System.Collections.Generic;
+using System.Linq;
 using Braverex.Simulator.Scenes.Custom;
 using UnityEngine;
 
@@ -19,6 +21,11 @@ namespace Braverex.Simulator.Scenes.Objects
         /// The area's shape; without it the object appears at the zone's position.
         /// </summary>
         public Renderer ZoneRenderer;
+
+        /// <summary>
+        /// The copy of the default object that ResetHologram shows; null while there is none.
+        /// </summary>
+        private GameObject _hologram;
 
         /// <summary>
         /// Places the drawn object under the given parent and returns it; null when the zone has
@@ -53,6 +60,56 @@ namespace Braverex.Simulator.Scenes.Objects
                 }
             }
             return spawned;
+        }
+    
+        /// <summary>
+        /// Replaces the hologram with a copy of the default object (the first prefab), painted
+        /// with the default material, standing in the middle of the area. The copy has no
+        /// colliders, so clicks and rays pass through it. With no prefab there is no hologram.
+        /// </summary>
+        public void ResetHologram()
+        {
+            if (_hologram != null)
+            {
+                Destroy(_hologram);
+                _hologram = null;
+            }
+            if (CustomWorldObjectPrefabs.Count == 0)
+            {
+                return;
+            }
+
+            Vector3 position = transform.position;
+            if (ZoneRenderer != null)
+            {
+                Bounds area = ZoneRenderer.bounds;
+                position = new Vector3(area.center.x, area.min.y, area.center.z);
+            }
+
+            _hologram = Instantiate(CustomWorldObjectPrefabs[0], position, transform.rotation, transform);
+            foreach (Collider collider in _hologram.GetComponentsInChildren<Collider>(true))
+            {
+                Destroy(collider);
+            }
+            CustomWorldObjectData data = _hologram.GetComponent<CustomWorldObjectData>();
+            if (CustomWorldMaterials.Count > 0 && data != null)
+            {
+                foreach (Renderer renderer in data.PaintableRenderers)
+                {
+                    renderer.material = CustomWorldMaterials[0].prefab;
+                }
+            }
+        }
+
+        /// <summary>
+        /// The lists as the world file keeps them: the objects' names, then the materials' names,
+        /// each list separated by commas with its default first, the two lists joined by a
+        /// semicolon (e.g. "BOX,CUP;RED").
+        /// </summary>
+        public string GetPropertyValue()
+        {
+            return string.Join(",", CustomWorldObjectPrefabs.Select(p => p.GetComponent<CustomWorldObjectData>().ObjectName))
+                + ";" + string.Join(",", CustomWorldMaterials.Select(m => m.name));
         }
     }
 }

@@ -112,7 +112,7 @@ namespace Braverex.Simulator.Scenes.Custom.Editor
             CurrentWorldName.text = BraverexSimContext.EditorWorldName;
             ObjectProperties.SetActive(false);
             EditCursor.Subscribe(this);
-            SpawnerZoneProperties.GetComponentInChildren<SpawnerZoneUIController>().Initialize();
+            SpawnerZoneProperties.GetComponentInChildren<SpawnerZoneUIController>(true).Initialize();
         }
 
         /// <summary>
@@ -518,6 +518,7 @@ namespace Braverex.Simulator.Scenes.Custom.Editor
                         // Each grab places a single object and returns to IDLE; placing another
                         // needs a new palette click.
                         ObjectCursor.PlaceObject();
+                        this.PendingSaveChanges = true;
                         ChangeState(EditorUIState.IDLE);
                     }
                     // A quick right click cancels placing and drops the held prefab.
@@ -592,7 +593,7 @@ namespace Braverex.Simulator.Scenes.Custom.Editor
         /// </summary>
         public void Undo()
         {
-            if (WorldManager.GetCurrentStateIndex() <= WorldManager.GetStateCount() - 1)
+            if (WorldManager.GetCurrentStateIndex() < WorldManager.GetStateCount() - 1)
             {
                 ObjectCursor.UngrabObject();
                 EditCursor.StopEditObject();
@@ -963,6 +964,8 @@ namespace Braverex.Simulator.Scenes.Custom.Editor
             {
                 finalPositionZoneData.SetActive(true);
                 FinalPositionZone loadZone = gobject.GetComponentInChildren<FinalPositionZone>();
+                finalPositionZoneData.transform.Find("FinalPositionZoneToggles/LoadToggle").GetComponent<Toggle>().SetIsOnWithoutNotify(loadZone.LoadZone);
+                finalPositionZoneData.transform.Find("FinalPositionZoneToggles/UnloadToggle").GetComponent<Toggle>().SetIsOnWithoutNotify(loadZone.UnloadZone);
                 showZones = true;
             }
 
@@ -1144,21 +1147,24 @@ namespace Braverex.Simulator.Scenes.Custom.Editor
             // Keeps the position fields in step with the cursor, both during a drag and when the
             // move is final.
             UpdateTransformProperties();
+            this.PendingSaveChanges = true;
         }
 
         public void OnObjectRotated(GameObject gobject)
         {
+            this.PendingSaveChanges = true;
         }
 
         public void OnObjectScaled(GameObject gobject, bool final)
         {
             // Scale changes refresh the same fields that moves do.
             UpdateTransformProperties();
+            this.PendingSaveChanges = true;
         }
 
         public void OnObjectDeleted(GameObject gobject)
         {
-
+            this.PendingSaveChanges = true;
         }
 
         /******* UI elements functions **********/
@@ -1415,8 +1421,10 @@ namespace Braverex.Simulator.Scenes.Custom.Editor
             FinalPositionZone loadZone = EditCursor.SelectedObject.GetComponentInChildren<FinalPositionZone>();
             if (loadZone != null)
             {
-                // Lets the zone recompute its type and stores the result as the object's property,
-                // marking the world as changed.
+                // Copies the toggles onto the zone, lets it recompute its type and stores the
+                // result as the object's property, marking the world as changed.
+                loadZone.LoadZone = loadToggle.isOn;
+                loadZone.UnloadZone = unloadToggle.isOn;
                 loadZone.SetZoneType();
                 WorldManager.ChangeObjectProperty(EditCursor.SelectedObject, loadZone.GetZoneType());
                 this.PendingSaveChanges = true;
