@@ -12,6 +12,7 @@ using Braverex.Simulator.Scenes.Custom;
 using Braverex.Simulator.Scenes.Objects;
 using Braverex.Simulator.UI;
 using Crosstales.RTVoice;
+using NWH.WheelController3D;
 using TMPro;
 using UnityEngine;
 using UnityEngine.EventSystems;
@@ -32,11 +33,20 @@ namespace Player
             RegisterCustomWorlds();
         }
 
-        /// <summary>The first scene; it holds the camera and the event system.</summary>
+        /// <summary>
+        /// The first scene: the camera, the event system, the menu's About text and links, and
+        /// the menu robot. A run that names a world on its command line only passes through the
+        /// menu; it gets no menu robot, so that the robot port is the world robot's from the start.
+        /// </summary>
         public static void MainMenu()
         {
             MainCamera(new Vector3(0f, 1f, -2f));
             Build.Object("EventSystem", null, typeof(EventSystem));
+            MenuCanvas();
+            if (string.IsNullOrEmpty(BraverexSimContext.TargetWorld) && string.IsNullOrEmpty(BraverexSimContext.TargetCustomWorldPath))
+            {
+                MenuRobot();
+            }
         }
 
         /// <summary>
@@ -192,10 +202,122 @@ namespace Player
             Build.UI("EyeBtn", buttons, typeof(Button));
             Transform speed = Build.UI("SpeedBtn", buttons, typeof(Button)).transform;
             Build.UI("Text", speed, typeof(TextMeshProUGUI));
+            Build.UI("EditBtn", buttons, typeof(Button));
+            Tooltips(canvas, playPause.GetComponent<ButtonTooltip>(), cameraBtn.GetComponent<ButtonTooltip>());
             canvasExtras?.Invoke(canvas);
 
-            // UIController last: its Awake binds the buttons above.
-            ui.AddComponent<UIController>();
+            // UIController last: its Awake binds the buttons above. The swap button calls it as
+            // the Inspector binds it.
+            UIController controller = ui.AddComponent<UIController>();
+            canvas.Find("POVGroup/BraverexCameraText/SwapButton").GetComponent<Button>().onClick.AddPersistentListener(controller, "SwapCurrentRobot");
+        }
+
+        /// <summary>
+        /// The toolbar's tooltips: the texts the buttons start with (the English of table
+        /// BraverexInterface) and the shared tooltip that TooltipUpdater shows beside the button
+        /// under the pointer, a CanvasGroup with its label.
+        /// </summary>
+        private static void Tooltips(Transform canvas, ButtonTooltip playPause, ButtonTooltip camera)
+        {
+            foreach (ButtonTooltip button in new[] { playPause, camera })
+            {
+                button.Position = ButtonTooltip.TooltipPosition.Top;
+                button.Separation = 10f;
+                button.GetComponent<RectTransform>().sizeDelta = new Vector2(60f, 60f);
+            }
+            playPause.TextContent = "Pause";
+            camera.TextContent = "Free camera";
+            GameObject layer = Build.UI("TooltipLayer", canvas, typeof(TooltipUpdater));
+            GameObject tooltip = Build.UI("Tooltip", layer.transform, typeof(CanvasGroup));
+            tooltip.GetComponent<RectTransform>().sizeDelta = new Vector2(160f, 40f);
+            Build.UI("Text", tooltip.transform, typeof(TextMeshProUGUI));
+        }
+
+        // ---- Main menu: About text, links and the menu robot ----
+
+        private const string WebsiteUrl = "https://example.com/braverex";
+
+        /// <summary>
+        /// The menu's canvas: the About text (product, version and copyright), the website button,
+        /// and the documentation link, a text whose left click opens its page.
+        /// </summary>
+        private static void MenuCanvas()
+        {
+            Transform canvas = Build.UI("MenuCanvas", null, typeof(Canvas)).transform;
+            UIVersionLoader version = Build.UI("AboutText", canvas, typeof(Text), typeof(UIVersionLoader)).GetComponent<UIVersionLoader>();
+            version.ShowVersion = true;
+            version.ShowCopyright = true;
+            version.AfterText = WebsiteUrl;
+
+            GameObject website = Build.UI("WebsiteBtn", canvas, typeof(Button), typeof(UrlButton));
+            website.GetComponent<UrlButton>().url = WebsiteUrl;
+            website.GetComponent<Button>().onClick.AddPersistentListener(website.GetComponent<UrlButton>(), "OpenURL");
+
+            GameObject docs = Build.UI("DocsLink", canvas, typeof(Text), typeof(UrlButton), typeof(CustomClickable));
+            docs.GetComponent<Text>().text = "Documentation";
+            docs.GetComponent<UrlButton>().url = WebsiteUrl + "/docs";
+            docs.GetComponent<CustomClickable>().OnLeftClick.AddPersistentListener(docs.GetComponent<UrlButton>(), "OpenURL");
+        }
+
+        /// <summary>
+        /// The robot on the main menu, in front of the camera: it looks about with its head until
+        /// a client on its robot port (40404, or -port) moves the head. MenuBraverexController
+        /// finds the PanTiltController and the RemoteControlModule beside it on the root; the
+        /// remote modules serve the port and RemoteRobModule carries out MOVEPAN and MOVETILT.
+        /// </summary>
+        private static void MenuRobot()
+        {
+            GameObject robot = Build.Object("MenuBraverex", null);
+            robot.SetActive(false);
+            BraverexFramework framework = robot.AddComponent<BraverexFramework>();
+            framework.RobotType = BraverexSimContext.RobotTypes.Default;
+            robot.AddComponent<RemoteControlModule>();
+            robot.AddComponent<WebSocketRemoteControlModule>();
+            robot.AddComponent<RemoteRobModule>();
+            Build.Object("body", robot.transform, new Vector3(0f, 0.04f, 0f), typeof(MeshRenderer));
+
+            // The wheels that the robot's IRob reads; nothing drives them here.
+            WheelColliderController drive = robot.AddComponent<WheelColliderController>();
+            drive.BraverexBody = robot.AddComponent<Rigidbody>();
+            drive.BraverexBody.isKinematic = true;
+            drive.LeftWheelControl = new WheelControl { WheelController = MenuWheel(robot, "LeftWheel", -0.07f) };
+            drive.RightWheelControl = new WheelControl { WheelController = MenuWheel(robot, "RightWheel", 0.07f) };
+
+            PanTiltController panTilt = robot.AddComponent<PanTiltController>();
+            GameObject head = Build.Object("head", robot.transform, new Vector3(0f, 0.08f, 0.02f));
+            GameObject pan = Build.Object("PanPivot", head.transform);
+            GameObject tilt = Build.Object("TiltPivot", pan.transform, new Vector3(0f, 0.02f, 0f));
+            panTilt.PanPivotTransform = pan.transform;
+            panTilt.TiltPivotTransform = tilt.transform;
+            panTilt.TiltStartPosition = 90f;
+            panTilt.TiltTargetPosition = 90f;
+            panTilt.TiltPosition = 90f;
+            panTilt.PanResetSpeed = 100f;
+            panTilt.TiltResetSpeed = 100f;
+            panTilt.panBehaviourCurve = AnimationCurve.Linear(0f, 0f, 1f, 1f);
+            panTilt.tiltBehaviourCurve = AnimationCurve.Linear(0f, 0f, 1f, 1f);
+            panTilt.panSpeedMultiplierCurve = AnimationCurve.Linear(0f, 1f, 1f, 1f);
+            panTilt.tiltSpeedMultiplierCurve = AnimationCurve.Linear(0f, 1f, 1f, 1f);
+            panTilt.panSpeedCurveModifier = 1f;
+            panTilt.tiltSpeedCurveModifier = 1f;
+
+            GameObject leds = Build.Object("LEDs", robot.transform, new Vector3(0f, 0.07f, 0f), typeof(LEDController));
+            foreach (string led in new[] { "Front-LL", "Front-L", "Front-C", "Front-R", "Front-RR", "Back-R", "Back-L" })
+            {
+                Build.Object(led, leds.transform, typeof(MeshRenderer));
+            }
+            framework.smartphone = Build.Object("smartphone", tilt.transform, new Vector3(0f, 0.04f, 0f));
+
+            // A look about may come once a second.
+            robot.AddComponent<MenuBraverexController>().movementIntervalMs = 1000;
+            robot.SetActive(true);
+        }
+
+        private static WheelController MenuWheel(GameObject robot, string name, float x)
+        {
+            WheelController wheel = Build.Object(name, robot.transform, new Vector3(x, Prefabs.WheelRadius, 0f), typeof(WheelController)).GetComponent<WheelController>();
+            wheel.radius = Prefabs.WheelRadius;
+            return wheel;
         }
 
         // ---- Random arenas: the worlds of the simple random scene controllers ----
@@ -806,6 +928,9 @@ namespace Player
             manager.m_SpecialZonePrefabs.Add(EngineLoop.BuildAsset(() => ZoneElement<FinalPositionZone>("FINAL_ZONE")));
             manager.m_SpecialZonePrefabs.Add(EngineLoop.BuildAsset(() => ZoneElement<ObjectSpawnZone>("SPAWN_ZONE")));
             go.SetActive(true);
+
+            // A world file can be opened in the editor: its interface shows the edit button.
+            GameObject.Find("BraverexInterface").GetComponent<UIController>().IsEditableWorld = true;
         }
 
         /// <summary>

@@ -49,7 +49,7 @@ namespace Braverex
             // fires on about 15 of 99 frames once the interval has passed.
             int upDown = UnityEngine.Random.Range(1, 100);
             
-            if (_lastMovement >= movementIntervalMs && upDown >= 85 && !_commandReceived)
+            if (_lastMovement >= movementIntervalMs / 1000f && upDown >= 85 && !_commandReceived)
             {
                 int panIncrement = UnityEngine.Random.Range(-15, 15);
                 int tiltIncrement = UnityEngine.Random.Range(-10, 10);

@@ -41,10 +41,24 @@ namespace Braverex.Tests
         /// </summary>
         public void Boot(string world, params string[] flags)
         {
+            BootWith(new[] { "-headless", "-world", world }.Concat(flags));
+        }
+
+        /// <summary>
+        /// Boots without -headless, as a user starts the player: frames run in real time. Without
+        /// a world the player stays in its first scene, the main menu.
+        /// </summary>
+        public void BootWindowed(string world, params string[] flags)
+        {
+            BootWith((world == null ? new string[0] : new[] { "-world", world }).Concat(flags));
+        }
+
+        private void BootWith(IEnumerable<string> options)
+        {
             EngineLoop.Reset();
             SimPort = PlayerRun.FreePort();
             RobotPort = PlayerRun.FreePort();
-            string[] args = new[] { "-headless", "-world", world, "-port", RobotPort.ToString(), "-simPort", SimPort.ToString() }.Concat(flags).ToArray();
+            string[] args = options.Concat(new[] { "-port", RobotPort.ToString(), "-simPort", SimPort.ToString() }).ToArray();
             typeof(HeadlessBootstrapper).GetField("_initialized", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
             Player.Program.Boot(args);
             HeadlessBootstrapper.ParseCommandLineArguments(args);

@@ -110,10 +110,16 @@ namespace Braverex.Modules
 
     public void ProcessCommands()
     {
-      // Start runs before BraverexFramework has made the manager, so it is taken on first use.
+      // Start runs before BraverexFramework has made the manager and found the interface, so
+      // both are taken on first use.
       if (_braverexManager == null)
       {
         _braverexManager = GetComponent<BraverexFramework>().GetBraverexManager();
+        if (GetComponent<BraverexFramework>().GetUIController() != null)
+        {
+          MessageManager = GetComponent<BraverexFramework>().GetUIController().gameObject
+            .GetComponent<DisplayMessageManager>();
+        }
       }
       commandQueueSize = _commands.Count;
       if (_commands.Count > 0 && !queueIsPaused)
