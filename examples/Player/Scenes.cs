@@ -7,6 +7,7 @@ using System.Collections.Generic;
 using Braverex;
 using Braverex.Modules;
 using Braverex.Simulator;
+using Braverex.Simulator.ITS.Tasks;
 using Braverex.Simulator.Scenes;
 using Braverex.Simulator.Scenes.Custom;
 using Braverex.Simulator.Scenes.Objects;
@@ -30,6 +31,7 @@ namespace Player
             RegisterObjectWorlds();
             RegisterOptionWorlds();
             RegisterCustomWorlds();
+            RegisterTutoringWorld();
         }
 
         /// <summary>The first scene; it holds the camera and the event system.</summary>
@@ -1148,6 +1150,63 @@ namespace Player
                 });
             }
             return worlds.ToArray();
+        }
+
+        // ---- Tutoring: a task manager with its texts and a chain of waypoints ----
+
+        private static void RegisterTutoringWorld()
+        {
+            EngineLoop.RegisterScene("PlainPlane", PlainPlane);
+        }
+
+        /// <summary>
+        /// A 3 × 3 m floor with the tutoring task: TaskManager holds its texts and clues, and under
+        /// Waypoints three markers (trigger radius 15 cm) lie 0.5, 1.0 and 1.5 m in front of the
+        /// spawner, chained first to last. Each marker starts 1 m up and glides down to 10 cm over
+        /// the floor; only the first is active at the start.
+        /// </summary>
+        public static void PlainPlane()
+        {
+            Terrain(3f, 3f);
+            World(new Vector3(0f, 0f, -1f), Quaternion.identity);
+
+            // Built inactive and woken once its texts are set, as a scene load wakes it.
+            GameObject task = Build.Object("TaskManager", null);
+            task.SetActive(false);
+            TaskManager manager = task.AddComponent<TaskManager>();
+            manager.texts = Texts(("intro", "Drive the robot through the waypoints."), ("done", "Well done!"));
+            manager.clues = Texts(("clue1", "Each waypoint counts when the robot comes back into it."));
+            task.SetActive(true);
+
+            GameObject waypoints = Build.Object("Waypoints", null);
+            waypoints.SetActive(false);
+            waypoints.AddComponent<WaypointSubTaskManager>().DetectionRadius = 0.15f;
+            GameObject next = null;
+            float[] distances = { -0.5f, 0f, 0.5f };
+            for (int i = distances.Length - 1; i >= 0; i--)
+            {
+                Vector3 target = new Vector3(0f, 0.1f, distances[i]);
+                GameObject marker = Build.Object("Waypoint" + (i + 1), waypoints.transform, target + Vector3.up, typeof(SphereCollider));
+                marker.GetComponent<SphereCollider>().isTrigger = true;
+                Build.Object("ScifiTris", marker.transform, typeof(ParticleSystem));
+                WayPointMarker waypoint = marker.AddComponent<WayPointMarker>();
+                waypoint.TargetPosition = target;
+                waypoint.NextWaypoint = next;
+                waypoint.Active_waypoint = i == 0;
+                next = marker;
+            }
+            waypoints.SetActive(true);
+        }
+
+        /// <summary>A TextContainer asset holding these id and text pairs.</summary>
+        private static TextContainer Texts(params (string Id, string Text)[] pairs)
+        {
+            TextContainer container = ScriptableObject.CreateInstance<TextContainer>();
+            foreach ((string Id, string Text) pair in pairs)
+            {
+                container.text.Add(new TextTuple { id = pair.Id, text = pair.Text });
+            }
+            return container;
         }
     }
 }

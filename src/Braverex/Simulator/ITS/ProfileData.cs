@@ -14,14 +14,14 @@ namespace Braverex.Simulator.ITS
 
         public ProfileData()
         {
-            // When a key is missing, only the stored value is set to its default here. The
-            // property keeps the value it had at construction.
+            // When a key is missing, the property and the stored value both get the default.
             if (PlayerPrefs.HasKey("programming_level"))
             {
                 ProgrammingLevel = PlayerPrefs.GetInt("programming_level");
             }
             else
             {
+                ProgrammingLevel = 3;
                 PlayerPrefs.SetInt("programming_level", 3);
             }
 
