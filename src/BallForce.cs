@@ -22,7 +22,7 @@ public class BallForce : MonoBehaviour
     {
         if (other.collider.tag == "WallsAndFloors")
         {
-            Vector3 location = other.contacts[0].point - ballTransfrom.position;
+            Vector3 location = other.contacts[0].point;
             // Points from the first contact point back to the ball's centre and is normalised, so
             // the impulse size is always forceToAdd.
             Vector3 forceToAdd = (ballTransfrom.position - other.contacts[0].point).normalized * this.forceToAdd;

@@ -111,7 +111,7 @@ public class VehicleController : MonoBehaviour
         float rpmRadians = leftWheelSpeed * 2.0f * Mathf.PI / 60.0f;
         float wheelSpeed = wheelRadius * rpmRadians;
 
-        transform.Translate(transform.forward * wheelSpeed * Time.deltaTime);
+        transform.Translate(transform.forward * wheelSpeed * Time.deltaTime, Space.World);
     }
 
     // Rotates the vehicle around an orbitary point

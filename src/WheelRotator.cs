@@ -101,7 +101,7 @@ public class WheelRotator : MonoBehaviour
             // Example: power 50 gives about 5.62 rad/s, which is about 53.6 rpm, and with radius
             // 0.8 about 4.49 units per second.
             LinearSpeed = CalculateSpeedFromRPM(CalculateRPMFromPW(LeftWheelPW, 0f, 1f), WheelRadius);
-            transform.Translate(transform.forward * LinearSpeed * Time.deltaTime);
+            transform.Translate(transform.forward * LinearSpeed * Time.deltaTime, Space.World);
         }
 
         // Copied after movement, so the visual wheels show this frame's pose.

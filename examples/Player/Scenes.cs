@@ -30,6 +30,7 @@ namespace Player
             RegisterObjectWorlds();
             RegisterOptionWorlds();
             RegisterCustomWorlds();
+            RegisterComponentWorlds();
         }
 
         /// <summary>The first scene; it holds the camera and the event system.</summary>
@@ -1112,6 +1113,99 @@ namespace Player
                 });
             }
             return worlds.ToArray();
+        }
+
+        // ---- Components: the goal light, the bouncing ball and the keyboard, mouse and slider rigs ----
+
+        /// <summary>The worlds of the standalone components.</summary>
+        private static void RegisterComponentWorlds()
+        {
+            EngineLoop.RegisterScene("LaberintoLuz", LaberintoLuz);
+            EngineLoop.RegisterScene("BallTrack", BallTrack);
+            EngineLoop.RegisterScene("DevWorld", DevWorld);
+        }
+
+        /// <summary>
+        /// The goal of a maze with a light: a trigger zone 0.6 m ahead of the robot whose
+        /// GoalLightController turns the goal's white light green while the robot is inside it.
+        /// </summary>
+        public static void LaberintoLuz()
+        {
+            Terrain(2f, 2f);
+            World(Vector3.zero, Quaternion.identity);
+            GameObject goal = Build.Object("Goal", null, new Vector3(0f, 0.1f, 0.6f), typeof(BoxCollider));
+            goal.transform.localScale = new Vector3(0.4f, 0.2f, 0.3f);
+            goal.GetComponent<BoxCollider>().isTrigger = true;
+            Light light = Build.Object("GoalLight", goal.transform, new Vector3(0f, 2f, 0f), typeof(Light)).GetComponent<Light>();
+            light.color = Color.white;
+            GoalLightController controller = goal.AddComponent<GoalLightController>();
+            controller.GoalLight = light;
+            controller.GoalColor = Color.green;
+        }
+
+        /// <summary>
+        /// A track closed by walls, its floor and walls tagged WallsAndFloors, and a ball of 10 cm
+        /// 0.5 m to the robot's right that BallForce sets off at random and pushes off each wall
+        /// or floor it hits.
+        /// </summary>
+        public static void BallTrack()
+        {
+            GameObject terrain = Terrain(2f, 2f);
+            foreach (Collider part in terrain.GetComponentsInChildren<Collider>())
+            {
+                part.gameObject.tag = "WallsAndFloors";
+            }
+            World(Vector3.zero, Quaternion.identity);
+            GameObject ball = Build.Object("Ball", null, new Vector3(0.5f, 0.1f, 0f), typeof(MeshRenderer), typeof(SphereCollider), typeof(Rigidbody), typeof(BallForce));
+            ball.GetComponent<SphereCollider>().radius = 0.05f;
+        }
+
+        /// <summary>
+        /// The developers' world with the rigs, each on its own spot of the floor: a body that
+        /// ForceAdder pushes while the left mouse button is held, ProtoBotController's wheels (Q/A
+        /// left, E/D right) with the axis between them, VehicleController's body riding its wheels
+        /// and slider over the floor (Q/A, E/D), and WheelRotator's body driven by two sliders on
+        /// the canvas, LeftWheelPW and RightWheelPW, which play the Inspector's range sliders.
+        /// </summary>
+        public static void DevWorld()
+        {
+            Terrain(4f, 4f);
+            World(Vector3.zero, Quaternion.identity);
+
+            Build.Object("ForceBox", null, new Vector3(-1.5f, 0.1f, -1.5f), typeof(Rigidbody), typeof(ForceAdder));
+
+            ProtoBotController proto = Build.Object("ProtoBot", null, new Vector3(-1f, 0f, 1f), typeof(ProtoBotController)).GetComponent<ProtoBotController>();
+            proto.Axis = Build.Object("Axis", proto.transform);
+            proto.LeftWheel = Build.Object("LeftWheel", proto.transform, new Vector3(-0.1f, 0.05f, 0f));
+            proto.RightWheel = Build.Object("RightWheel", proto.transform, new Vector3(0.1f, 0.05f, 0f));
+            proto.BackPoint = Build.Object("BackPoint", proto.transform, new Vector3(0f, 0.05f, -0.1f));
+            proto.liftHeight = 0.05f;
+
+            VehicleController vehicle = Build.Object("Vehicle", null, new Vector3(1f, 0.05f, 1f), typeof(VehicleController)).GetComponent<VehicleController>();
+            vehicle.LeftWheel = Build.Object("LeftWheel", vehicle.transform, new Vector3(-0.1f, 0f, 0f));
+            vehicle.RightWheel = Build.Object("RightWheel", vehicle.transform, new Vector3(0.1f, 0f, 0f));
+            vehicle.Slider = Build.Object("Slider", vehicle.transform, new Vector3(0f, 0f, -0.1f));
+            vehicle.wheelRadius = 0.05f;
+            vehicle.VehicleHeight = 0.05f;
+
+            WheelRotator rotator = Build.Object("WheelRotatorBody", null, new Vector3(1f, 0.05f, -1f), typeof(WheelRotator)).GetComponent<WheelRotator>();
+            rotator.LeftWheel = Build.Object("LeftWheel", rotator.transform, new Vector3(-0.1f, 0f, 0f));
+            rotator.RightWheel = Build.Object("RightWheel", rotator.transform, new Vector3(0.1f, 0f, 0f));
+            rotator.LeftWheelVisual = Build.Object("LeftWheelVisual", null, typeof(MeshRenderer));
+            rotator.RightWheelVisual = Build.Object("RightWheelVisual", null, typeof(MeshRenderer));
+            rotator.WheelRadius = 0.05f;
+            Transform canvas = GameObject.Find("BraverexInterface/UICanvas").transform;
+            PowerSlider(canvas, "LeftWheelPW").onValueChanged.AddListener(power => rotator.LeftWheelPW = power);
+            PowerSlider(canvas, "RightWheelPW").onValueChanged.AddListener(power => rotator.RightWheelPW = power);
+        }
+
+        /// <summary>A slider over WheelRotator's power range, -100 to 100, starting at 0.</summary>
+        private static Slider PowerSlider(Transform canvas, string name)
+        {
+            Slider slider = Build.UI(name, canvas, typeof(Slider)).GetComponent<Slider>();
+            slider.minValue = -100f;
+            slider.maxValue = 100f;
+            return slider;
         }
     }
 }
