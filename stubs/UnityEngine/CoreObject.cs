@@ -298,7 +298,7 @@ namespace UnityEngine
             {
                 foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                 {
-                    if (f.IsNotSerialized || f.IsInitOnly && !(t.Assembly == StubAssembly))
+                    if (f.IsDefined(typeof(NonSerializedAttribute)) || f.IsInitOnly && !(t.Assembly == StubAssembly))
                     {
                         continue;
                     }

@@ -1,5 +1,6 @@
 // Stand-in for Unity's TextMeshPro: the input field, holding its text and firing its events.
 using System;
+using System.Text;
 using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.EventSystems;
@@ -315,6 +316,67 @@ namespace TMPro
         {
             DeactivateInputField();
             base.OnDisable();
+        }
+    }
+}
+
+namespace UnityEngine.UI
+{
+    /// <summary>
+    /// The character filters of the input fields' numeric and alphanumeric content types, applied
+    /// to text set on a field. The text is also cut to the character limit when there is one.
+    /// </summary>
+    internal static class InputFilter
+    {
+        internal enum Kind
+        {
+            None,
+            Digit,
+            Integer,
+            Decimal,
+            Alphanumeric
+        }
+
+        internal static string Apply(string input, Kind kind, int characterLimit)
+        {
+            input = input ?? "";
+            StringBuilder result = new StringBuilder(input.Length);
+            foreach (char c in input)
+            {
+                if (Accepts(result, c, kind))
+                {
+                    result.Append(c);
+                }
+            }
+            if (characterLimit > 0 && result.Length > characterLimit)
+            {
+                result.Length = characterLimit;
+            }
+            return result.ToString();
+        }
+
+        private static bool Accepts(StringBuilder soFar, char c, Kind kind)
+        {
+            bool digit = c >= '0' && c <= '9';
+            switch (kind)
+            {
+                case Kind.Digit:
+                    return digit;
+                case Kind.Integer:
+                    // A minus sign only at the start.
+                    return digit || c == '-' && soFar.Length == 0;
+                case Kind.Decimal:
+                    // A minus sign only at the start, and one decimal separator.
+                    if (digit || c == '-' && soFar.Length == 0)
+                    {
+                        return true;
+                    }
+                    return (c == '.' || c == ',') && soFar.ToString().IndexOfAny(new[] { '.', ',' }) < 0;
+                case Kind.Alphanumeric:
+                    return digit || c >= 'a' && c <= 'z' || c >= 'A' && c <= 'Z';
+                default:
+                    return true;
+            }
         }
     }
 }
