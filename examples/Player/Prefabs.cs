@@ -84,83 +84,18 @@ namespace Player
         /// </summary>
         public static GameObject DefaultRobot()
         {
-            GameObject robot = Build.Object("Braverex", null);
-            robot.SetActive(false);
-            robot.tag = "BraverexAgent";
-            BraverexFramework framework = robot.AddComponent<BraverexFramework>();
-            framework.RobotType = BraverexSimContext.RobotTypes.Default;
-            framework.modulesConfig = new List<ModuleConfig>();
-            robot.AddComponent<RemoteControlModule>();
-            robot.AddComponent<WebSocketRemoteControlModule>();
-            robot.AddComponent<RemoteRobModule>();
+            GameObject robot = RobotBase("Braverex", BraverexSimContext.RobotTypes.Default, 1f, new Vector3(0f, 0.04f, 0f), new Vector3(0.14f, 0.06f, 0.2f));
+            BraverexFramework framework = robot.GetComponent<BraverexFramework>();
             MovementLog(robot, framework);
 
-            Rigidbody body = robot.AddComponent<Rigidbody>();
-            body.mass = 1f;
-            body.useGravity = false;
-            BoxCollider bodyCollider = robot.AddComponent<BoxCollider>();
-            bodyCollider.center = new Vector3(0f, 0.04f, 0f);
-            bodyCollider.size = new Vector3(0.14f, 0.06f, 0.2f);
-            robot.layer = LayerMask.NameToLayer(OwnCollidersLayer);
-            Build.Object("body", robot.transform, new Vector3(0f, 0.04f, 0f), typeof(MeshRenderer));
             Pushers(robot);
 
-            // Drive: each wheel has its visual, a ground contact point (the "nollider") and the
-            // physics wheel; WheelBodyExtension and BodySlider stand for the body's support.
-            GameObject wheels = Build.Object("Wheels", robot.transform);
-            WheelNonPhysicsControl leftNp = Wheel("LeftWheel", wheels.transform, -0.07f, out WheelController leftWc);
-            WheelNonPhysicsControl rightNp = Wheel("RightWheel", wheels.transform, 0.07f, out WheelController rightWc);
-
-            WheelColliderController physical = robot.AddComponent<WheelColliderController>();
-            physical.BraverexBody = body;
-            physical.EnablePID = true;
             // With these gains the wheels' rpm settles on the commanded speed in about 0.3 s.
-            physical.Kp = 0.001f;
-            physical.Ki = 0.01f;
-            physical.Kd = 0f;
-            physical.MaxTorque = 0.2f;
-            physical.LeftWheelControl = new WheelControl { WheelController = leftWc, Kp = 0.001f, Ki = 0.01f, MaxTorque = 0.2f };
-            physical.RightWheelControl = new WheelControl { WheelController = rightWc, Kp = 0.001f, Ki = 0.01f, MaxTorque = 0.2f };
-
-            WheelNonPhysicsController simple = robot.AddComponent<WheelNonPhysicsController>();
-            simple.BraverexBody = body;
-            simple.LeftWheel = leftNp;
-            simple.RightWheel = rightNp;
-            simple.VehicleHeight = WheelRadius;
-            // The controller's turn rate carries one more 1/WheelDistance; this factor (the wheel
-            // distance, 14 cm) makes a turn follow the wheels' travel.
-            simple.RealisticTurnFactor = 0.14f;
-            simple.WheelBodyExtension = Build.Object("WheelBodyExtension", robot.transform, new Vector3(0f, 0.01f, -0.08f));
-            simple.BodySliderObject = Build.Object("BodySlider", robot.transform, new Vector3(0f, 0.01f, -0.08f));
+            Drive(robot, 0.07f, WheelRadius, 0.001f, 0.01f, 0.2f, -0.08f);
 
             // Head: pan about y, then tilt about x; the smartphone sits on the tilt pivot.
-            GameObject head = Build.Object("head", robot.transform, new Vector3(0f, 0.08f, 0.02f));
-            PanTiltController panTilt = head.AddComponent<PanTiltController>();
-            GameObject pan = Build.Object("PanPivot", head.transform);
-            GameObject tilt = Build.Object("TiltPivot", pan.transform, new Vector3(0f, 0.02f, 0f));
-            panTilt.PanPivotTransform = pan.transform;
-            panTilt.TiltPivotTransform = tilt.transform;
-            panTilt.PanStartPosition = 0f;
-            panTilt.TiltStartPosition = 90f;
-            panTilt.PanTargetPosition = 0f;
-            panTilt.TiltTargetPosition = 90f;
-            panTilt.TiltPosition = 90f;
-            panTilt.PanResetSpeed = 100f;
-            panTilt.TiltResetSpeed = 100f;
-            panTilt.panBehaviourCurve = AnimationCurve.Linear(0f, 0f, 1f, 1f);
-            panTilt.tiltBehaviourCurve = AnimationCurve.Linear(0f, 0f, 1f, 1f);
-            panTilt.panSpeedMultiplierCurve = AnimationCurve.Linear(0f, 1f, 1f, 1f);
-            panTilt.tiltSpeedMultiplierCurve = AnimationCurve.Linear(0f, 1f, 1f, 1f);
-            panTilt.panSpeedCurveModifier = 1f;
-            panTilt.tiltSpeedCurveModifier = 1f;
-
-            // LEDs: every renderer under the controller is one LED, keyed by its object's name.
-            GameObject leds = Build.Object("LEDs", robot.transform, new Vector3(0f, 0.07f, 0f));
-            leds.AddComponent<LEDController>();
-            foreach (string led in new[] { "Front-LL", "Front-L", "Front-C", "Front-R", "Front-RR", "Back-R", "Back-L" })
-            {
-                Build.Object(led, leds.transform, typeof(MeshRenderer));
-            }
+            Transform tilt = Head(robot.transform, false);
+            Leds(robot.transform);
 
             // IR sensors in IRSensorStatusId order: five in front, three behind, each looking out
             // from the body's edge.
@@ -186,7 +121,7 @@ namespace Player
 
             // Smartphone on the tilt pivot: its model's second material is the face (the touch
             // panel shows its emission map), and its front camera renders to a texture.
-            GameObject phone = Build.Object("smartphone", tilt.transform, new Vector3(0f, 0.04f, 0f), typeof(Rigidbody));
+            GameObject phone = Build.Object("smartphone", tilt, new Vector3(0f, 0.04f, 0f), typeof(Rigidbody));
             phone.GetComponent<Rigidbody>().isKinematic = true;
             framework.smartphone = phone;
             MeshRenderer model = Build.Object("smartphoneModel", phone.transform, typeof(MeshRenderer)).GetComponent<MeshRenderer>();
@@ -288,8 +223,8 @@ namespace Player
             robot.AddComponent<SpawnInfo>().LiftPercentage = 0.5f;
             robot.AddComponent<SlowBraverexObjectDetector>().DetectionRadius = 3f;
             GameObject wheels = Build.Object("Wheels", robot.transform);
-            Wheel("LeftWheel", wheels.transform, -0.07f, out WheelController leftWc);
-            Wheel("RightWheel", wheels.transform, 0.07f, out WheelController rightWc);
+            Wheel("LeftWheel", wheels.transform, -0.07f, WheelRadius, out WheelController leftWc);
+            Wheel("RightWheel", wheels.transform, 0.07f, WheelRadius, out WheelController rightWc);
             WheelColliderController drive = robot.AddComponent<WheelColliderController>();
             drive.BraverexBody = body;
             drive.EnablePID = true;
@@ -319,17 +254,106 @@ namespace Player
             robot.AddComponent<SensingModule>();
         }
 
-        private static WheelNonPhysicsControl Wheel(string name, Transform parent, float x, out WheelController physicsWheel)
+        /// <summary>
+        /// A robot's root, built inactive: BraverexFramework first (the modules that start beside
+        /// it need its manager), the remote control modules, and the body with its collider on the
+        /// layer the IR sensors ignore.
+        /// </summary>
+        private static GameObject RobotBase(string name, BraverexSimContext.RobotTypes type, float mass, Vector3 bodyCenter, Vector3 bodySize)
         {
-            GameObject wheel = Build.Object(name, parent, new Vector3(x, WheelRadius, 0f));
-            GameObject visual = Build.Object("WheelVisual", wheel.transform, typeof(MeshRenderer));
-            GameObject nollider = Build.Object("WheelNollider", wheel.transform);
-            physicsWheel = wheel.AddComponent<WheelController>();
-            physicsWheel.radius = WheelRadius;
-            return new WheelNonPhysicsControl { WheelVisual = visual, WheelNollider = nollider, WheelRadius = WheelRadius };
+            GameObject robot = Build.Object(name, null);
+            robot.SetActive(false);
+            robot.tag = "BraverexAgent";
+            BraverexFramework framework = robot.AddComponent<BraverexFramework>();
+            framework.RobotType = type;
+            framework.modulesConfig = new List<ModuleConfig>();
+            robot.AddComponent<RemoteControlModule>();
+            robot.AddComponent<WebSocketRemoteControlModule>();
+            robot.AddComponent<RemoteRobModule>();
+            Rigidbody body = robot.AddComponent<Rigidbody>();
+            body.mass = mass;
+            body.useGravity = false;
+            BoxCollider bodyCollider = robot.AddComponent<BoxCollider>();
+            bodyCollider.center = bodyCenter;
+            bodyCollider.size = bodySize;
+            robot.layer = LayerMask.NameToLayer(OwnCollidersLayer);
+            Build.Object("body", robot.transform, bodyCenter, typeof(MeshRenderer));
+            return robot;
         }
 
-        /// <summary>A wheel of the given radius, as the AGV has.</summary>
+        /// <summary>
+        /// Both drives over two wheels halfTrack either side: the physical one (NWH wheels under a
+        /// PID with these gains) and the simple one that moves the transform; WheelBodyExtension
+        /// and BodySlider, supportZ behind the axle, stand for the body's support.
+        /// </summary>
+        private static void Drive(GameObject robot, float halfTrack, float radius, float kp, float ki, float maxTorque, float supportZ)
+        {
+            Rigidbody body = robot.GetComponent<Rigidbody>();
+            GameObject wheels = Build.Object("Wheels", robot.transform);
+            WheelNonPhysicsControl leftNp = Wheel("LeftWheel", wheels.transform, -halfTrack, radius, out WheelController leftWc);
+            WheelNonPhysicsControl rightNp = Wheel("RightWheel", wheels.transform, halfTrack, radius, out WheelController rightWc);
+
+            WheelColliderController physical = robot.AddComponent<WheelColliderController>();
+            physical.BraverexBody = body;
+            physical.EnablePID = true;
+            physical.Kp = kp;
+            physical.Ki = ki;
+            physical.MaxTorque = maxTorque;
+            physical.LeftWheelControl = new WheelControl { WheelController = leftWc };
+            physical.RightWheelControl = new WheelControl { WheelController = rightWc };
+
+            WheelNonPhysicsController simple = robot.AddComponent<WheelNonPhysicsController>();
+            simple.BraverexBody = body;
+            simple.LeftWheel = leftNp;
+            simple.RightWheel = rightNp;
+            simple.VehicleHeight = radius;
+            // The controller's turn rate carries one more 1/WheelDistance; this factor (the wheel
+            // distance) makes a turn follow the wheels' travel.
+            simple.RealisticTurnFactor = 2f * halfTrack;
+            simple.WheelBodyExtension = Build.Object("WheelBodyExtension", robot.transform, new Vector3(0f, radius / 3f, supportZ));
+            simple.BodySliderObject = Build.Object("BodySlider", robot.transform, new Vector3(0f, radius / 3f, supportZ));
+        }
+
+        /// <summary>
+        /// The robot's "head" with its pan and tilt pivots, and the PanTiltController (on the head,
+        /// or on the robot's root where a script beside it needs it) with its start positions and
+        /// curves (speeds in degrees per second); returns the tilt pivot.
+        /// </summary>
+        public static Transform Head(Transform robot, bool controllerOnRoot)
+        {
+            Transform head = Build.Object("head", robot, new Vector3(0f, 0.08f, 0.02f)).transform;
+            PanTiltController panTilt = (controllerOnRoot ? robot : head).gameObject.AddComponent<PanTiltController>();
+            GameObject pan = Build.Object("PanPivot", head);
+            GameObject tilt = Build.Object("TiltPivot", pan.transform, new Vector3(0f, 0.02f, 0f));
+            panTilt.PanPivotTransform = pan.transform;
+            panTilt.TiltPivotTransform = tilt.transform;
+            panTilt.PanStartPosition = 0f;
+            panTilt.TiltStartPosition = 90f;
+            panTilt.PanTargetPosition = 0f;
+            panTilt.TiltTargetPosition = 90f;
+            panTilt.TiltPosition = 90f;
+            panTilt.PanResetSpeed = 100f;
+            panTilt.TiltResetSpeed = 100f;
+            panTilt.panBehaviourCurve = AnimationCurve.Linear(0f, 0f, 1f, 1f);
+            panTilt.tiltBehaviourCurve = AnimationCurve.Linear(0f, 0f, 1f, 1f);
+            panTilt.panSpeedMultiplierCurve = AnimationCurve.Linear(0f, 1f, 1f, 1f);
+            panTilt.tiltSpeedMultiplierCurve = AnimationCurve.Linear(0f, 1f, 1f, 1f);
+            panTilt.panSpeedCurveModifier = 1f;
+            panTilt.tiltSpeedCurveModifier = 1f;
+            return tilt.transform;
+        }
+
+        /// <summary>The LEDs: every renderer under the controller is one LED, keyed by its object's name.</summary>
+        public static void Leds(Transform robot)
+        {
+            GameObject leds = Build.Object("LEDs", robot, new Vector3(0f, 0.07f, 0f), typeof(LEDController));
+            foreach (string led in new[] { "Front-LL", "Front-L", "Front-C", "Front-R", "Front-RR", "Back-R", "Back-L" })
+            {
+                Build.Object(led, leds.transform, typeof(MeshRenderer));
+            }
+        }
+
+        /// <summary>A wheel: its visual, its ground contact point (the "nollider") and the physics wheel.</summary>
         private static WheelNonPhysicsControl Wheel(string name, Transform parent, float x, float radius, out WheelController physicsWheel)
         {
             GameObject wheel = Build.Object(name, parent, new Vector3(x, radius, 0f));
@@ -372,47 +396,9 @@ namespace Player
         /// </summary>
         public static GameObject AgvRobot()
         {
-            const float radius = 0.05f;
-            GameObject robot = Build.Object("AGV", null);
-            robot.SetActive(false);
-            robot.tag = "BraverexAgent";
-            BraverexFramework framework = robot.AddComponent<BraverexFramework>();
-            framework.RobotType = BraverexSimContext.RobotTypes.AGV;
-            framework.modulesConfig = new List<ModuleConfig>();
-            robot.AddComponent<RemoteControlModule>();
-            robot.AddComponent<WebSocketRemoteControlModule>();
-            robot.AddComponent<RemoteRobModule>();
-
-            Rigidbody body = robot.AddComponent<Rigidbody>();
-            body.mass = 5f;
-            body.useGravity = false;
-            BoxCollider bodyCollider = robot.AddComponent<BoxCollider>();
-            bodyCollider.center = new Vector3(0f, 0.08f, 0f);
-            bodyCollider.size = new Vector3(0.34f, 0.12f, 0.5f);
-            robot.layer = LayerMask.NameToLayer(OwnCollidersLayer);
-            Build.Object("body", robot.transform, new Vector3(0f, 0.08f, 0f), typeof(MeshRenderer));
-
-            GameObject wheels = Build.Object("Wheels", robot.transform);
-            WheelNonPhysicsControl leftNp = Wheel("LeftWheel", wheels.transform, -0.15f, radius, out WheelController leftWc);
-            WheelNonPhysicsControl rightNp = Wheel("RightWheel", wheels.transform, 0.15f, radius, out WheelController rightWc);
-
-            WheelColliderController physical = robot.AddComponent<WheelColliderController>();
-            physical.BraverexBody = body;
-            physical.EnablePID = true;
-            physical.Kp = 0.003f;
-            physical.Ki = 0.02f;
-            physical.MaxTorque = 0.5f;
-            physical.LeftWheelControl = new WheelControl { WheelController = leftWc };
-            physical.RightWheelControl = new WheelControl { WheelController = rightWc };
-
-            WheelNonPhysicsController simple = robot.AddComponent<WheelNonPhysicsController>();
-            simple.BraverexBody = body;
-            simple.LeftWheel = leftNp;
-            simple.RightWheel = rightNp;
-            simple.VehicleHeight = radius;
-            simple.RealisticTurnFactor = 0.3f;
-            simple.WheelBodyExtension = Build.Object("WheelBodyExtension", robot.transform, new Vector3(0f, 0.02f, -0.2f));
-            simple.BodySliderObject = Build.Object("BodySlider", robot.transform, new Vector3(0f, 0.02f, -0.2f));
+            GameObject robot = RobotBase("AGV", BraverexSimContext.RobotTypes.AGV, 5f, new Vector3(0f, 0.08f, 0f), new Vector3(0.34f, 0.12f, 0.5f));
+            BraverexFramework framework = robot.GetComponent<BraverexFramework>();
+            Drive(robot, 0.15f, 0.05f, 0.003f, 0.02f, 0.5f, -0.2f);
 
             Build.Object("LEDs", robot.transform, new Vector3(0f, 0.15f, 0f), typeof(LEDController));
 

@@ -298,30 +298,9 @@ namespace Player
             drive.LeftWheelControl = new WheelControl { WheelController = MenuWheel(robot, "LeftWheel", -0.07f) };
             drive.RightWheelControl = new WheelControl { WheelController = MenuWheel(robot, "RightWheel", 0.07f) };
 
-            PanTiltController panTilt = robot.AddComponent<PanTiltController>();
-            GameObject head = Build.Object("head", robot.transform, new Vector3(0f, 0.08f, 0.02f));
-            GameObject pan = Build.Object("PanPivot", head.transform);
-            GameObject tilt = Build.Object("TiltPivot", pan.transform, new Vector3(0f, 0.02f, 0f));
-            panTilt.PanPivotTransform = pan.transform;
-            panTilt.TiltPivotTransform = tilt.transform;
-            panTilt.TiltStartPosition = 90f;
-            panTilt.TiltTargetPosition = 90f;
-            panTilt.TiltPosition = 90f;
-            panTilt.PanResetSpeed = 100f;
-            panTilt.TiltResetSpeed = 100f;
-            panTilt.panBehaviourCurve = AnimationCurve.Linear(0f, 0f, 1f, 1f);
-            panTilt.tiltBehaviourCurve = AnimationCurve.Linear(0f, 0f, 1f, 1f);
-            panTilt.panSpeedMultiplierCurve = AnimationCurve.Linear(0f, 1f, 1f, 1f);
-            panTilt.tiltSpeedMultiplierCurve = AnimationCurve.Linear(0f, 1f, 1f, 1f);
-            panTilt.panSpeedCurveModifier = 1f;
-            panTilt.tiltSpeedCurveModifier = 1f;
-
-            GameObject leds = Build.Object("LEDs", robot.transform, new Vector3(0f, 0.07f, 0f), typeof(LEDController));
-            foreach (string led in new[] { "Front-LL", "Front-L", "Front-C", "Front-R", "Front-RR", "Back-R", "Back-L" })
-            {
-                Build.Object(led, leds.transform, typeof(MeshRenderer));
-            }
-            framework.smartphone = Build.Object("smartphone", tilt.transform, new Vector3(0f, 0.04f, 0f));
+            Transform tilt = Prefabs.Head(robot.transform, true);
+            Prefabs.Leds(robot.transform);
+            framework.smartphone = Build.Object("smartphone", tilt, new Vector3(0f, 0.04f, 0f));
 
             // A look about may come once a second.
             robot.AddComponent<MenuBraverexController>().movementIntervalMs = 1000;
