@@ -4,6 +4,8 @@ using System.Linq;
 using Newtonsoft.Json.Linq;
 using Xunit;
 
+using static Braverex.Tests.WsClient;
+
 namespace Braverex.Tests
 {
     /// <summary>
@@ -13,24 +15,6 @@ namespace Braverex.Tests
     public class ActionQueueTests
     {
         private static string Get(JObject status, string key) => (string)status["contents"][key];
-
-        private static float Num(JObject status, string key) => float.Parse(Get(status, key), CultureInfo.InvariantCulture);
-
-        private static PlayerRun Start(out WsClient robot, out WsClient sim)
-        {
-            PlayerRun run = new PlayerRun("-headless", "-world", "CuatroParedes");
-            robot = run.Robot();
-            robot.Expect("LOCKSTEP-STATUS");
-            sim = run.Sim();
-            sim.Expect("LOCKSTEP-STATUS");
-            return run;
-        }
-
-        private static JObject Step(WsClient sim, object parameters)
-        {
-            sim.Command("STEP", parameters);
-            return sim.Expect("STEP-COMPLETE");
-        }
 
         /// <summary>The ACTION-* statuses received up to ACTION-QUEUE-EMPTY, in order.</summary>
         private static List<JObject> ActionsUntilEmpty(WsClient robot)
@@ -45,7 +29,7 @@ namespace Braverex.Tests
         [Fact]
         public void QueuedActionsOfEachTypeRunOneAfterAnotherAndTheRobotStopsWhenTheQueueEmpties()
         {
-            using PlayerRun run = Start(out WsClient robot, out WsClient sim);
+            using PlayerRun run = new PlayerRun("-headless", "-world", "CuatroParedes").Clients(out WsClient robot, out WsClient sim);
             robot.Command("QUEUE-ACTION", new { type = "WAIT", id = "w", time = "0.2" });
             robot.Command("QUEUE-ACTION", new { type = "STOP", id = "s" });
             robot.Command("QUEUE-ACTION", new { type = "MOVEBY-DEGREES", id = "d", wheel = "both", degrees = "90", speed = "50" });
@@ -65,15 +49,15 @@ namespace Braverex.Tests
             Assert.InRange(Num(finished[2], "elapsedTicks"), 14f, 17f);
             Assert.Equal(new[] { 30f, 15f, 10f }, finished.Skip(3).Select(s => Num(s, "elapsedTicks")));
 
-            float z = Num(Step(sim, new { ticks = "1" }), "z");
+            float z = Num(sim.Step(new { ticks = "1" }), "z");
             Assert.True(z > 0.05f);
-            Assert.Equal(z, Num(Step(sim, new { ticks = "20" }), "z"));
+            Assert.Equal(z, Num(sim.Step(new { ticks = "20" }), "z"));
         }
 
         [Fact]
         public void QueueActionsQueuesAnArrayWhileAMalformedOrMissingArrayIsLoggedAndQueuesNothing()
         {
-            using PlayerRun run = Start(out WsClient robot, out WsClient sim);
+            using PlayerRun run = new PlayerRun("-headless", "-world", "CuatroParedes").Clients(out WsClient robot, out WsClient sim);
             robot.Command("QUEUE-ACTIONS", new { actions = "[{\"id\":\"a\",\"type\":\"MOVE\",\"lspeed\":40,\"rspeed\":40,\"ticks\":20},{\"type\":\"WAIT\",\"time\":0.2},{\"id\":\"c\",\"type\":\"STOP\"}]" });
             List<JObject> all = ActionsUntilEmpty(robot);
             Assert.Equal(new[] { "1", "2", "3" }, all.Where(s => WsClient.Name(s) == "ACTION-QUEUED").Select(s => Get(s, "queueSize")));
@@ -96,11 +80,11 @@ namespace Braverex.Tests
         [Fact]
         public void QueueStatusNamesTheRunningActionAndClearingDropsTheQueueAndStopsTheMotors()
         {
-            using PlayerRun run = Start(out WsClient robot, out WsClient sim);
+            using PlayerRun run = new PlayerRun("-headless", "-world", "CuatroParedes").Clients(out WsClient robot, out WsClient sim);
             robot.Command("QUEUE-ACTION", new { type = "MOVE", id = "long", lspeed = "40", rspeed = "40", ticks = "100000" });
             robot.Command("QUEUE-ACTION", new { type = "WAIT", id = "next", ticks = "3" });
             robot.Expect("ACTION-QUEUED", where: s => Get(s, "id") == "next");
-            Step(sim, new { ticks = "5" });
+            sim.Step(new { ticks = "5" });
             robot.Command("GET-ACTION-QUEUE-STATUS");
             JObject status = robot.Expect("ACTION-QUEUE-STATUS");
             Assert.Equal(new[] { "1", "True", "long", "MOVE", "100000" },
@@ -109,16 +93,16 @@ namespace Braverex.Tests
 
             robot.Command("CLEAR-ACTION-QUEUE");
             robot.Expect("ACTION-QUEUE-CLEARED");
-            JObject first = Step(sim, new { ticks = "1" });
+            JObject first = sim.Step(new { ticks = "1" });
             Assert.Equal(new[] { "0", "False" }, new[] { Get(first, "actionQueueSize"), Get(first, "hasActiveAction") });
-            Assert.Equal(Num(first, "z"), Num(Step(sim, new { ticks = "20" }), "z"));
+            Assert.Equal(Num(first, "z"), Num(sim.Step(new { ticks = "20" }), "z"));
             Assert.DoesNotContain(robot.Drain(), s => WsClient.Name(s) == "ACTION-FINISHED" || Get(s, "id") == "next" && WsClient.Name(s) == "ACTION-STARTED");
         }
 
         [Fact]
         public void TheFourQueueCommandsOnTheSimulatorPortReachTheRobotsQueueAndAnswerOnTheRobotPort()
         {
-            using PlayerRun run = Start(out WsClient robot, out WsClient sim);
+            using PlayerRun run = new PlayerRun("-headless", "-world", "CuatroParedes").Clients(out WsClient robot, out WsClient sim);
             sim.Command("QUEUE-ACTION", new { type = "MOVE", id = "a", lspeed = "40", rspeed = "40", ticks = "100000" });
             sim.Command("QUEUE-ACTIONS", new { actions = "[{\"id\":\"b\",\"type\":\"WAIT\",\"ticks\":2}]" });
             sim.Command("GET-ACTION-QUEUE-STATUS");
@@ -133,9 +117,9 @@ namespace Braverex.Tests
         [Fact]
         public void StepRunsOnWhileActionsRemainAndAStepWithSpeedsClearsTheQueue()
         {
-            using PlayerRun run = Start(out WsClient robot, out WsClient sim);
+            using PlayerRun run = new PlayerRun("-headless", "-world", "CuatroParedes").Clients(out WsClient robot, out WsClient sim);
             sim.Command("QUEUE-ACTION", new { type = "MOVE", id = "k", lspeed = "40", rspeed = "40", ticks = "60" });
-            JObject stepped = Step(sim, new { ticks = "5" });
+            JObject stepped = sim.Step(new { ticks = "5" });
             Assert.Equal(new[] { "1", "True" }, new[] { Get(stepped, "actionQueueSize"), Get(stepped, "hasActiveAction") });
             float end = Num(robot.Expect("ACTION-FINISHED"), "tick");
             Assert.True(Num(stepped, "tick") < end);
@@ -145,17 +129,17 @@ namespace Braverex.Tests
 
             sim.Command("QUEUE-ACTION", new { type = "MOVE", id = "x", lspeed = "40", rspeed = "40", ticks = "100000" });
             robot.Expect("ACTION-STARTED", where: s => Get(s, "id") == "x");
-            JObject direct = Step(sim, new { ticks = "5", lspeed = "-30", rspeed = "30" });
+            JObject direct = sim.Step(new { ticks = "5", lspeed = "-30", rspeed = "30" });
             Assert.Equal(new[] { "0", "False" }, new[] { Get(direct, "actionQueueSize"), Get(direct, "hasActiveAction") });
             // The inline speeds keep turning the robot; the dropped action reports nothing.
-            Assert.NotEqual(Num(direct, "yaw"), Num(Step(sim, new { ticks = "10" }), "yaw"));
+            Assert.NotEqual(Num(direct, "yaw"), Num(sim.Step(new { ticks = "10" }), "yaw"));
             Assert.DoesNotContain(robot.Drain(), s => WsClient.Name(s) == "ACTION-FINISHED" || WsClient.Name(s) == "ACTION-QUEUE-CLEARED");
         }
 
         [Fact]
         public void QueuedActionRulesForIdsTypesDurationsUnknownTypesAndUnreachedHeadTargets()
         {
-            using PlayerRun run = Start(out WsClient robot, out WsClient sim);
+            using PlayerRun run = new PlayerRun("-headless", "-world", "CuatroParedes").Clients(out WsClient robot, out WsClient sim);
             // Lower-case types match, blockid stands in for id and time becomes ticks.
             robot.Command("QUEUE-ACTION", new { type = "move", blockid = "b", lspeed = "30", rspeed = "30", time = "0.1" });
             // Without id or blockid the command's id is used; ticks win over time.

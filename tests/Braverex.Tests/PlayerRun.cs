@@ -141,6 +141,16 @@ namespace Braverex.Tests
 
         public WsClient Sim() => Connect(SimPort, "PASSWORD: REMOTE-SIM");
 
+        /// <summary>Connects the robot and the simulator clients, each answered with LOCKSTEP-STATUS.</summary>
+        public PlayerRun Clients(out WsClient robot, out WsClient sim)
+        {
+            robot = Robot();
+            robot.Expect("LOCKSTEP-STATUS");
+            sim = Sim();
+            sim.Expect("LOCKSTEP-STATUS");
+            return this;
+        }
+
         public WsClient Robot() => Connect(RobotPort, "PASSWORD");
 
         public void Dispose()
@@ -281,6 +291,20 @@ namespace Braverex.Tests
         }
 
         public static string Name(JObject status) => (string)(status["name"] ?? status["Name"]);
+
+        public static float Num(JObject status, string key) =>
+            float.Parse((string)status["contents"][key], System.Globalization.CultureInfo.InvariantCulture);
+
+        public static List<JObject> Named(List<JObject> statuses, string name) => statuses.Where(s => Name(s) == name).ToList();
+
+        /// <summary>Sends STEP and waits for its STEP-COMPLETE.</summary>
+        public JObject Step(object parameters)
+        {
+            Command("STEP", parameters);
+            return Expect("STEP-COMPLETE");
+        }
+
+        public JObject Step(int ticks) => Step(new { ticks = ticks.ToString() });
 
         public void Dispose()
         {

@@ -4,6 +4,8 @@ using System.Linq;
 using Newtonsoft.Json.Linq;
 using Xunit;
 
+using static Braverex.Tests.WsClient;
+
 namespace Braverex.Tests
 {
     /// <summary>
@@ -12,48 +14,29 @@ namespace Braverex.Tests
     /// </summary>
     public class RobotDriveTests
     {
-        private static float Num(JObject status, string key) =>
-            float.Parse((string)status["contents"][key], CultureInfo.InvariantCulture);
-
         /// <summary>Starts a headless CuatroParedes run; gives the authenticated robot and simulator clients.</summary>
-        private static PlayerRun Start(out WsClient robot, out WsClient sim, params string[] extra)
-        {
-            PlayerRun run = new PlayerRun(new[] { "-headless", "-world", "CuatroParedes" }.Concat(extra).ToArray());
-            robot = run.Robot();
-            robot.Expect("LOCKSTEP-STATUS");
-            sim = run.Sim();
-            sim.Expect("LOCKSTEP-STATUS");
-            return run;
-        }
-
-        private static JObject Step(WsClient sim, int ticks)
-        {
-            sim.Command("STEP", new { ticks = ticks.ToString() });
-            return sim.Expect("STEP-COMPLETE");
-        }
-
         [Fact]
         public void MoveWithLongTimeRunsUntilTheNextCommandAndZeroStops()
         {
-            using PlayerRun run = Start(out WsClient robot, out WsClient sim);
+            using PlayerRun run = new PlayerRun("-headless", "-world", "CuatroParedes").Clients(out WsClient robot, out WsClient sim);
             robot.Command("MOVE", new { lspeed = "60", rspeed = "60", time = "9999999999" });
             Assert.True(run.WaitForLog("MOVE Left: 60 Right: 60 Time: 2147483647"), run.Log);
-            float z = Num(Step(sim, 100), "z");
+            float z = Num(sim.Step(100), "z");
             Assert.InRange(z, 0.38f, 0.42f);
             Assert.Contains(robot.Drain(), s => WsClient.Name(s) == "WHEELS" && Num(s, "wheelPosL") > 350f);
 
             robot.Command("MOVE", new { lspeed = "0", rspeed = "0", time = "1" });
             Assert.True(run.WaitForLog("MOVE Left: 0 Right: 0"), run.Log);
-            Assert.Equal(z, Num(Step(sim, 20), "z"));
+            Assert.Equal(z, Num(sim.Step(20), "z"));
         }
 
         [Fact]
         public void MoveBlockingAndWaitUnlockAfterTheirSimulatedTimeWhilePaused()
         {
-            using PlayerRun run = Start(out WsClient robot, out WsClient sim);
+            using PlayerRun run = new PlayerRun("-headless", "-world", "CuatroParedes").Clients(out WsClient robot, out WsClient sim);
             robot.Command("MOVE-BLOCKING", new { lspeed = "40", rspeed = "40", time = "0.5", blockid = "7" });
             robot.Expect("UNLOCK-MOVE", where: s => (string)s["contents"]["blockid"] == "7");
-            JObject moved = Step(sim, 1);
+            JObject moved = sim.Step(1);
             Assert.Equal(26, Num(moved, "tick"));
             Assert.InRange(Num(moved, "z"), 0.06f, 0.075f);
 
@@ -61,24 +44,24 @@ namespace Braverex.Tests
             robot.Expect("UNLOCK-WAIT", where: s => (string)s["contents"]["blockid"] == "8");
             robot.Command("WAIT", new { time = "0.1" }, id: 9);
             robot.Expect("UNLOCK-WAIT", where: s => (string)s["contents"]["blockid"] == "9");
-            Assert.Equal(47, Num(Step(sim, 1), "tick"));
+            Assert.Equal(47, Num(sim.Step(1), "tick"));
         }
 
         [Fact]
         public void MoveByDegreesUnlocksOnceTheWheelsTurnedThatFarAfterResetWheels()
         {
-            using PlayerRun run = Start(out WsClient robot, out WsClient sim);
+            using PlayerRun run = new PlayerRun("-headless", "-world", "CuatroParedes").Clients(out WsClient robot, out WsClient sim);
             robot.Command("SET-SENSOR-FREQUENCY", new { frequency = "HIGH" });
             robot.Command("MOVE", new { lspeed = "60", rspeed = "60", time = "1" });
             Assert.True(run.WaitForLog("MOVE Left: 60"), run.Log);
-            Step(sim, 60);
+            sim.Step(60);
 
             // The encoders stand at about 400 degrees; RESET-WHEELS zeroes them and the next
             // 90 degrees count from there (50 turns a wheel about 6.4 degrees a tick).
             robot.Command("RESET-WHEELS");
             robot.Command("MOVEBY-DEGREES", new { wheel = "both", degrees = "-90", speed = "50", blockid = "12" });
             robot.Expect("UNLOCK-MOVE", where: s => (string)s["contents"]["blockid"] == "12");
-            Assert.InRange(Num(Step(sim, 10), "tick"), 60 + 14 + 1, 60 + 17 + 10);
+            Assert.InRange(Num(sim.Step(10), "tick"), 60 + 14 + 1, 60 + 17 + 10);
             JObject wheels = robot.Drain().Last(s => WsClient.Name(s) == "WHEELS");
             Assert.InRange(Num(wheels, "wheelPosL"), 90f, 105f);
             Assert.InRange(Num(wheels, "wheelPosR"), 90f, 105f);
@@ -93,14 +76,14 @@ namespace Braverex.Tests
         [Fact]
         public void PanAndTiltMoveTheHeadAndUnlockWhenItArrivesOrAtOnceWithSpeedZero()
         {
-            using PlayerRun run = Start(out WsClient robot, out WsClient sim);
+            using PlayerRun run = new PlayerRun("-headless", "-world", "CuatroParedes").Clients(out WsClient robot, out WsClient sim);
             robot.Command("SET-SENSOR-FREQUENCY", new { frequency = "HIGH" });
             robot.Command("MOVEPAN-BLOCKING", new { pos = "120", speed = "50", blockid = "21" });
             robot.Expect("UNLOCK-PAN", where: s => (string)s["contents"]["blockid"] == "21");
             robot.Command("MOVETILT-BLOCKING", new { pos = "60", speed = "30", blockid = "22" });
             robot.Expect("UNLOCK-TILT", where: s => (string)s["contents"]["blockid"] == "22");
             // 60 degrees at 50 per second, then 30 at 30 per second: 60 and 50 ticks.
-            int tick = (int)Num(Step(sim, 1), "tick");
+            int tick = (int)Num(sim.Step(1), "tick");
             Assert.InRange(tick, 60 + 50 + 1, 60 + 50 + 3);
             Assert.Equal(120f, Num(robot.Expect("PAN", where: s => Num(s, "panPos") == 120f), "panPos"));
             Assert.Equal(60f, Num(robot.Expect("TILT", where: s => Num(s, "tiltPos") == 60f), "tiltPos"));
@@ -110,7 +93,7 @@ namespace Braverex.Tests
             robot.Command("MOVETILT", new { pos = "100", speed = "100" });
             robot.Command("MOVEPAN", new { pos = "240", speed = "100" });
             Assert.True(run.WaitForLog("MOVE-PAN Degrees: 60"), run.Log);
-            Assert.Equal(tick + 70, Num(Step(sim, 70), "tick"));
+            Assert.Equal(tick + 70, Num(sim.Step(70), "tick"));
             robot.Expect("TILT", where: s => Num(s, "tiltPos") == 100f);
             robot.Expect("PAN", where: s => Num(s, "panPos") == 240f);
         }
@@ -118,7 +101,7 @@ namespace Braverex.Tests
         [Fact]
         public void SetLedColorAddressesTheLedsByNameAllAndOff()
         {
-            using PlayerRun run = Start(out WsClient robot, out WsClient sim);
+            using PlayerRun run = new PlayerRun("-headless", "-world", "CuatroParedes").Clients(out WsClient robot, out WsClient sim);
             string[] leds = { "Front-LL", "Front-L", "Front-C", "Front-R", "Front-RR", "Back-R", "Back-L" };
             int id = 1;
             foreach (string led in leds)
@@ -137,10 +120,10 @@ namespace Braverex.Tests
         [Fact]
         public void TelemetryFollowsTheFrequencyModeAndAnUnknownModeIsLoggedAndIgnored()
         {
-            using PlayerRun run = Start(out WsClient robot, out WsClient sim);
+            using PlayerRun run = new PlayerRun("-headless", "-world", "CuatroParedes").Clients(out WsClient robot, out WsClient sim);
             robot.Command("MOVE", new { lspeed = "30", rspeed = "30", time = "9999999999" });
             Assert.True(run.WaitForLog("MOVE Left: 30"), run.Log);
-            Step(sim, 60);
+            sim.Step(60);
             foreach (string kind in new[] { "PAN", "TILT", "BAT-BASE", "IRS" })
             {
                 robot.Expect(kind);
@@ -150,28 +133,28 @@ namespace Braverex.Tests
 
             robot.Command("SET-SENSOR-FREQUENCY", new { frequency = "FASTEST" }, 5);
             Assert.True(run.WaitForLog("[id=5, name=SET-SENSOR-FREQUENCY]"), run.Log);
-            Step(sim, 50);
+            sim.Step(50);
             Assert.Equal(new[] { 2020f }, robot.Drain().Where(s => WsClient.Name(s) == "WHEELS").Select(s => Num(s, "timestamp")));
 
             robot.Command("SET-SENSOR-FREQUENCY", new { frequency = "high" });
             robot.Command("MOVE", new { lspeed = "31", rspeed = "31", time = "9999999999" });
             Assert.True(run.WaitForLog("MOVE Left: 31"), run.Log);
-            Step(sim, 20);
+            sim.Step(20);
             Assert.Equal(new[] { 2320f, 2420f, 2520f }, robot.Drain().Where(s => WsClient.Name(s) == "WHEELS").Select(s => Num(s, "timestamp")).TakeLast(3));
         }
 
         [Fact]
         public void FrontIrValuesRiseTowardsTheObstacleAndFallBackingAway()
         {
-            using PlayerRun run = Start(out WsClient robot, out WsClient sim);
-            Step(sim, 1);
+            using PlayerRun run = new PlayerRun("-headless", "-world", "CuatroParedes").Clients(out WsClient robot, out WsClient sim);
+            sim.Step(1);
             JObject first = robot.Expect("IRS");
             // Walls a metre away and no part of the robot itself: low readings all round.
             Assert.All(((JObject)first["contents"]).Properties(), p => Assert.InRange(int.Parse((string)p.Value), 50, 600));
 
             robot.Command("MOVE", new { lspeed = "60", rspeed = "60", time = "2" });
             Assert.True(run.WaitForLog("MOVE Left: 60"), run.Log);
-            Step(sim, 100);
+            sim.Step(100);
             JObject near = robot.Drain().Last(s => WsClient.Name(s) == "IRS");
             Assert.True(Num(near, "Front-C") > 10 * Num(first, "Front-C"));
             Assert.True(Num(near, "Front-L") > 10 * Num(first, "Front-L"));
@@ -179,7 +162,7 @@ namespace Braverex.Tests
 
             robot.Command("MOVE", new { lspeed = "-60", rspeed = "-60", time = "1" });
             Assert.True(run.WaitForLog("MOVE Left: -60"), run.Log);
-            Step(sim, 60);
+            sim.Step(60);
             JObject back = robot.Drain().Last(s => WsClient.Name(s) == "IRS");
             Assert.True(Num(back, "Front-C") < Num(near, "Front-C") / 4);
         }
@@ -187,23 +170,23 @@ namespace Braverex.Tests
         [Fact]
         public void RealisticPhysicsWheelsFollowTheCommandedSpeedAndTheBodyStays()
         {
-            using PlayerRun run = Start(out WsClient robot, out WsClient sim, "-realisticPhysics");
+            using PlayerRun run = new PlayerRun("-headless", "-world", "CuatroParedes", "-realisticPhysics").Clients(out WsClient robot, out WsClient sim);
             robot.Command("SET-SENSOR-FREQUENCY", new { frequency = "HIGH" });
             robot.Command("MOVE", new { lspeed = "50", rspeed = "-70", time = "0.6" });
             Assert.True(run.WaitForLog("MOVE Left: 50"), run.Log);
-            Step(sim, 25);
+            sim.Step(25);
             JObject wheels = robot.Drain().Last(s => WsClient.Name(s) == "WHEELS");
             Assert.InRange(Num(wheels, "wheelSpeedL"), 49f, 51f);
             Assert.InRange(Num(wheels, "wheelSpeedR"), -71f, -69f);
             Assert.InRange(Num(wheels, "wheelPosL"), 110f, 140f);
-            JObject pose = Step(sim, 15);
+            JObject pose = sim.Step(15);
             Assert.Equal(0f, Num(pose, "z"));
             Assert.Equal(0f, Num(pose, "yaw"));
 
             robot.Command("RESET-WHEELS");
             robot.Command("MOVEBY-DEGREES", new { wheel = "left", degrees = "180", speed = "60", blockid = "3" });
             robot.Expect("UNLOCK-MOVE");
-            Step(sim, 10);
+            sim.Step(10);
             JObject turned = robot.Drain().Last(s => WsClient.Name(s) == "WHEELS");
             Assert.InRange(Num(turned, "wheelPosL"), 180f, 220f);
             Assert.Equal(0f, Num(turned, "wheelPosR"));
@@ -212,15 +195,15 @@ namespace Braverex.Tests
         [Fact]
         public void AgvTypeSpawnsAnAgvThatMovesAndTurnsByDegrees()
         {
-            using PlayerRun run = Start(out WsClient robot, out WsClient sim, "-robotType", "AGV");
+            using PlayerRun run = new PlayerRun("-headless", "-world", "CuatroParedes", "-robotType", "AGV").Clients(out WsClient robot, out WsClient sim);
             robot.Command("MOVE", new { lspeed = "60", rspeed = "60", time = "1" });
             Assert.True(run.WaitForLog("MOVE Left: 60"), run.Log);
             // 5 cm wheels: about 0.34 m in a second where the default robot's 3 cm wheels go 0.2 m.
-            Assert.InRange(Num(Step(sim, 60), "z"), 0.33f, 0.35f);
+            Assert.InRange(Num(sim.Step(60), "z"), 0.33f, 0.35f);
 
             robot.Command("MOVEBY-DEGREES", new { wheel = "right", degrees = "180", speed = "40", blockid = "4" });
             robot.Expect("UNLOCK-MOVE");
-            JObject pose = Step(sim, 1);
+            JObject pose = sim.Step(1);
             Assert.InRange(Num(pose, "yaw"), 325f, 335f);
             Assert.DoesNotContain(robot.Drain(), s => WsClient.Name(s) == "PAN" || WsClient.Name(s) == "TILT");
         }
@@ -228,10 +211,10 @@ namespace Braverex.Tests
         [Fact]
         public void MovementLogWritesOneCsvRowPerMove()
         {
-            using PlayerRun run = Start(out WsClient robot, out WsClient sim);
+            using PlayerRun run = new PlayerRun("-headless", "-world", "CuatroParedes").Clients(out WsClient robot, out WsClient sim);
             robot.Command("MOVE", new { lspeed = "60", rspeed = "30", time = "1" });
             Assert.True(run.WaitForLog("MOVE Left: 60"), run.Log);
-            Step(sim, 60);
+            sim.Step(60);
             string folder = Path.Combine(run.Home, ".config", "unity3d", "Braverex", "BraverexSim");
             string[] lines = null;
             Assert.True(PlayerRun.Until(() =>

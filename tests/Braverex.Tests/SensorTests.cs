@@ -8,6 +8,8 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
+using static Braverex.Tests.WsClient;
+
 namespace Braverex.Tests
 {
     /// <summary>
@@ -17,9 +19,6 @@ namespace Braverex.Tests
     /// </summary>
     public class SensorTests
     {
-        private static float Num(JObject status, string key) =>
-            float.Parse((string)status["contents"][key], CultureInfo.InvariantCulture);
-
         /// <summary>Starts a headless CuatroParedes run with the given PlayerPrefs integers.</summary>
         private static PlayerRun Start(out WsClient robot, out WsClient sim, params (string Key, int Value)[] prefs)
         {
@@ -28,21 +27,9 @@ namespace Braverex.Tests
                 string folder = Directory.CreateDirectory(Path.Combine(home, ".config", "unity3d", "Braverex", "BraverexSim")).FullName;
                 File.WriteAllLines(Path.Combine(folder, "prefs"), prefs.Select(p => "i\t" + p.Key + "\t" + p.Value));
             }, "-headless", "-world", "CuatroParedes");
-            robot = run.Robot();
-            robot.Expect("LOCKSTEP-STATUS");
-            sim = run.Sim();
-            sim.Expect("LOCKSTEP-STATUS");
+            run.Clients(out robot, out sim);
             return run;
         }
-
-        private static JObject Step(WsClient sim, int ticks)
-        {
-            sim.Command("STEP", new { ticks = ticks.ToString() });
-            return sim.Expect("STEP-COMPLETE");
-        }
-
-        private static List<JObject> Named(List<JObject> statuses, string name) =>
-            statuses.Where(s => WsClient.Name(s) == name).ToList();
 
         [Theory]
         [InlineData(false)]
@@ -51,11 +38,11 @@ namespace Braverex.Tests
         {
             using PlayerRun run = Start(out WsClient robot, out WsClient sim, ("FlipGyroSensor", flip ? 1 : 0));
             // The first ten readings take the phone's yaw as zero.
-            Step(sim, 10);
+            sim.Step(10);
             robot.Command("SET-SENSOR-FREQUENCY", new { frequency = "MAX" });
             robot.Command("MOVE", new { lspeed = "60", rspeed = "-60", time = "1" });
             Assert.True(run.WaitForLog("MOVE Left: 60"), run.Log);
-            Step(sim, 20);
+            sim.Step(20);
             robot.Drain();
 
             // A reading is posted every third tick at most: step one tick at a time until one
@@ -64,7 +51,7 @@ namespace Braverex.Tests
             float poseYaw = 0f;
             for (int i = 0; i < 4 && orientation == null; i++)
             {
-                poseYaw = Num(Step(sim, 1), "yaw");
+                poseYaw = Num(sim.Step(1), "yaw");
                 robot.Expect("STEP-COMPLETE");
                 orientation = robot.Drain(0).LastOrDefault(s => WsClient.Name(s) == "ORIENTATION");
             }
@@ -78,9 +65,9 @@ namespace Braverex.Tests
         [Fact]
         public void AccelerationIsZeroStandingAndPointsToTheTurnAxisWhileTurning()
         {
-            using PlayerRun run = Start(out WsClient robot, out WsClient sim);
+            using PlayerRun run = new PlayerRun("-headless", "-world", "CuatroParedes").Clients(out WsClient robot, out WsClient sim);
             robot.Command("SET-SENSOR-FREQUENCY", new { frequency = "HIGH" });
-            Step(sim, 20);
+            sim.Step(20);
             List<JObject> standing = Named(robot.Drain(), "ACCELERATION");
             Assert.NotEmpty(standing);
             Assert.All(standing, s => Assert.Equal(new[] { 0f, 0f, 0f }, new[] { Num(s, "xaccel"), Num(s, "yaccel"), Num(s, "zaccel") }));
@@ -89,7 +76,7 @@ namespace Braverex.Tests
             // 3 rad/s: about 0.17 m/s² towards the axis, behind it (local -z, sent as y), × 10000.
             robot.Command("MOVE", new { lspeed = "60", rspeed = "-60", time = "1" });
             Assert.True(run.WaitForLog("MOVE Left: 60"), run.Log);
-            Step(sim, 40);
+            sim.Step(40);
             List<JObject> turning = Named(robot.Drain(), "ACCELERATION").Skip(1).ToList();
             Assert.NotEmpty(turning);
             Assert.All(turning, s => Assert.InRange(Num(s, "yaccel"), -1800f, -1500f));
@@ -100,7 +87,7 @@ namespace Braverex.Tests
         public void PhoneBatteryDrainsOverTheConfiguredMinutes()
         {
             using PlayerRun run = Start(out WsClient robot, out WsClient sim, ("PhoneBatteryDurationMinutes", 1));
-            Step(sim, 300);
+            sim.Step(300);
             // A one-minute battery loses a tenth in 6 s; LOW frequency posts once a second.
             Assert.Equal(new[] { 98f, 97f, 95f, 93f, 92f, 90f }, Named(robot.Drain(), "BAT-PHONE").Select(s => Num(s, "level")));
         }
@@ -108,11 +95,11 @@ namespace Braverex.Tests
         [Fact]
         public void AmbientLightFallsAsTheRobotDrivesOutOfTheSpotLight()
         {
-            using PlayerRun run = Start(out WsClient robot, out WsClient sim);
+            using PlayerRun run = new PlayerRun("-headless", "-world", "CuatroParedes").Clients(out WsClient robot, out WsClient sim);
             robot.Command("SET-SENSOR-FREQUENCY", new { frequency = "HIGH" });
             robot.Command("MOVE", new { lspeed = "-60", rspeed = "-60", time = "2" });
             Assert.True(run.WaitForLog("MOVE Left: -60"), run.Log);
-            Assert.InRange(Num(Step(sim, 120), "z"), -0.42f, -0.38f);
+            Assert.InRange(Num(sim.Step(120), "z"), -0.42f, -0.38f);
             List<float> levels = Named(robot.Drain(), "AMBIENTLIGHT").Select(s => Num(s, "level")).ToList();
             // Under the spot: ambient, the room's light and the spot; 40 cm back only the first two.
             Assert.Equal(172f, levels.First());
@@ -123,16 +110,16 @@ namespace Braverex.Tests
         [Fact]
         public void AuthenticationResendsTheReadingsAndSensorFrequencySetsThePace()
         {
-            using PlayerRun run = Start(out WsClient robot, out WsClient sim);
+            using PlayerRun run = new PlayerRun("-headless", "-world", "CuatroParedes").Clients(out WsClient robot, out WsClient sim);
             // No StatusFrequency preference gives LOW: one post a second.
-            Step(sim, 60);
+            sim.Step(60);
             Assert.Single(Named(robot.Drain(), "ACCELERATION"));
 
             // The robot stands, so orientation and light do not change; after a new
             // authentication their next readings post all the same.
             WsClient second = run.Robot();
             second.Expect("LOCKSTEP-STATUS");
-            Step(sim, 1);
+            sim.Step(1);
             Assert.Equal(0f, Num(second.Expect("ORIENTATION"), "yaw"));
             Assert.Equal(172f, Num(second.Expect("AMBIENTLIGHT"), "level"));
 
@@ -140,7 +127,7 @@ namespace Braverex.Tests
             robot.Command("MOVE", new { lspeed = "0", rspeed = "0", time = "0.1" });
             Assert.True(run.WaitForLog("MOVE Left: 0"), run.Log);
             robot.Drain();
-            Step(sim, 50);
+            sim.Step(50);
             Assert.Equal(4, Named(robot.Drain(), "ACCELERATION").Count);
         }
 

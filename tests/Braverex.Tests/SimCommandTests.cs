@@ -9,6 +9,8 @@ using Newtonsoft.Json.Linq;
 using UnityEngine;
 using Xunit;
 
+using static Braverex.Tests.WsClient;
+
 namespace Braverex.Tests
 {
     /// <summary>
@@ -75,8 +77,6 @@ namespace Braverex.Tests
             });
             return got;
         }
-
-        private static List<JObject> Named(List<JObject> statuses, string name) => statuses.Where(s => WsClient.Name(s) == name).ToList();
 
         private static string Point(float x, float y, float z) => JsonConvert.SerializeObject(new { X = x, Y = y, Z = z });
 
