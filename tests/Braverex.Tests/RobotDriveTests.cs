@@ -3,7 +3,6 @@ using System.IO;
 using System.Linq;
 using Newtonsoft.Json.Linq;
 using Xunit;
-
 using static Braverex.Tests.WsClient;
 
 namespace Braverex.Tests

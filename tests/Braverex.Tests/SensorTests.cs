@@ -7,7 +7,6 @@ using TMPro;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
-
 using static Braverex.Tests.WsClient;
 
 namespace Braverex.Tests

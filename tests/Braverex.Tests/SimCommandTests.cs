@@ -8,7 +8,6 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using UnityEngine;
 using Xunit;
-
 using static Braverex.Tests.WsClient;
 
 namespace Braverex.Tests
