@@ -114,11 +114,11 @@ namespace Braverex.Modules
       // both are taken on first use.
       if (_braverexManager == null)
       {
-        _braverexManager = GetComponent<BraverexFramework>().GetBraverexManager();
-        if (GetComponent<BraverexFramework>().GetUIController() != null)
+        var framework = GetComponent<BraverexFramework>();
+        _braverexManager = framework.GetBraverexManager();
+        if (framework.GetUIController() != null)
         {
-          MessageManager = GetComponent<BraverexFramework>().GetUIController().gameObject
-            .GetComponent<DisplayMessageManager>();
+          MessageManager = framework.GetUIController().gameObject.GetComponent<DisplayMessageManager>();
         }
       }
       commandQueueSize = _commands.Count;
