@@ -228,6 +228,7 @@ namespace Player
             WheelColliderController drive = robot.AddComponent<WheelColliderController>();
             drive.BraverexBody = body;
             drive.EnablePID = true;
+            drive.FreezeWhenStopped = true;
             drive.Kp = 0.002f;
             drive.Ki = 0.0005f;
             drive.MaxTorque = 0.2f;
@@ -296,6 +297,7 @@ namespace Player
             WheelColliderController physical = robot.AddComponent<WheelColliderController>();
             physical.BraverexBody = body;
             physical.EnablePID = true;
+            physical.FreezeWhenStopped = true;
             physical.Kp = kp;
             physical.Ki = ki;
             physical.MaxTorque = maxTorque;

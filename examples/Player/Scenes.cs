@@ -731,8 +731,10 @@ namespace Player
             Terrain(4f, 2f);
             World(new Vector3(-1.8f, 0f, -0.3f), Quaternion.Euler(0f, 90f, 0f));
             SlowRoadRandomSceneController controller = SceneController<SlowRoadRandomSceneController>();
+            // As tall as the slow robot's body and centred on the road: the robot, lifted half that
+            // height from the area's bottom, stands on its wheels.
             GameObject area = Build.Object("SlowRobotSpawnerArea", null, new Vector3(-0.8f, 0f, 0f), typeof(BoxCollider));
-            area.transform.localScale = new Vector3(1f, 0.01f, 0.5f);
+            area.transform.localScale = new Vector3(1f, 0.06f, 0.5f);
             area.GetComponent<BoxCollider>().isTrigger = true;
             controller.SlowRobotSpawnerArea = area.GetComponent<BoxCollider>();
             Transform interactables = GameObject.Find("InteractableObjects").transform;

@@ -1,14 +1,15 @@
-// Stand-in for the NWH wheel controller package: a wheel whose motor and brake torque drive its rpm (it moves no body).
+// Stand-in for the NWH wheel controller package: a wheel whose motor and brake torque drive its rpm and whose grip on the ground pushes its body.
 using System;
 using UnityEngine;
 
 namespace NWH.WheelController3D
 {
     /// <summary>
-    /// A wheel on the ground or in the air. Each fixed step the motor torque spins it up and the
-    /// brake torque and, on the ground, the rolling resistance slow it down; brake and resistance
-    /// stop the wheel but never turn it backwards. The wheel pushes no body: the Rigidbody above
-    /// it is only read for its mass and velocity.
+    /// A wheel on the ground or in the air. Each fixed step the motor torque spins it up; on the
+    /// ground, friction at the contact point pushes the Rigidbody above it against both slips and
+    /// turns the wheel back by the opposite torque, so a driven wheel moves its body and a free
+    /// wheel rolls along. Then the brake torque and, on the ground, the rolling resistance slow it
+    /// down; they stop the wheel but never turn it backwards.
     /// </summary>
     public class WheelController : MonoBehaviour
     {
@@ -17,6 +18,9 @@ namespace NWH.WheelController3D
 
         /// <summary>The ground counts as touched this far beyond the radius, as a share of the radius.</summary>
         private const float ContactTolerance = 0.05f;
+
+        /// <summary>Friction coefficient: the contact force is at most this share of the load.</summary>
+        private const float Grip = 1f;
 
         private const float RadPerSecToRpm = 60f / (2f * Mathf.PI);
 
@@ -42,7 +46,7 @@ namespace NWH.WheelController3D
         /// True when the ground lies under the wheel within its radius. The hit gives forwardSlip
         /// (the wheel's surface speed minus the ground speed of the body along the wheel's forward,
         /// m/s), sidewaysSlip (the body's speed along the wheel's right, m/s) and force (the load
-        /// on the wheel: its share of the body's weight plus its own, N).
+        /// on the wheel: its share of the body's weight plus its own, N) and point (the contact).
         /// </summary>
         public bool GetGroundHit(out WheelHit hit)
         {
@@ -61,6 +65,7 @@ namespace NWH.WheelController3D
             hit.forwardSlip = _angularVelocity * radius - Vector3.Dot(bodyVelocity, transform.forward);
             hit.sidewaysSlip = Vector3.Dot(bodyVelocity, transform.right);
             hit.force = Load(body);
+            hit.point = ground.point;
             return true;
         }
 
@@ -71,15 +76,28 @@ namespace NWH.WheelController3D
             float inertia = Math.Max(0.5f * Math.Max(mass, 1e-4f) * r * r, 1e-9f);
 
             float resisting = Math.Max(brakeTorque, 0f);
+            _angularVelocity += motorTorque / inertia * dt;
             Rigidbody body = GetComponentInParent<Rigidbody>();
-            if (FindGround(body, out RaycastHit _))
+            if (GetGroundHit(out WheelHit hit))
             {
-                resisting += RollingResistance * Load(body) * r;
+                resisting += RollingResistance * hit.force * r;
+                // The friction that would end both slips in this step, the body's share being its
+                // mass over its wheels, within the grip that the load gives.
+                float bodyShare = body != null ? Wheels(body) / body.mass : 0f;
+                float forward = hit.forwardSlip / dt / (r * r / inertia + bodyShare);
+                float sideways = bodyShare > 0f ? -hit.sidewaysSlip / dt / bodyShare : 0f;
+                float scale = Math.Min(1f, Grip * hit.force / Math.Max((float)Math.Sqrt(forward * forward + sideways * sideways), 1e-9f));
+                forward *= scale;
+                sideways *= scale;
+                if (body != null)
+                {
+                    body.AddForceAtPosition(transform.forward * forward + transform.right * sideways, hit.point);
+                }
+                _angularVelocity -= forward * r / inertia * dt;
             }
 
-            float w = _angularVelocity + motorTorque / inertia * dt;
             float slowing = resisting / inertia * dt;
-            _angularVelocity = Math.Abs(w) <= slowing ? 0f : w - Math.Sign(w) * slowing;
+            _angularVelocity = Math.Abs(_angularVelocity) <= slowing ? 0f : _angularVelocity - Math.Sign(_angularVelocity) * slowing;
         }
 
         /// <summary>
@@ -107,20 +125,21 @@ namespace NWH.WheelController3D
         private float Load(Rigidbody body)
         {
             float g = Physics.gravity.magnitude;
-            float load = Math.Max(mass, 0f) * g;
-            if (body != null)
+            return Math.Max(mass, 0f) * g + (body != null ? body.mass * g / Wheels(body) : 0f);
+        }
+
+        /// <summary>The body's enabled wheels, at least one.</summary>
+        private static int Wheels(Rigidbody body)
+        {
+            int wheels = 0;
+            foreach (WheelController wheel in body.GetComponentsInChildren<WheelController>())
             {
-                int wheels = 0;
-                foreach (WheelController wheel in body.GetComponentsInChildren<WheelController>())
+                if (wheel.enabled)
                 {
-                    if (wheel.enabled)
-                    {
-                        wheels++;
-                    }
+                    wheels++;
                 }
-                load += body.mass * g / Math.Max(wheels, 1);
             }
-            return load;
+            return Math.Max(wheels, 1);
         }
     }
 
@@ -130,6 +149,7 @@ namespace NWH.WheelController3D
         public float forwardSlip;
         public float sidewaysSlip;
         public float force;
+        public Vector3 point;
     }
 
     /// <summary>A switch that the scripts turn on and off with the physics mode; it holds no settings.</summary>

@@ -277,6 +277,8 @@ namespace Braverex.Tests
             Assert.InRange(drive.LeftWheelControl.TargetBraverexPW, 32, 40);
             Assert.Equal(drive.LeftWheelControl.TargetBraverexPW, drive.RightWheelControl.TargetBraverexPW);
             Assert.True(drive.LeftWheelControl.CurrentRPM > 0f);
+            // Spawned at x -0.8, it drives along the road on its wheels.
+            Assert.InRange(slow.transform.position.x, -0.78f, -0.7f);
 
             HashSet<bool> stopped = new HashSet<bool>();
             foreach (string seed in new[] { "1", "2", "3", "4" })

@@ -167,20 +167,22 @@ namespace Braverex.Tests
         }
 
         [Fact]
-        public void RealisticPhysicsWheelsFollowTheCommandedSpeedAndTheBodyStays()
+        public void RealisticPhysicsWheelsFollowTheCommandedSpeedAndDriveTheBody()
         {
             using PlayerRun run = new PlayerRun("-headless", "-world", "CuatroParedes", "-realisticPhysics").Clients(out WsClient robot, out WsClient sim);
             robot.Command("SET-SENSOR-FREQUENCY", new { frequency = "HIGH" });
-            robot.Command("MOVE", new { lspeed = "50", rspeed = "-70", time = "0.6" });
+            robot.Command("MOVE", new { lspeed = "50", rspeed = "50", time = "1" });
             Assert.True(run.WaitForLog("MOVE Left: 50"), run.Log);
             sim.Step(25);
             JObject wheels = robot.Drain().Last(s => WsClient.Name(s) == "WHEELS");
             Assert.InRange(Num(wheels, "wheelSpeedL"), 49f, 51f);
-            Assert.InRange(Num(wheels, "wheelSpeedR"), -71f, -69f);
+            Assert.InRange(Num(wheels, "wheelSpeedR"), 49f, 51f);
             Assert.InRange(Num(wheels, "wheelPosL"), 110f, 140f);
-            JObject pose = sim.Step(15);
-            Assert.Equal(0f, Num(pose, "z"));
+            // The wheels push the body forward while they turn; once braked, it stays.
+            JObject pose = sim.Step(50);
+            Assert.InRange(Num(pose, "z"), 0.17f, 0.21f);
             Assert.Equal(0f, Num(pose, "yaw"));
+            Assert.Equal(Num(pose, "z"), Num(sim.Step(10), "z"));
 
             robot.Command("RESET-WHEELS");
             robot.Command("MOVEBY-DEGREES", new { wheel = "left", degrees = "180", speed = "60", blockid = "3" });
