@@ -27,8 +27,8 @@ namespace NWH.WheelController3D
         /// <summary>In metres.</summary>
         public float radius = 0.05f;
 
-        /// <summary>In kilograms; with the radius it gives the wheel's inertia, 0.5 * mass * radius^2.</summary>
-        public float mass = 0.5f;
+        /// <summary>The wheel's mass in kilograms; with the radius it gives its inertia, 0.5 * mass * radius^2.</summary>
+        private const float Mass = 0.5f;
 
         /// <summary>In rad/s.</summary>
         private float _angularVelocity;
@@ -73,7 +73,7 @@ namespace NWH.WheelController3D
         {
             float dt = Time.fixedDeltaTime;
             float r = Math.Max(Math.Abs(radius), 1e-4f);
-            float inertia = Math.Max(0.5f * Math.Max(mass, 1e-4f) * r * r, 1e-9f);
+            float inertia = 0.5f * Mass * r * r;
 
             float resisting = Math.Max(brakeTorque, 0f);
             _angularVelocity += motorTorque / inertia * dt;
@@ -125,7 +125,7 @@ namespace NWH.WheelController3D
         private float Load(Rigidbody body)
         {
             float g = Physics.gravity.magnitude;
-            return Math.Max(mass, 0f) * g + (body != null ? body.mass * g / Wheels(body) : 0f);
+            return Mass * g + (body != null ? body.mass * g / Wheels(body) : 0f);
         }
 
         /// <summary>The body's enabled wheels, at least one.</summary>

@@ -11,16 +11,13 @@ namespace UnityEngine
     /// </summary>
     public class Rigidbody : Component
     {
+        /// <summary>Unity's default angular damping.</summary>
+        private const float AngularDamping = 0.05f;
+
         private float _mass = 1f;
-        private float _linearDamping;
-        private float _angularDamping = 0.05f;
 
         [NonSerialized] private Vector3 _pendingLinear;
         [NonSerialized] private Vector3 _pendingAngular;
-        [NonSerialized] private bool _hasTargetPosition;
-        [NonSerialized] private Vector3 _targetPosition;
-        [NonSerialized] private bool _hasTargetRotation;
-        [NonSerialized] private Quaternion _targetRotation;
         [NonSerialized] private bool _hasSteppedPosition;
         [NonSerialized] private Vector3 _steppedPosition;
 
@@ -32,34 +29,8 @@ namespace UnityEngine
 
         public Vector3 linearVelocity { get; set; }
 
-        /// <summary>The older name of linearVelocity.</summary>
-        public Vector3 velocity
-        {
-            get => linearVelocity;
-            set => linearVelocity = value;
-        }
-
         /// <summary>In radians per second, world axes.</summary>
         public Vector3 angularVelocity { get; set; }
-
-        public float linearDamping
-        {
-            get => _linearDamping;
-            set => _linearDamping = Math.Max(value, 0f);
-        }
-
-        /// <summary>The older name of linearDamping.</summary>
-        public float drag
-        {
-            get => linearDamping;
-            set => linearDamping = value;
-        }
-
-        public float angularDamping
-        {
-            get => _angularDamping;
-            set => _angularDamping = Math.Max(value, 0f);
-        }
 
         public bool isKinematic { get; set; }
 
@@ -72,24 +43,8 @@ namespace UnityEngine
         /// <summary>Freezes are along the world axes.</summary>
         public RigidbodyConstraints constraints { get; set; }
 
-        public RigidbodyInterpolation interpolation { get; set; }
-
-        public CollisionDetectionMode collisionDetectionMode { get; set; }
-
         /// <summary>In the body's local space; forces at a position turn the body about it.</summary>
         public Vector3 centerOfMass { get; set; }
-
-        public Vector3 position
-        {
-            get => transform.position;
-            set => transform.position = value;
-        }
-
-        public Quaternion rotation
-        {
-            get => transform.rotation;
-            set => transform.rotation = value;
-        }
 
         public void AddForce(Vector3 force, ForceMode mode = ForceMode.Force)
         {
@@ -112,7 +67,7 @@ namespace UnityEngine
             AddTorque(Vector3.Cross(position - worldCenter, force), mode);
         }
 
-        public void AddTorque(Vector3 torque, ForceMode mode = ForceMode.Force)
+        private void AddTorque(Vector3 torque, ForceMode mode = ForceMode.Force)
         {
             if (isKinematic)
             {
@@ -127,20 +82,6 @@ namespace UnityEngine
             Vector3 inertia = InertiaStandIn();
             Vector3 perInertia = new Vector3(torque.x / inertia.x, torque.y / inertia.y, torque.z / inertia.z);
             _pendingAngular += VelocityChange(perInertia, mode == ForceMode.Force ? ForceMode.Acceleration : ForceMode.VelocityChange, 1f);
-        }
-
-        /// <summary>The body reaches the position at the next fixed step.</summary>
-        public void MovePosition(Vector3 position)
-        {
-            _hasTargetPosition = true;
-            _targetPosition = position;
-        }
-
-        /// <summary>The body reaches the rotation at the next fixed step.</summary>
-        public void MoveRotation(Quaternion rot)
-        {
-            _hasTargetRotation = true;
-            _targetRotation = rot;
         }
 
         private static Vector3 VelocityChange(Vector3 amount, ForceMode mode, float bodyMass)
@@ -194,8 +135,7 @@ namespace UnityEngine
 
         /// <summary>
         /// One fixed step: pending forces join the velocity, damping and freezes apply, then the
-        /// transform moves by the velocity (or to a MovePosition/MoveRotation target).
-        /// A kinematic body only goes to its targets, and its velocity becomes its movement since
+        /// transform moves by the velocity. A kinematic body's velocity becomes its movement since
         /// the previous step over dt (zero at its first step).
         /// </summary>
         internal void StepStandIn(float dt)
@@ -207,8 +147,7 @@ namespace UnityEngine
 
             if (!isKinematic)
             {
-                v *= 1f / (1f + dt * linearDamping);
-                w *= 1f / (1f + dt * angularDamping);
+                w *= 1f / (1f + dt * AngularDamping);
                 RigidbodyConstraints c = constraints;
                 if ((c & RigidbodyConstraints.FreezePositionX) != 0)
                 {
@@ -236,42 +175,20 @@ namespace UnityEngine
                 }
                 linearVelocity = v;
                 angularVelocity = w;
-            }
-
-            if (_hasTargetPosition)
-            {
-                transform.position = _targetPosition;
-            }
-            else if (!isKinematic && v != Vector3.zero)
-            {
                 transform.position += v * dt;
-            }
-
-            if (_hasTargetRotation)
-            {
-                transform.rotation = _targetRotation;
-            }
-            else if (!isKinematic)
-            {
                 float speed = w.magnitude;
                 if (speed > 0f)
                 {
                     transform.rotation = Quaternion.AngleAxis(speed * dt * Mathf.Rad2Deg, w / speed) * transform.rotation;
                 }
+                _hasSteppedPosition = false;
             }
-            _hasTargetPosition = false;
-            _hasTargetRotation = false;
-
-            if (isKinematic)
+            else
             {
                 Vector3 now = transform.position;
                 linearVelocity = _hasSteppedPosition && dt > 0f ? (now - _steppedPosition) / dt : Vector3.zero;
                 _steppedPosition = now;
                 _hasSteppedPosition = true;
-            }
-            else
-            {
-                _hasSteppedPosition = false;
             }
         }
     }
@@ -298,12 +215,6 @@ namespace UnityEngine
                 Capture();
             }
         }
-
-        /// <summary>
-        /// The joint breaks when holding its body would take more force than this: the force is
-        /// the mass times the velocity change the joint must make in one step.
-        /// </summary>
-        public float breakForce { get; set; } = float.PositiveInfinity;
 
         private void Capture()
         {
@@ -338,14 +249,6 @@ namespace UnityEngine
 
             Vector3 anchorVelocity = anchor != null ? anchor.linearVelocity : Vector3.zero;
             Vector3 anchorAngular = anchor != null ? anchor.angularVelocity : Vector3.zero;
-            float force = body.mass * (anchorVelocity - body.linearVelocity).magnitude / Math.Max(dt, 1e-6f);
-            if (force > breakForce)
-            {
-                gameObject.SendMessage("OnJointBreak", force, SendMessageOptions.DontRequireReceiver);
-                Destroy(this);
-                return;
-            }
-
             Vector3 anchorPosition = anchor != null ? anchor.transform.position : Vector3.zero;
             Quaternion anchorRotation = anchor != null ? anchor.transform.rotation : Quaternion.identity;
             body.transform.SetPositionAndRotation(anchorPosition + anchorRotation * _relativePosition,
