@@ -595,8 +595,8 @@ namespace Player
         }
 
         /// <summary>
-        /// A 3 × 3 m floor with three areas to fill from a pool of two waste objects, and three
-        /// bin panels to shuffle.
+        /// A 3 × 3 m floor with three areas to fill from a pool of two waste objects, a yellow can
+        /// and a green bottle that blob tracking sees, and three bin panels to shuffle.
         /// </summary>
         public static void Reciclaje()
         {
@@ -605,8 +605,8 @@ namespace Player
             RecyclingRandomScene controller = SceneController<RecyclingRandomScene>();
             controller.SpawnablePrefabs = new List<GameObject>
             {
-                EngineLoop.BuildAsset(() => Waste("Can")),
-                EngineLoop.BuildAsset(() => Waste("Bottle"))
+                EngineLoop.BuildAsset(() => Waste("Can", Color.yellow)),
+                EngineLoop.BuildAsset(() => Waste("Bottle", Color.green))
             };
             controller.SpawnableAreas = new List<GameObject>();
             controller.Panels = new List<GameObject>();
@@ -617,17 +617,18 @@ namespace Player
             }
         }
 
-        private static GameObject Waste(string name)
+        private static GameObject Waste(string name, Color colour)
         {
             GameObject waste = Build.Box(name, null, Vector3.zero, new Vector3(0.06f, 0.12f, 0.06f));
             waste.tag = "Interactable";
+            waste.GetComponent<MeshRenderer>().sharedMaterial = new Material(Shader.Find("Standard")) { name = name, color = colour };
             waste.AddComponent<DetectableObject>().Name = name;
             return waste;
         }
 
         /// <summary>
-        /// A 3 × 3 m floor with three coloured cylinders, four zones they may be dropped in, and
-        /// three QR goals on the walls to shuffle, each with its own facing.
+        /// A 3 × 3 m floor with a red, a green and a blue cylinder, four zones they may be dropped
+        /// in, and three QR goals on the walls to shuffle, each with its own facing.
         /// </summary>
         public static void EleColors()
         {
@@ -637,12 +638,13 @@ namespace Player
             controller.Cylinders = new List<GameObject>();
             controller.CylinderSpawners = new List<GameObject>();
             controller.QRGoals = new List<GameObject>();
-            string[] colours = { "Red", "Green", "Blue" };
+            (string Name, Color Colour)[] colours = { ("Red", Color.red), ("Green", Color.green), ("Blue", Color.blue) };
             for (int i = 0; i < 3; i++)
             {
-                GameObject cylinder = Build.Object(colours[i] + "Cylinder", null, new Vector3(i - 1f, 0f, 0.5f), typeof(MeshRenderer), typeof(CapsuleCollider));
+                GameObject cylinder = Build.Object(colours[i].Name + "Cylinder", null, new Vector3(i - 1f, 0f, 0.5f), typeof(MeshRenderer), typeof(CapsuleCollider));
                 cylinder.transform.localScale = new Vector3(0.1f, 0.15f, 0.1f);
                 cylinder.tag = "Interactable";
+                cylinder.GetComponent<MeshRenderer>().sharedMaterial = new Material(Shader.Find("Standard")) { name = colours[i].Name, color = colours[i].Colour };
                 controller.Cylinders.Add(cylinder);
             }
             for (int i = 0; i < 4; i++)

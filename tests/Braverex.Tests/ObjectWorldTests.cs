@@ -146,11 +146,13 @@ namespace Braverex.Tests
         [Fact]
         public void RecyclingFillsAreasFromThePoolAndShufflesPanels()
         {
-            Play("Reciclaje", "-staticWorld");
+            // The phone's blob tracking scans each second: it sees the green bottle 1 m ahead.
+            Run("Reciclaje", 50, "-staticWorld");
             Transform[] waste = G("InteractableObjects").transform.Cast<Transform>().ToArray();
             Assert.Equal(new[] { "Can(Clone)", "Bottle(Clone)", "Can(Clone)" }, waste.Select(w => w.name));
             Assert.Equal(new Vector3(1f, 0f, 0f), waste[2].position);
             Assert.Null(G("WasteArea0"));
+            Assert.True(G("SpawnedRobots").GetComponentInChildren<BlobTrackingModule>().greenBlob.GetSize() > 0);
 
             HashSet<string> panels = new HashSet<string>();
             foreach (string seed in new[] { "1", "2", "3", "4" })
@@ -174,9 +176,11 @@ namespace Braverex.Tests
         [Fact]
         public void ColourNavigationDropsCylindersInDistinctZonesAndShufflesGoals()
         {
-            Play("EleColors", "-staticWorld");
+            // The phone's blob tracking sees the green cylinder, straight ahead.
+            Run("EleColors", 50, "-staticWorld");
             Assert.Equal(new Vector3(-1f, 0f, 0.5f), G("RedCylinder").transform.position);
             Assert.Equal(new Vector3(0f, 0.8f, 1.45f), G("QRGoal0").transform.position);
+            Assert.True(G("SpawnedRobots").GetComponentInChildren<BlobTrackingModule>().greenBlob.GetSize() > 0);
 
             HashSet<string> goals = new HashSet<string>();
             foreach (string seed in new[] { "1", "2", "3", "4" })
