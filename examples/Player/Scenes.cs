@@ -1118,7 +1118,8 @@ namespace Player
         /// The world selection: two tabs, the built-in worlds (WorldSelector) and the world files
         /// (WorldCustomSelector), each list in a ScrollRect with a vertical scrollbar and with the
         /// row template that it clones; the new-world button; and the modal panels for a built-in
-        /// world's information and templates.
+        /// world's information and templates. Both pages start active, so that the selectors'
+        /// Start shows the tab last used, with its scroll, and hides the other page.
         /// </summary>
         public static void WorldSelectDynamic()
         {
@@ -1172,9 +1173,6 @@ namespace Player
             custom.NewWorldButton = Build.UI("NewWorldButton", customPage.transform, typeof(Button));
             custom.NewWorldButton.GetComponent<Button>().onClick.AddPersistentListener(custom, "EditNewWorld");
             customList.SetActive(true);
-
-            // The custom list starts hidden; selecting its tab shows it, and its Start runs then.
-            customPage.SetActive(false);
         }
 
         /// <summary>A page: a ScrollRect with its vertical scrollbar; the list goes under it.</summary>

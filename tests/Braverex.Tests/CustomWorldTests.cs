@@ -252,10 +252,20 @@ namespace Braverex.Tests
             OpenSelection();
             Click(GameObject.Find("WorldSelectCanvas/Tabs/CustomTab"));
             _player.Frames(1);
+            GameObject.Find("WorldSelectCanvas/CustomWorlds").GetComponent<ScrollRect>().verticalScrollbar.value = 0.25f;
             Click(Rows("CustomWorlds")["MAZE"], "WorldSelector/WorldButton");
             _player.Frames(2);
             Assert.Equal(("CustomWorld", maze, BraverexSimContext.WorldTabs.CUSTOM),
                 (SceneManager.GetActiveScene().name, BraverexSimContext.LoadedCustomWorld, BraverexSimContext.WorldSelectTab));
+
+            // Escape comes back to the custom tab, scrolled as it was.
+            Input.SetKey(KeyCode.Escape, true);
+            _player.Frames(1);
+            Input.SetKey(KeyCode.Escape, false);
+            _player.Frames(2);
+            Assert.Equal(("WorldSelect_Dynamic", null, 0.25f), (SceneManager.GetActiveScene().name, GameObject.Find("WorldSelectCanvas/StandardWorlds"),
+                GameObject.Find("WorldSelectCanvas/CustomWorlds").GetComponent<ScrollRect>().verticalScrollbar.value));
+            Assert.Equal(new[] { "FIELD", "MAZE" }, Rows("CustomWorlds").Keys.OrderBy(k => k));
         }
 
         [Fact]
