@@ -6,6 +6,8 @@
  * Usage: dotnet run --project examples/Player -- -headless -world CuatroParedes
  *            -statusFile logs/sim.status -quitAfter 5
  */
+using System;
+using System.IO;
 using Braverex;
 using UnityEngine;
 
@@ -24,6 +26,9 @@ namespace Player
         {
             Application.companyName = "Braverex";
             Application.productName = "BraverexSim";
+            // The Windows host always has the user's Documents folder; the world selection lists
+            // the custom worlds' folder in it and never creates it. A new HOME on Linux has neither.
+            Directory.CreateDirectory(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments, Environment.SpecialFolderOption.Create), "BraverexSimPRO", "CustomWorlds"));
             Scenes.Register();
             Assets.Register();
             Prefabs.Register(args);

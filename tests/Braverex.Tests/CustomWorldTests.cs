@@ -211,7 +211,12 @@ namespace Braverex.Tests
         [Fact]
         public void CustomListPlaysEditsCreatesCopiesRenamesAndDeletesWorldFiles()
         {
-            _player = new InProcessPlayer();
+            // A new user's HOME: the custom tab shows no row, not even the template.
+            OpenSelection();
+            Click(GameObject.Find("WorldSelectCanvas/Tabs/CustomTab"));
+            _player.Frames(1);
+            Assert.DoesNotContain(GameObject.Find("WorldSelectCanvas/CustomWorlds/Worlds").transform.Cast<Transform>(), r => r.gameObject.activeSelf);
+
             byte[] png = new Texture2D(8, 4).EncodeToPNG();
             string maze = Write(WorldsFolder, "Maze.json", new { Version = 1, Robots = new string[0], Base64Thumbnail = Convert.ToBase64String(png) });
             Write(WorldsFolder, "Arena.json", new { Version = 1, Robots = new[] { "Default" } });
