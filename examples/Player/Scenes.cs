@@ -1268,7 +1268,8 @@ namespace Player
         /// A 3 × 3 m floor with the tutoring task: TaskManager holds its texts and clues, and under
         /// Waypoints three markers (trigger radius 15 cm) lie 0.5, 1.0 and 1.5 m in front of the
         /// spawner, chained first to last. Each marker starts 1 m up and glides down to 10 cm over
-        /// the floor; only the first is active at the start.
+        /// the floor; only the first is active at the start. The interface's TextExitBtn closes the
+        /// text that the task's first state shows.
         /// </summary>
         public static void PlainPlane()
         {
@@ -1282,6 +1283,7 @@ namespace Player
             manager.texts = Texts(("intro", "Drive the robot through the waypoints."), ("done", "Well done!"));
             manager.clues = Texts(("clue1", "Each waypoint counts when the robot comes back into it."));
             task.SetActive(true);
+            Build.UI("TextExitBtn", GameObject.Find("BraverexInterface/UICanvas").transform, typeof(Button)).GetComponent<Button>().onClick.AddPersistentListener(manager, "OnTextExitBTN");
 
             GameObject waypoints = Build.Object("Waypoints", null);
             waypoints.SetActive(false);

@@ -4,6 +4,7 @@ using Braverex.Simulator.ITS;
 using Braverex.Simulator.ITS.Tasks;
 using Newtonsoft.Json.Linq;
 using UnityEngine;
+using UnityEngine.EventSystems;
 using Xunit;
 
 namespace Braverex.Tests
@@ -61,7 +62,7 @@ namespace Braverex.Tests
             _player.Frames(3);
             TaskManager task = G("TaskManager").GetComponent<TaskManager>();
             Assert.Contains("Text1_State: Drive the robot through the waypoints.", _log);
-            task.OnTextExitBTN();
+            ExecuteEvents.Execute(G("BraverexInterface/UICanvas/TextExitBtn"), new PointerEventData(EventSystem.current), ExecuteEvents.pointerClickHandler);
             _player.Frames(1);
             Assert.False(task.textExitButtonFlag);
             Assert.Contains("Text1_State: text closed", _log);
