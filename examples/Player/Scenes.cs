@@ -595,8 +595,8 @@ namespace Player
         }
 
         /// <summary>
-        /// A 3 × 3 m floor with three areas to fill from a pool of two waste objects, and three
-        /// bin panels to shuffle.
+        /// A 3 × 3 m floor with three areas to fill from a pool of two waste objects, a yellow can
+        /// and a green bottle that blob tracking sees, and three bin panels to shuffle.
         /// </summary>
         public static void Reciclaje()
         {
@@ -605,8 +605,8 @@ namespace Player
             RecyclingRandomScene controller = SceneController<RecyclingRandomScene>();
             controller.SpawnablePrefabs = new List<GameObject>
             {
-                EngineLoop.BuildAsset(() => Waste("Can")),
-                EngineLoop.BuildAsset(() => Waste("Bottle"))
+                EngineLoop.BuildAsset(() => Waste("Can", Color.yellow)),
+                EngineLoop.BuildAsset(() => Waste("Bottle", Color.green))
             };
             controller.SpawnableAreas = new List<GameObject>();
             controller.Panels = new List<GameObject>();
@@ -617,17 +617,18 @@ namespace Player
             }
         }
 
-        private static GameObject Waste(string name)
+        private static GameObject Waste(string name, Color colour)
         {
             GameObject waste = Build.Box(name, null, Vector3.zero, new Vector3(0.06f, 0.12f, 0.06f));
             waste.tag = "Interactable";
+            waste.GetComponent<MeshRenderer>().sharedMaterial = new Material(Shader.Find("Standard")) { name = name, color = colour };
             waste.AddComponent<DetectableObject>().Name = name;
             return waste;
         }
 
         /// <summary>
-        /// A 3 × 3 m floor with three coloured cylinders, four zones they may be dropped in, and
-        /// three QR goals on the walls to shuffle, each with its own facing.
+        /// A 3 × 3 m floor with a red, a green and a blue cylinder, four zones they may be dropped
+        /// in, and three QR goals on the walls to shuffle, each with its own facing.
         /// </summary>
         public static void EleColors()
         {
@@ -637,12 +638,13 @@ namespace Player
             controller.Cylinders = new List<GameObject>();
             controller.CylinderSpawners = new List<GameObject>();
             controller.QRGoals = new List<GameObject>();
-            string[] colours = { "Red", "Green", "Blue" };
+            (string Name, Color Colour)[] colours = { ("Red", Color.red), ("Green", Color.green), ("Blue", Color.blue) };
             for (int i = 0; i < 3; i++)
             {
-                GameObject cylinder = Build.Object(colours[i] + "Cylinder", null, new Vector3(i - 1f, 0f, 0.5f), typeof(MeshRenderer), typeof(CapsuleCollider));
+                GameObject cylinder = Build.Object(colours[i].Name + "Cylinder", null, new Vector3(i - 1f, 0f, 0.5f), typeof(MeshRenderer), typeof(CapsuleCollider));
                 cylinder.transform.localScale = new Vector3(0.1f, 0.15f, 0.1f);
                 cylinder.tag = "Interactable";
+                cylinder.GetComponent<MeshRenderer>().sharedMaterial = new Material(Shader.Find("Standard")) { name = colours[i].Name, color = colours[i].Colour };
                 controller.Cylinders.Add(cylinder);
             }
             for (int i = 0; i < 4; i++)
@@ -1118,7 +1120,8 @@ namespace Player
         /// The world selection: two tabs, the built-in worlds (WorldSelector) and the world files
         /// (WorldCustomSelector), each list in a ScrollRect with a vertical scrollbar and with the
         /// row template that it clones; the new-world button; and the modal panels for a built-in
-        /// world's information and templates.
+        /// world's information and templates. Both pages start active, so that the selectors'
+        /// Start shows the tab last used, with its scroll, and hides the other page.
         /// </summary>
         public static void WorldSelectDynamic()
         {
@@ -1172,9 +1175,6 @@ namespace Player
             custom.NewWorldButton = Build.UI("NewWorldButton", customPage.transform, typeof(Button));
             custom.NewWorldButton.GetComponent<Button>().onClick.AddPersistentListener(custom, "EditNewWorld");
             customList.SetActive(true);
-
-            // The custom list starts hidden; selecting its tab shows it, and its Start runs then.
-            customPage.SetActive(false);
         }
 
         /// <summary>A page: a ScrollRect with its vertical scrollbar; the list goes under it.</summary>
@@ -1270,7 +1270,8 @@ namespace Player
         /// A 3 × 3 m floor with the tutoring task: TaskManager holds its texts and clues, and under
         /// Waypoints three markers (trigger radius 15 cm) lie 0.5, 1.0 and 1.5 m in front of the
         /// spawner, chained first to last. Each marker starts 1 m up and glides down to 10 cm over
-        /// the floor; only the first is active at the start.
+        /// the floor; only the first is active at the start. The interface's TextExitBtn closes the
+        /// text that the task's first state shows.
         /// </summary>
         public static void PlainPlane()
         {
@@ -1284,6 +1285,7 @@ namespace Player
             manager.texts = Texts(("intro", "Drive the robot through the waypoints."), ("done", "Well done!"));
             manager.clues = Texts(("clue1", "Each waypoint counts when the robot comes back into it."));
             task.SetActive(true);
+            Build.UI("TextExitBtn", GameObject.Find("BraverexInterface/UICanvas").transform, typeof(Button)).GetComponent<Button>().onClick.AddPersistentListener(manager, "OnTextExitBTN");
 
             GameObject waypoints = Build.Object("Waypoints", null);
             waypoints.SetActive(false);

@@ -211,7 +211,12 @@ namespace Braverex.Tests
         [Fact]
         public void CustomListPlaysEditsCreatesCopiesRenamesAndDeletesWorldFiles()
         {
-            _player = new InProcessPlayer();
+            // A new user's HOME: the custom tab shows no row, not even the template.
+            OpenSelection();
+            Click(GameObject.Find("WorldSelectCanvas/Tabs/CustomTab"));
+            _player.Frames(1);
+            Assert.DoesNotContain(GameObject.Find("WorldSelectCanvas/CustomWorlds/Worlds").transform.Cast<Transform>(), r => r.gameObject.activeSelf);
+
             byte[] png = new Texture2D(8, 4).EncodeToPNG();
             string maze = Write(WorldsFolder, "Maze.json", new { Version = 1, Robots = new string[0], Base64Thumbnail = Convert.ToBase64String(png) });
             Write(WorldsFolder, "Arena.json", new { Version = 1, Robots = new[] { "Default" } });
@@ -252,10 +257,20 @@ namespace Braverex.Tests
             OpenSelection();
             Click(GameObject.Find("WorldSelectCanvas/Tabs/CustomTab"));
             _player.Frames(1);
+            GameObject.Find("WorldSelectCanvas/CustomWorlds").GetComponent<ScrollRect>().verticalScrollbar.value = 0.25f;
             Click(Rows("CustomWorlds")["MAZE"], "WorldSelector/WorldButton");
             _player.Frames(2);
             Assert.Equal(("CustomWorld", maze, BraverexSimContext.WorldTabs.CUSTOM),
                 (SceneManager.GetActiveScene().name, BraverexSimContext.LoadedCustomWorld, BraverexSimContext.WorldSelectTab));
+
+            // Escape comes back to the custom tab, scrolled as it was.
+            Input.SetKey(KeyCode.Escape, true);
+            _player.Frames(1);
+            Input.SetKey(KeyCode.Escape, false);
+            _player.Frames(2);
+            Assert.Equal(("WorldSelect_Dynamic", null, 0.25f), (SceneManager.GetActiveScene().name, GameObject.Find("WorldSelectCanvas/StandardWorlds"),
+                GameObject.Find("WorldSelectCanvas/CustomWorlds").GetComponent<ScrollRect>().verticalScrollbar.value));
+            Assert.Equal(new[] { "FIELD", "MAZE" }, Rows("CustomWorlds").Keys.OrderBy(k => k));
         }
 
         [Fact]
