@@ -5,7 +5,6 @@
  * Parameter values stay the strings they were sent as; each executor parses what it needs.
  */
 using System.Collections.Generic;
-using System.Linq;
 
 namespace Braverex.Modules.Commands
 {
@@ -22,16 +21,5 @@ namespace Braverex.Modules.Commands
         /// Empty when the JSON has no "parameters" object; null only when it sends null.
         /// </summary>
         public Dictionary<string, string> Parameters { get; set; } = new Dictionary<string, string>();
-
-        /// <summary>
-        /// E.g. Command[id=7, name=MOVE, parameters={lspeed=50, rspeed=50}], as written to the log.
-        /// </summary>
-        public override string ToString()
-        {
-            string parameters = Parameters == null
-                ? "null"
-                : "{" + string.Join(", ", Parameters.Select(p => p.Key + "=" + p.Value)) + "}";
-            return "Command[id=" + Id + ", name=" + Name + ", parameters=" + parameters + "]";
-        }
     }
 }
