@@ -16,6 +16,7 @@ using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 using TMPro;
 using Newtonsoft.Json;
+using Braverex.Simulator.Scenes.Custom;
 using Braverex.Simulator.UI;
 
 namespace Braverex.Simulator.Scenes.Configuration
