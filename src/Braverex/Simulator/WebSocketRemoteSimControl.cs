@@ -1,6 +1,5 @@
 using Newtonsoft.Json.Linq;
 using Braverex.Modules.Commands;
-using Braverex.Simulator.Commands;
 using Braverex.Utils;
 using System;
 using System.Collections.Generic;

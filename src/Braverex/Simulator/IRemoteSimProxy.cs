@@ -5,7 +5,7 @@
  */
 using Braverex.Modules.Commands;
 
-namespace Braverex.Simulator.Commands
+namespace Braverex.Simulator
 {
     public interface IRemoteSimProxy
     {
