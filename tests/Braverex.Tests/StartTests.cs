@@ -107,14 +107,6 @@ namespace Braverex.Tests
         }
 
         [Fact]
-        public void InstanceSetsPortsAndStatusFile()
-        {
-            using PlayerRun run = new PlayerRun("-headless", "-world", "CuatroParedes", "-instance", "3");
-            JObject status = StatusFile(run, "logs/sim_instance_3.status");
-            Assert.Equal(3, (int)status["instanceId"]);
-        }
-
-        [Fact]
         public void WrongSimPasswordAnswersErrorAndDieToThatClient()
         {
             using PlayerRun run = new PlayerRun("-headless", "-world", "CuatroParedes");

@@ -253,9 +253,7 @@ namespace Braverex.Tests
             Play("-customWorld", CustomWorld(1));
             Click(G(Buttons + "EditBtn"));
             _player.Frames(1);
-            // The player may not have the editor scene yet: then its load is refused as Unity does.
-            Assert.True(SceneManager.GetActiveScene().name == "CustomWorldEditor"
-                || _log.Any(l => l.StartsWith("Scene 'CustomWorldEditor' couldn't be loaded")));
+            Assert.Equal("CustomWorldEditor", SceneManager.GetActiveScene().name);
         }
 
         [Fact]
