@@ -3,40 +3,12 @@ namespace UnityEngine.EventSystems
 {
     public abstract class AbstractEventData
     {
-        private bool _used;
-
-        public virtual bool used => _used;
-
-        public virtual void Use()
-        {
-            _used = true;
-        }
-
-        public virtual void Reset()
-        {
-            _used = false;
-        }
     }
 
     public class BaseEventData : AbstractEventData
     {
-        private readonly EventSystem _eventSystem;
-
         public BaseEventData(EventSystem eventSystem)
         {
-            _eventSystem = eventSystem;
-        }
-
-        public GameObject selectedObject
-        {
-            get => _eventSystem != null ? _eventSystem.currentSelectedGameObject : null;
-            set
-            {
-                if (_eventSystem != null)
-                {
-                    _eventSystem.SetSelectedGameObject(value, this);
-                }
-            }
         }
     }
 
@@ -50,44 +22,10 @@ namespace UnityEngine.EventSystems
             Middle = 2
         }
 
-        public enum FramePressState
-        {
-            Pressed = 0,
-            Released = 1,
-            PressedAndReleased = 2,
-            NotChanged = 3
-        }
-
         public PointerEventData(EventSystem eventSystem) : base(eventSystem)
         {
         }
 
         public InputButton button { get; set; }
-
-        public int pointerId { get; set; } = -1;
-
-        public Vector2 position { get; set; }
-
-        public Vector2 delta { get; set; }
-
-        public Vector2 pressPosition { get; set; }
-
-        public int clickCount { get; set; }
-
-        public float clickTime { get; set; }
-
-        public bool dragging { get; set; }
-
-        public bool eligibleForClick { get; set; }
-
-        public GameObject pointerEnter { get; set; }
-
-        public GameObject pointerPress { get; set; }
-
-        public GameObject rawPointerPress { get; set; }
-
-        public GameObject pointerDrag { get; set; }
-
-        public GameObject pointerClick { get; set; }
     }
 }

@@ -19,44 +19,9 @@ namespace UnityEngine.EventSystems
         void OnPointerExit(PointerEventData eventData);
     }
 
-    public interface IPointerDownHandler : IEventSystemHandler
-    {
-        void OnPointerDown(PointerEventData eventData);
-    }
-
-    public interface IPointerUpHandler : IEventSystemHandler
-    {
-        void OnPointerUp(PointerEventData eventData);
-    }
-
     public interface IPointerClickHandler : IEventSystemHandler
     {
         void OnPointerClick(PointerEventData eventData);
-    }
-
-    public interface IBeginDragHandler : IEventSystemHandler
-    {
-        void OnBeginDrag(PointerEventData eventData);
-    }
-
-    public interface IDragHandler : IEventSystemHandler
-    {
-        void OnDrag(PointerEventData eventData);
-    }
-
-    public interface IEndDragHandler : IEventSystemHandler
-    {
-        void OnEndDrag(PointerEventData eventData);
-    }
-
-    public interface ISelectHandler : IEventSystemHandler
-    {
-        void OnSelect(BaseEventData eventData);
-    }
-
-    public interface IDeselectHandler : IEventSystemHandler
-    {
-        void OnDeselect(BaseEventData eventData);
     }
 
     public interface ISubmitHandler : IEventSystemHandler
@@ -66,7 +31,7 @@ namespace UnityEngine.EventSystems
 
     /// <summary>
     /// Sends an event to every enabled handler component on a GameObject, as the event system does
-    /// for clicks and selection. This is also the way for the player and tests to click a UI object:
+    /// for clicks and submits. This is also the way for the player and tests to click a UI object:
     /// <c>ExecuteEvents.Execute(button.gameObject, data, ExecuteEvents.pointerClickHandler)</c>.
     /// </summary>
     public static class ExecuteEvents
@@ -79,27 +44,8 @@ namespace UnityEngine.EventSystems
         public static EventFunction<IPointerExitHandler> pointerExitHandler { get; } =
             (h, d) => h.OnPointerExit(ValidateEventData<PointerEventData>(d));
 
-        public static EventFunction<IPointerDownHandler> pointerDownHandler { get; } =
-            (h, d) => h.OnPointerDown(ValidateEventData<PointerEventData>(d));
-
-        public static EventFunction<IPointerUpHandler> pointerUpHandler { get; } =
-            (h, d) => h.OnPointerUp(ValidateEventData<PointerEventData>(d));
-
         public static EventFunction<IPointerClickHandler> pointerClickHandler { get; } =
             (h, d) => h.OnPointerClick(ValidateEventData<PointerEventData>(d));
-
-        public static EventFunction<IBeginDragHandler> beginDragHandler { get; } =
-            (h, d) => h.OnBeginDrag(ValidateEventData<PointerEventData>(d));
-
-        public static EventFunction<IDragHandler> dragHandler { get; } =
-            (h, d) => h.OnDrag(ValidateEventData<PointerEventData>(d));
-
-        public static EventFunction<IEndDragHandler> endDragHandler { get; } =
-            (h, d) => h.OnEndDrag(ValidateEventData<PointerEventData>(d));
-
-        public static EventFunction<ISelectHandler> selectHandler { get; } = (h, d) => h.OnSelect(d);
-
-        public static EventFunction<IDeselectHandler> deselectHandler { get; } = (h, d) => h.OnDeselect(d);
 
         public static EventFunction<ISubmitHandler> submitHandler { get; } = (h, d) => h.OnSubmit(d);
 
@@ -133,38 +79,6 @@ namespace UnityEngine.EventSystems
                 }
             }
             return handlers.Count > 0;
-        }
-
-        /// <summary>
-        /// Sends the event to the first object, from the target up through its parents, that has
-        /// a handler of type T. Returns that object, or null.
-        /// </summary>
-        public static GameObject ExecuteHierarchy<T>(GameObject root, BaseEventData eventData, EventFunction<T> callbackFunction)
-            where T : IEventSystemHandler
-        {
-            GameObject handler = GetEventHandler<T>(root);
-            if (handler != null)
-            {
-                Execute(handler, eventData, callbackFunction);
-            }
-            return handler;
-        }
-
-        public static bool CanHandleEvent<T>(GameObject go) where T : IEventSystemHandler
-        {
-            return GetHandlers<T>(go).Count > 0;
-        }
-
-        public static GameObject GetEventHandler<T>(GameObject root) where T : IEventSystemHandler
-        {
-            for (Transform t = root != null ? root.transform : null; t != null; t = t.parent)
-            {
-                if (CanHandleEvent<T>(t.gameObject))
-                {
-                    return t.gameObject;
-                }
-            }
-            return null;
         }
 
         private static List<T> GetHandlers<T>(GameObject target) where T : IEventSystemHandler

@@ -7,10 +7,6 @@ namespace UnityEngine.EventSystems
     /// </summary>
     public abstract class UIBehaviour : MonoBehaviour
     {
-        protected virtual void Awake()
-        {
-        }
-
         protected virtual void OnEnable()
         {
         }
@@ -23,19 +19,10 @@ namespace UnityEngine.EventSystems
         {
         }
 
-        protected virtual void OnDestroy()
-        {
-        }
-
         /// <summary>True while the component is enabled on an active object.</summary>
         public virtual bool IsActive()
         {
             return isActiveAndEnabled;
-        }
-
-        public bool IsDestroyed()
-        {
-            return this == null;
         }
     }
 }

@@ -1,6 +1,5 @@
 // Stand-in for Unity's Localization: the settings and the string database, which looks strings up
 // in the string tables shipped as data files. Only English is available.
-using System.Collections.Generic;
 using UnityEngine.Localization.Tables;
 
 namespace UnityEngine.Localization.Settings
@@ -8,14 +7,6 @@ namespace UnityEngine.Localization.Settings
     public static class LocalizationSettings
     {
         public static LocalizedStringDatabase StringDatabase { get; } = new LocalizedStringDatabase();
-
-        public static Locale SelectedLocale
-        {
-            get => Locale.English;
-            set
-            {
-            }
-        }
     }
 
     public class LocalizedStringDatabase
@@ -33,12 +24,6 @@ namespace UnityEngine.Localization.Settings
                 return "No translation found for '" + tableEntryReference.Key + "' in " + tableReference.TableCollectionName;
             }
             return entry.Value;
-        }
-
-        /// <summary>The table with that name, or null when it does not ship.</summary>
-        public StringTable GetTable(TableReference tableReference)
-        {
-            return StringTable.Load(tableReference.TableCollectionName);
         }
     }
 }

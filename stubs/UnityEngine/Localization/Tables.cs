@@ -22,16 +22,6 @@ namespace UnityEngine.Localization.Tables
         {
             return new TableReference { _collectionName = tableCollectionName };
         }
-
-        public static implicit operator string(TableReference reference)
-        {
-            return reference.TableCollectionName;
-        }
-
-        public override string ToString()
-        {
-            return "TableReference(" + TableCollectionName + ")";
-        }
     }
 
     /// <summary>Names an entry of a string table by its key.</summary>
@@ -47,56 +37,22 @@ namespace UnityEngine.Localization.Tables
         {
             return new TableEntryReference { _key = key };
         }
-
-        public static implicit operator string(TableEntryReference reference)
-        {
-            return reference.Key;
-        }
-
-        public override string ToString()
-        {
-            return "TableEntryReference(" + Key + ")";
-        }
     }
 
     public class StringTableEntry
     {
-        internal StringTableEntry(StringTable table, string key, string value)
+        internal StringTableEntry(string value)
         {
-            Table = table;
-            Key = key;
             Value = value;
         }
 
-        public StringTable Table { get; }
-
-        public string Key { get; }
-
         public string Value { get; set; }
-
-        public string LocalizedValue => Value;
-
-        public string GetLocalizedString()
-        {
-            return Value;
-        }
     }
 
     /// <summary>The English strings of one table, by key.</summary>
     public class StringTable
     {
         private readonly Dictionary<string, StringTableEntry> _entries = new Dictionary<string, StringTableEntry>();
-
-        public StringTable(string tableCollectionName)
-        {
-            TableCollectionName = tableCollectionName;
-        }
-
-        public string TableCollectionName { get; }
-
-        public LocaleIdentifier LocaleIdentifier => Locale.English.Identifier;
-
-        public int Count => _entries.Count;
 
         public StringTableEntry GetEntry(string key)
         {
@@ -105,7 +61,7 @@ namespace UnityEngine.Localization.Tables
 
         public StringTableEntry AddEntry(string key, string localized)
         {
-            StringTableEntry entry = new StringTableEntry(this, key, localized);
+            StringTableEntry entry = new StringTableEntry(localized);
             _entries[key] = entry;
             return entry;
         }
@@ -133,7 +89,7 @@ namespace UnityEngine.Localization.Tables
                 return null;
             }
             Dictionary<string, string> values = JsonSerializer.Deserialize<Dictionary<string, string>>(File.ReadAllText(path));
-            StringTable table = new StringTable(tableCollectionName);
+            StringTable table = new StringTable();
             foreach (KeyValuePair<string, string> pair in values ?? new Dictionary<string, string>())
             {
                 table.AddEntry(pair.Key, pair.Value);

@@ -10,8 +10,7 @@ namespace TMPro
 {
     /// <summary>
     /// A choice among options. Setting value keeps it within the options and fires
-    /// onValueChanged when it changes; ClearOptions resets it to 0 without firing. The caption
-    /// shows the chosen option's text.
+    /// onValueChanged when it changes; ClearOptions resets it to 0 without firing.
     /// </summary>
     public class TMP_Dropdown : Selectable
     {
@@ -21,27 +20,9 @@ namespace TMPro
             [SerializeField]
             private string _text;
 
-            [SerializeField]
-            private Sprite _image;
-
-            public OptionData()
-            {
-            }
-
             public OptionData(string text)
             {
                 _text = text;
-            }
-
-            public OptionData(Sprite image)
-            {
-                _image = image;
-            }
-
-            public OptionData(string text, Sprite image)
-            {
-                _text = text;
-                _image = image;
             }
 
             public string text
@@ -49,24 +30,12 @@ namespace TMPro
                 get => _text;
                 set => _text = value;
             }
-
-            public Sprite image
-            {
-                get => _image;
-                set => _image = value;
-            }
         }
 
         [Serializable]
         public class DropdownEvent : UnityEvent<int>
         {
         }
-
-        [SerializeField]
-        private TMP_Text _captionText;
-
-        [SerializeField]
-        private Image _captionImage;
 
         [SerializeField]
         private List<OptionData> _options = new List<OptionData>();
@@ -77,34 +46,10 @@ namespace TMPro
         [SerializeField]
         private DropdownEvent _onValueChanged = new DropdownEvent();
 
-        public TMP_Text captionText
-        {
-            get => _captionText;
-            set
-            {
-                _captionText = value;
-                RefreshShownValue();
-            }
-        }
-
-        public Image captionImage
-        {
-            get => _captionImage;
-            set
-            {
-                _captionImage = value;
-                RefreshShownValue();
-            }
-        }
-
         public List<OptionData> options
         {
             get => _options;
-            set
-            {
-                _options = value ?? new List<OptionData>();
-                RefreshShownValue();
-            }
+            set => _options = value ?? new List<OptionData>();
         }
 
         public DropdownEvent onValueChanged
@@ -119,11 +64,6 @@ namespace TMPro
             set => Set(value, true);
         }
 
-        public void SetValueWithoutNotify(int input)
-        {
-            Set(input, false);
-        }
-
         private void Set(int input, bool sendCallback)
         {
             if (_options.Count == 0 || input == _value)
@@ -136,32 +76,10 @@ namespace TMPro
                 return;
             }
             _value = newValue;
-            RefreshShownValue();
             if (sendCallback)
             {
                 _onValueChanged.Invoke(_value);
             }
-        }
-
-        /// <summary>Shows the chosen option's text and image in the caption (empty with no options).</summary>
-        public void RefreshShownValue()
-        {
-            OptionData shown = _value >= 0 && _value < _options.Count ? _options[_value] : null;
-            if (_captionText != null)
-            {
-                _captionText.text = shown?.text ?? "";
-            }
-            if (_captionImage != null)
-            {
-                _captionImage.sprite = shown?.image;
-                _captionImage.enabled = shown?.image != null;
-            }
-        }
-
-        public void AddOptions(List<OptionData> options)
-        {
-            _options.AddRange(options);
-            RefreshShownValue();
         }
 
         public void AddOptions(List<string> options)
@@ -170,23 +88,12 @@ namespace TMPro
             {
                 _options.Add(new OptionData(option));
             }
-            RefreshShownValue();
-        }
-
-        public void AddOptions(List<Sprite> options)
-        {
-            foreach (Sprite option in options)
-            {
-                _options.Add(new OptionData(option));
-            }
-            RefreshShownValue();
         }
 
         public void ClearOptions()
         {
             _options.Clear();
             _value = 0;
-            RefreshShownValue();
         }
     }
 }

@@ -10,19 +10,10 @@ namespace TMPro
         [SerializeField]
         private string _text = "";
 
-        [SerializeField]
-        private float _fontSize = 36f;
-
         public virtual string text
         {
             get => _text;
             set => _text = value ?? "";
-        }
-
-        public float fontSize
-        {
-            get => _fontSize;
-            set => _fontSize = value;
         }
 
         public void SetText(string sourceText)

@@ -12,72 +12,27 @@ namespace UnityEngine.UI
         [SerializeField]
         private Color _color = Color.white;
 
-        [SerializeField]
-        private bool _raycastTarget = true;
-
         public virtual Color color
         {
             get => _color;
             set => _color = value;
         }
-
-        public virtual bool raycastTarget
-        {
-            get => _raycastTarget;
-            set => _raycastTarget = value;
-        }
-
-        public RectTransform rectTransform => GetComponent<RectTransform>();
     }
 
     public abstract class MaskableGraphic : Graphic
     {
-        [SerializeField]
-        private bool _maskable = true;
-
-        public bool maskable
-        {
-            get => _maskable;
-            set => _maskable = value;
-        }
     }
 
     /// <summary>Shows a sprite; the fill amount is kept between 0 and 1.</summary>
     public class Image : MaskableGraphic
     {
-        public enum Type
-        {
-            Simple = 0,
-            Sliced = 1,
-            Tiled = 2,
-            Filled = 3
-        }
-
         [SerializeField]
         private Sprite _sprite;
-
-        [SerializeField]
-        private Type _type = Type.Simple;
-
-        [SerializeField]
-        private float _fillAmount = 1f;
 
         public Sprite sprite
         {
             get => _sprite;
             set => _sprite = value;
-        }
-
-        public Type type
-        {
-            get => _type;
-            set => _type = value;
-        }
-
-        public float fillAmount
-        {
-            get => _fillAmount;
-            set => _fillAmount = System.Math.Clamp(value, 0f, 1f);
         }
     }
 
@@ -87,22 +42,11 @@ namespace UnityEngine.UI
         [SerializeField]
         private Texture _texture;
 
-        [SerializeField]
-        private Rect _uvRect = new Rect(0f, 0f, 1f, 1f);
-
         public Texture texture
         {
             get => _texture;
             set => _texture = value;
         }
-
-        public Rect uvRect
-        {
-            get => _uvRect;
-            set => _uvRect = value;
-        }
-
-        public Texture mainTexture => _texture;
 
         /// <summary>
         /// Called by the frame loop after the cameras: an enabled RawImage on an active object
@@ -127,19 +71,10 @@ namespace UnityEngine.UI
         [SerializeField]
         private string _text = "";
 
-        [SerializeField]
-        private int _fontSize = 14;
-
         public virtual string text
         {
             get => _text;
             set => _text = value ?? "";
-        }
-
-        public int fontSize
-        {
-            get => _fontSize;
-            set => _fontSize = value;
         }
     }
 }

@@ -10,17 +10,13 @@ namespace UnityEngine.UI
 {
     /// <summary>
     /// Base of the controls the user can press. A control takes input only when it is enabled on
-    /// an active object, interactable, and no CanvasGroup above it (up to one that ignores its
-    /// parents) has interactable turned off.
+    /// an active object and interactable.
     /// </summary>
     [RequireComponent(typeof(RectTransform))]
-    public class Selectable : UIBehaviour, ISelectHandler, IDeselectHandler
+    public class Selectable : UIBehaviour
     {
         [SerializeField]
         private bool _interactable = true;
-
-        [SerializeField]
-        private Graphic _targetGraphic;
 
         public bool interactable
         {
@@ -28,40 +24,9 @@ namespace UnityEngine.UI
             set => _interactable = value;
         }
 
-        public Graphic targetGraphic
-        {
-            get => _targetGraphic;
-            set => _targetGraphic = value;
-        }
-
-        public Image image
-        {
-            get => _targetGraphic as Image;
-            set => _targetGraphic = value;
-        }
-
         public virtual bool IsInteractable()
         {
-            return _interactable && CanvasGroup.AllowsInteraction(transform);
-        }
-
-        /// <summary>Makes this the event system's selected object.</summary>
-        public virtual void Select()
-        {
-            EventSystem eventSystem = EventSystem.current;
-            if (eventSystem == null || eventSystem.alreadySelecting)
-            {
-                return;
-            }
-            eventSystem.SetSelectedGameObject(gameObject);
-        }
-
-        public virtual void OnSelect(BaseEventData eventData)
-        {
-        }
-
-        public virtual void OnDeselect(BaseEventData eventData)
-        {
+            return _interactable;
         }
     }
 
@@ -115,18 +80,10 @@ namespace UnityEngine.UI
     /// </summary>
     public class Toggle : Selectable, IPointerClickHandler, ISubmitHandler
     {
-        public enum ToggleTransition
-        {
-            None = 0,
-            Fade = 1
-        }
-
         [Serializable]
         public class ToggleEvent : UnityEvent<bool>
         {
         }
-
-        public ToggleTransition toggleTransition = ToggleTransition.Fade;
 
         /// <summary>The checkmark shown while the toggle is on.</summary>
         public Graphic graphic;
@@ -314,36 +271,6 @@ namespace UnityEngine.UI
         public IEnumerable<Toggle> ActiveToggles()
         {
             return _toggles.Where(t => t != null && t.isOn);
-        }
-
-        public Toggle GetFirstActiveToggle()
-        {
-            return ActiveToggles().FirstOrDefault();
-        }
-
-        /// <summary>Turns every toggle off, even when switching off is not allowed.</summary>
-        public void SetAllTogglesOff(bool sendCallback = true)
-        {
-            bool oldAllow = _allowSwitchOff;
-            _allowSwitchOff = true;
-            try
-            {
-                foreach (Toggle toggle in _toggles.ToList())
-                {
-                    if (sendCallback)
-                    {
-                        toggle.isOn = false;
-                    }
-                    else
-                    {
-                        toggle.SetIsOnWithoutNotify(false);
-                    }
-                }
-            }
-            finally
-            {
-                _allowSwitchOff = oldAllow;
-            }
         }
 
         /// <summary>Leaves exactly one toggle on when switching off is not allowed, at most one otherwise.</summary>
