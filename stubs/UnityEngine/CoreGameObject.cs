@@ -26,14 +26,6 @@ namespace UnityEngine
             EngineLoop.Register(new List<GameObject> { this });
         }
 
-        public GameObject(string name, params Type[] components) : this(name)
-        {
-            foreach (Type t in components)
-            {
-                AddComponent(t);
-            }
-        }
-
         internal GameObject(string name, bool unregistered)
         {
             this.name = name;
@@ -49,10 +41,8 @@ namespace UnityEngine
 
         public int layer { get; set; }
 
-        public bool isStatic { get; set; }
-
         public SceneManagement.Scene scene => _transform.root.gameObject.dontDestroyOnLoad
-            ? new SceneManagement.Scene { name = "DontDestroyOnLoad", buildIndex = -1 }
+            ? new SceneManagement.Scene { name = "DontDestroyOnLoad" }
             : SceneManagement.SceneManager.GetActiveScene();
 
         public bool activeSelf => activeSelfInternal;
@@ -117,12 +107,9 @@ namespace UnityEngine
             }
             foreach (RequireComponent req in componentType.GetCustomAttributes<RequireComponent>(true))
             {
-                foreach (Type t in new[] { req.m_Type0, req.m_Type1 })
+                if (GetComponent(req.m_Type0) == null)
                 {
-                    if (t != null && GetComponent(t) == null)
-                    {
-                        AddComponent(t);
-                    }
+                    AddComponent(req.m_Type0);
                 }
             }
             Component c = (Component)Cloner.CreateInstance(componentType);
@@ -142,31 +129,9 @@ namespace UnityEngine
             return components.FirstOrDefault(c => type.IsInstanceOfType(c) && !c.destroyed);
         }
 
-        public Component GetComponent(string type)
-        {
-            return components.FirstOrDefault(c => c.GetType().Name == type && !c.destroyed);
-        }
-
-        public bool TryGetComponent<T>(out T component)
-        {
-            component = GetComponent<T>();
-            return component != null && !(component is Object o && o == null);
-        }
-
         public T[] GetComponents<T>()
         {
             return components.Where(c => !c.destroyed).OfType<T>().ToArray();
-        }
-
-        public void GetComponents<T>(List<T> results)
-        {
-            results.Clear();
-            results.AddRange(GetComponents<T>());
-        }
-
-        public Component[] GetComponents(Type type)
-        {
-            return components.Where(c => type.IsInstanceOfType(c) && !c.destroyed).ToArray();
         }
 
         public T GetComponentInChildren<T>()
@@ -177,11 +142,6 @@ namespace UnityEngine
         public T GetComponentInChildren<T>(bool includeInactive)
         {
             return GetComponentsInChildren<T>(includeInactive).FirstOrDefault();
-        }
-
-        public Component GetComponentInChildren(Type type, bool includeInactive = false)
-        {
-            return SelfAndDescendants(includeInactive).SelectMany(g => g.GetComponents(type)).FirstOrDefault();
         }
 
         public T[] GetComponentsInChildren<T>()
@@ -244,21 +204,6 @@ namespace UnityEngine
             return this.tag == tag;
         }
 
-        public void SendMessage(string methodName)
-        {
-            SendMessage(methodName, null, SendMessageOptions.RequireReceiver);
-        }
-
-        public void SendMessage(string methodName, object value)
-        {
-            SendMessage(methodName, value, SendMessageOptions.RequireReceiver);
-        }
-
-        public void SendMessage(string methodName, SendMessageOptions options)
-        {
-            SendMessage(methodName, null, options);
-        }
-
         public void SendMessage(string methodName, object value, SendMessageOptions options)
         {
             bool received = false;
@@ -273,14 +218,6 @@ namespace UnityEngine
             if (!received && options == SendMessageOptions.RequireReceiver)
             {
                 Debug.LogError("SendMessage " + methodName + " has no receiver!");
-            }
-        }
-
-        public void BroadcastMessage(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver)
-        {
-            foreach (GameObject g in SelfAndDescendants(true).ToList())
-            {
-                g.SendMessage(methodName, value, SendMessageOptions.DontRequireReceiver);
             }
         }
 
@@ -322,11 +259,6 @@ namespace UnityEngine
             return EngineLoop.SceneObjects().FirstOrDefault(g => g.name == name && g.activeInHierarchy);
         }
 
-        public static GameObject FindWithTag(string tag)
-        {
-            return FindGameObjectWithTag(tag);
-        }
-
         public static GameObject FindGameObjectWithTag(string tag)
         {
             return FindGameObjectsWithTag(tag).FirstOrDefault();
@@ -336,15 +268,9 @@ namespace UnityEngine
         {
             return EngineLoop.SceneObjects().Where(g => g.tag == tag && g.activeInHierarchy).ToArray();
         }
-
-        public static GameObject CreatePrimitive(PrimitiveType type)
-        {
-            GameObject go = new GameObject(type.ToString());
-            return go;
-        }
     }
 
-    public enum PrimitiveType { Sphere = 0, Capsule = 1, Cylinder = 2, Cube = 3, Plane = 4, Quad = 5 }
+    public enum PrimitiveType { Sphere = 0 }
 
     public class Component : Object
     {
@@ -379,10 +305,6 @@ namespace UnityEngine
 
         public T GetComponent<T>() => gameObjectInternal.GetComponent<T>();
 
-        public Component GetComponent(Type type) => gameObjectInternal.GetComponent(type);
-
-        public bool TryGetComponent<T>(out T component) => gameObjectInternal.TryGetComponent(out component);
-
         public T[] GetComponents<T>() => gameObjectInternal.GetComponents<T>();
 
         public T GetComponentInChildren<T>() => gameObjectInternal.GetComponentInChildren<T>(false);
@@ -396,14 +318,6 @@ namespace UnityEngine
         public T GetComponentInParent<T>() => gameObjectInternal.GetComponentInParent<T>(false);
 
         public T GetComponentInParent<T>(bool includeInactive) => gameObjectInternal.GetComponentInParent<T>(includeInactive);
-
-        public T[] GetComponentsInParent<T>(bool includeInactive = false) => gameObjectInternal.GetComponentsInParent<T>(includeInactive);
-
-        public void SendMessage(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver)
-            => gameObjectInternal.SendMessage(methodName, value, options);
-
-        public void BroadcastMessage(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver)
-            => gameObjectInternal.BroadcastMessage(methodName, value, options);
     }
 
     public class Behaviour : Component
@@ -431,57 +345,14 @@ namespace UnityEngine
 
     public class MonoBehaviour : Behaviour
     {
-        public bool useGUILayout { get; set; } = true;
-
         public Coroutine StartCoroutine(IEnumerator routine)
         {
             return EngineLoop.StartCoroutine(this, routine);
         }
 
-        public Coroutine StartCoroutine(string methodName)
-        {
-            MethodInfo m = GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-            return StartCoroutine((IEnumerator)m.Invoke(this, null));
-        }
-
         public void StopCoroutine(Coroutine routine)
         {
             EngineLoop.StopCoroutine(this, routine, null);
-        }
-
-        public void StopCoroutine(IEnumerator routine)
-        {
-            EngineLoop.StopCoroutine(this, null, routine);
-        }
-
-        public void StopAllCoroutines()
-        {
-            EngineLoop.StopCoroutine(this, null, null);
-        }
-
-        public void Invoke(string methodName, float time)
-        {
-            EngineLoop.ScheduleInvoke(this, methodName, time, -1f);
-        }
-
-        public void InvokeRepeating(string methodName, float time, float repeatRate)
-        {
-            EngineLoop.ScheduleInvoke(this, methodName, time, repeatRate);
-        }
-
-        public void CancelInvoke()
-        {
-            EngineLoop.CancelInvoke(this, null);
-        }
-
-        public void CancelInvoke(string methodName)
-        {
-            EngineLoop.CancelInvoke(this, methodName);
-        }
-
-        public static void print(object message)
-        {
-            Debug.Log(message);
         }
     }
 }

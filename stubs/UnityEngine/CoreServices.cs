@@ -6,7 +6,6 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using UnityEngine.Events;
-using UnityEngine.SceneManagement;
 
 namespace UnityEngine
 {
@@ -49,12 +48,6 @@ namespace UnityEngine
 
         public static float captureDeltaTime { get; set; }
 
-        public static int captureFramerate
-        {
-            get => captureDeltaTime > 0f ? (int)Math.Round(1f / captureDeltaTime) : 0;
-            set => captureDeltaTime = value > 0 ? 1f / value : 0f;
-        }
-
         public static float maximumDeltaTime { get; set; } = 1f / 3f;
 
         public static int frameCount { get; internal set; }
@@ -80,9 +73,7 @@ namespace UnityEngine
         }
     }
 
-    public enum LogType { Error = 0, Assert = 1, Warning = 2, Log = 3, Exception = 4 }
-
-    public enum RuntimePlatform { LinuxPlayer = 13, LinuxEditor = 16 }
+    public enum LogType { Error = 0, Warning = 2, Log = 3, Exception = 4 }
 
     public static class Application
     {
@@ -101,12 +92,6 @@ namespace UnityEngine
 
         public static bool isEditor => false;
 
-        public static bool isFocused => true;
-
-        public static bool runInBackground { get; set; } = true;
-
-        public static RuntimePlatform platform => RuntimePlatform.LinuxPlayer;
-
         public static int targetFrameRate { get; set; } = -1;
 
         public static string productName { get; set; } = "Player";
@@ -114,8 +99,6 @@ namespace UnityEngine
         public static string companyName { get; set; } = "DefaultCompany";
 
         public static string version { get; set; } = "1.0";
-
-        public static string unityVersion => "6000.0";
 
         /// <summary>Follows $HOME, as Unity's player does on Linux; like Unity, the folder exists once asked for.</summary>
         public static string persistentDataPath
@@ -128,12 +111,6 @@ namespace UnityEngine
                 return path;
             }
         }
-
-        public static string dataPath => AppContext.BaseDirectory;
-
-        public static string streamingAssetsPath => Path.Combine(AppContext.BaseDirectory, "StreamingAssets");
-
-        public static string temporaryCachePath => Path.GetTempPath();
 
         public static void Quit()
         {
@@ -170,8 +147,6 @@ namespace UnityEngine
     {
         private static readonly object Gate = new object();
 
-        public static bool isDebugBuild => true;
-
         private static void Write(LogType type, object message)
         {
             string text = message?.ToString() ?? "Null";
@@ -185,33 +160,11 @@ namespace UnityEngine
 
         public static void Log(object message) => Write(LogType.Log, message);
 
-        public static void Log(object message, Object context) => Write(LogType.Log, message);
-
-        public static void LogFormat(string format, params object[] args) => Write(LogType.Log, string.Format(format, args));
-
         public static void LogWarning(object message) => Write(LogType.Warning, message);
-
-        public static void LogWarning(object message, Object context) => Write(LogType.Warning, message);
-
-        public static void LogWarningFormat(string format, params object[] args) => Write(LogType.Warning, string.Format(format, args));
 
         public static void LogError(object message) => Write(LogType.Error, message);
 
-        public static void LogError(object message, Object context) => Write(LogType.Error, message);
-
-        public static void LogErrorFormat(string format, params object[] args) => Write(LogType.Error, string.Format(format, args));
-
         public static void LogException(Exception exception) => Write(LogType.Exception, exception);
-
-        public static void LogException(Exception exception, Object context) => Write(LogType.Exception, exception);
-
-        public static void Assert(bool condition, object message = null)
-        {
-            if (!condition)
-            {
-                Write(LogType.Assert, message ?? "Assertion failed");
-            }
-        }
 
         public static void DrawLine(Vector3 start, Vector3 end, Color color = default, float duration = 0f, bool depthTest = true)
         {
@@ -313,14 +266,6 @@ namespace UnityEngine
             }
         }
 
-        public static void DeleteAll()
-        {
-            lock (typeof(PlayerPrefs))
-            {
-                Values.Clear();
-            }
-        }
-
         public static void Save()
         {
             lock (typeof(PlayerPrefs))
@@ -350,18 +295,14 @@ namespace UnityEngine
 
     public enum KeyCode
     {
-        None = 0,
         Backspace = 8,
-        Tab = 9,
         Return = 13,
         Escape = 27,
         Space = 32,
-        Alpha0 = 48, Alpha1, Alpha2, Alpha3, Alpha4, Alpha5, Alpha6, Alpha7, Alpha8, Alpha9,
-        A = 97, B, C, D, E, F, G, H, I, J, K, L, M, N, O, P, Q, R, S, T, U, V, W, X, Y, Z,
+        A = 97, C = 99, D, E, Q = 113, S = 115, Y = 121, Z,
         Delete = 127,
-        UpArrow = 273, DownArrow = 274, RightArrow = 275, LeftArrow = 276,
-        RightShift = 303, LeftShift = 304, RightControl = 305, LeftControl = 306, RightAlt = 307, LeftAlt = 308,
-        Mouse0 = 323, Mouse1 = 324, Mouse2 = 325
+        RightControl = 305, LeftControl = 306,
+        Mouse0 = 323, Mouse1 = 324
     }
 
     /// <summary>Input state that the player program or a test sets; "down" and "up" last one frame.</summary>
@@ -390,15 +331,11 @@ namespace UnityEngine
 
         public static bool GetKeyDown(KeyCode key) => Down.Contains(key);
 
-        public static bool GetKeyUp(KeyCode key) => Up.Contains(key);
-
         public static bool GetMouseButton(int button) => Held.Contains(KeyCode.Mouse0 + button);
 
         public static bool GetMouseButtonDown(int button) => Down.Contains(KeyCode.Mouse0 + button);
 
         public static bool GetMouseButtonUp(int button) => Up.Contains(KeyCode.Mouse0 + button);
-
-        public static float GetAxis(string axisName) => 0f;
 
         internal static void EndFrame()
         {
@@ -418,10 +355,6 @@ namespace UnityEngine
     public static class SystemInfo
     {
         public static Rendering.GraphicsDeviceType graphicsDeviceType { get; internal set; } = Rendering.GraphicsDeviceType.Vulkan;
-
-        public static string deviceUniqueIdentifier => Environment.MachineName;
-
-        public static int processorCount => Environment.ProcessorCount;
     }
 
     public static class QualitySettings
@@ -445,12 +378,6 @@ namespace UnityEngine.SceneManagement
     {
         public string name { get; internal set; }
 
-        public int buildIndex { get; internal set; }
-
-        public bool isLoaded => !string.IsNullOrEmpty(name) && EngineLoop.ActiveSceneName == name;
-
-        public bool IsValid() => !string.IsNullOrEmpty(name);
-
         public GameObject[] GetRootGameObjects()
         {
             bool persistent = name == "DontDestroyOnLoad";
@@ -462,11 +389,9 @@ namespace UnityEngine.SceneManagement
     {
         public static event UnityAction<Scene, LoadSceneMode> sceneLoaded;
 
-        public static int sceneCount => string.IsNullOrEmpty(EngineLoop.ActiveSceneName) ? 0 : 1;
-
         public static Scene GetActiveScene() => GetSceneByName(EngineLoop.ActiveSceneName);
 
-        public static Scene GetSceneByName(string name) => new Scene { name = name, buildIndex = EngineLoop.BuildIndex(name) };
+        public static Scene GetSceneByName(string name) => new Scene { name = name };
 
         /// <summary>Takes effect at the end of the frame, as in Unity.</summary>
         public static void LoadScene(string sceneName)

@@ -14,8 +14,6 @@ namespace UnityEngine
         private Quaternion _localRotation = Quaternion.identity;
         private Vector3 _localScale = Vector3.one;
 
-        public bool hasChanged { get; set; }
-
         internal void CopyStateFrom(Transform other)
         {
             _localPosition = other._localPosition;
@@ -108,11 +106,6 @@ namespace UnityEngine
             this.rotation = rotation;
         }
 
-        public int GetSiblingIndex()
-        {
-            return _parent != null ? _parent.children.IndexOf(this) : 0;
-        }
-
         public void SetSiblingIndex(int index)
         {
             if (_parent != null)
@@ -125,31 +118,6 @@ namespace UnityEngine
         public void SetAsLastSibling()
         {
             SetSiblingIndex(int.MaxValue);
-        }
-
-        public void SetAsFirstSibling()
-        {
-            SetSiblingIndex(0);
-        }
-
-        public void DetachChildren()
-        {
-            foreach (Transform c in children.ToList())
-            {
-                c.SetParent(null, true);
-            }
-        }
-
-        public bool IsChildOf(Transform p)
-        {
-            for (Transform t = this; t != null; t = t._parent)
-            {
-                if (t == p)
-                {
-                    return true;
-                }
-            }
-            return false;
         }
 
         public Transform Find(string n)
@@ -177,24 +145,22 @@ namespace UnityEngine
             return current;
         }
 
-        public Transform FindChild(string n) => Find(n);
-
         public Vector3 localPosition
         {
             get => _localPosition;
-            set { _localPosition = value; hasChanged = true; }
+            set => _localPosition = value;
         }
 
         public Quaternion localRotation
         {
             get => _localRotation;
-            set { _localRotation = Normalize(value); hasChanged = true; }
+            set => _localRotation = Normalize(value);
         }
 
         public Vector3 localScale
         {
             get => _localScale;
-            set { _localScale = value; hasChanged = true; }
+            set => _localScale = value;
         }
 
         public Vector3 localEulerAngles
@@ -261,8 +227,6 @@ namespace UnityEngine
             }
         }
 
-        public Matrix4x4 worldToLocalMatrix => localToWorldMatrix.inverse;
-
         public Vector3 TransformPoint(Vector3 p)
         {
             Vector3 local = _localPosition + _localRotation * Vector3.Scale(_localScale, p);
@@ -280,26 +244,13 @@ namespace UnityEngine
 
         public Vector3 TransformDirection(Vector3 d) => rotation * d;
 
-        public Vector3 TransformDirection(float x, float y, float z) => TransformDirection(new Vector3(x, y, z));
-
         public Vector3 InverseTransformDirection(Vector3 d) => Quaternion.Inverse(rotation) * d;
-
-        public Vector3 TransformVector(Vector3 v) => TransformPoint(v) - TransformPoint(Vector3.zero);
-
-        public Vector3 InverseTransformVector(Vector3 v) => InverseTransformPoint(v) - InverseTransformPoint(Vector3.zero);
 
         public void Translate(Vector3 translation) => Translate(translation, Space.Self);
 
         public void Translate(Vector3 translation, Space relativeTo)
         {
             position += relativeTo == Space.World ? translation : TransformDirection(translation);
-        }
-
-        public void Translate(float x, float y, float z, Space relativeTo = Space.Self) => Translate(new Vector3(x, y, z), relativeTo);
-
-        public void Translate(Vector3 translation, Transform relativeTo)
-        {
-            position += relativeTo != null ? relativeTo.TransformDirection(translation) : translation;
         }
 
         public void Rotate(Vector3 eulers) => Rotate(eulers, Space.Self);
@@ -317,20 +268,6 @@ namespace UnityEngine
             }
         }
 
-        public void Rotate(float x, float y, float z, Space relativeTo = Space.Self) => Rotate(new Vector3(x, y, z), relativeTo);
-
-        public void Rotate(Vector3 axis, float angle, Space relativeTo = Space.Self)
-        {
-            if (relativeTo == Space.Self)
-            {
-                localRotation = _localRotation * Quaternion.AngleAxis(angle, axis);
-            }
-            else
-            {
-                rotation = Quaternion.AngleAxis(angle, axis) * rotation;
-            }
-        }
-
         public void RotateAround(Vector3 point, Vector3 axis, float angle)
         {
             Quaternion q = Quaternion.AngleAxis(angle, axis);
@@ -339,8 +276,6 @@ namespace UnityEngine
         }
 
         public void LookAt(Transform target) => LookAt(target.position, Vector3.up);
-
-        public void LookAt(Transform target, Vector3 worldUp) => LookAt(target.position, worldUp);
 
         public void LookAt(Vector3 worldPosition) => LookAt(worldPosition, Vector3.up);
 
@@ -364,28 +299,9 @@ namespace UnityEngine
 
     public sealed class RectTransform : Transform
     {
-        public Vector2 anchorMin = new Vector2(0.5f, 0.5f);
-        public Vector2 anchorMax = new Vector2(0.5f, 0.5f);
         public Vector2 pivot = new Vector2(0.5f, 0.5f);
-        public Vector2 anchoredPosition;
         public Vector2 sizeDelta = new Vector2(100f, 100f);
-        public Vector2 offsetMin;
-        public Vector2 offsetMax;
 
         public Rect rect => new Rect(-pivot.x * sizeDelta.x, -pivot.y * sizeDelta.y, sizeDelta.x, sizeDelta.y);
-
-        public void SetSizeWithCurrentAnchors(Axis axis, float size)
-        {
-            if (axis == Axis.Horizontal)
-            {
-                sizeDelta = new Vector2(size, sizeDelta.y);
-            }
-            else
-            {
-                sizeDelta = new Vector2(sizeDelta.x, size);
-            }
-        }
-
-        public enum Axis { Horizontal = 0, Vertical = 1 }
     }
 }

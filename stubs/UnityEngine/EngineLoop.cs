@@ -21,9 +21,7 @@ namespace UnityEngine
         private static readonly List<Coroutine> Coroutines = new List<Coroutine>();
         private static readonly List<(Object obj, float at)> TimedDestroys = new List<(Object, float)>();
         private static readonly List<Object> FrameDestroys = new List<Object>();
-        private static readonly List<InvokeEntry> Invokes = new List<InvokeEntry>();
         private static readonly Dictionary<string, Action> Scenes = new Dictionary<string, Action>();
-        private static readonly List<string> SceneOrder = new List<string>();
         private static readonly Dictionary<(Type, string), MethodInfo> MessageCache = new Dictionary<(Type, string), MethodInfo>();
         private static long _sequence;
         private static string _pendingScene;
@@ -47,10 +45,6 @@ namespace UnityEngine
         /// <summary>Registers the builder that creates a scene's objects when it is loaded.</summary>
         public static void RegisterScene(string name, Action build)
         {
-            if (!Scenes.ContainsKey(name))
-            {
-                SceneOrder.Add(name);
-            }
             Scenes[name] = build;
         }
 
@@ -58,8 +52,6 @@ namespace UnityEngine
 
         /// <summary>Grows whenever an object or component is created, so a cache of them knows when to rebuild.</summary>
         internal static long Sequence => _sequence;
-
-        internal static int BuildIndex(string name) => SceneOrder.IndexOf(name);
 
         internal static bool HasScene(string name) => Scenes.ContainsKey(name);
 
@@ -200,8 +192,7 @@ namespace UnityEngine
                     Invoke(c, "Update", null);
                 }
             }
-            RunInvokes();
-            ResumeCoroutines(co => !(co.waitingOn is WaitForFixedUpdate) && !(co.waitingOn is WaitForEndOfFrame));
+            ResumeCoroutines(co => !(co.waitingOn is WaitForFixedUpdate));
             foreach (Component c in Scripts.ToList())
             {
                 if (IsLive(c))
@@ -211,7 +202,6 @@ namespace UnityEngine
             }
             Camera.RenderAllStandIn();
             UnityEngine.UI.RawImage.DrawAllStandIn();
-            ResumeCoroutines(co => co.waitingOn is WaitForEndOfFrame);
             ProcessDestroys();
             if (_pendingScene != null)
             {
@@ -262,7 +252,6 @@ namespace UnityEngine
             Coroutines.Clear();
             TimedDestroys.Clear();
             FrameDestroys.Clear();
-            Invokes.Clear();
             _pendingScene = null;
             _fixedAccumulator = 0;
             _lastFrameReal = -1;
@@ -566,7 +555,6 @@ namespace UnityEngine
             PendingStart.Remove(c);
             PendingAwake.Remove(c);
             Coroutines.RemoveAll(co => co.owner == c);
-            Invokes.RemoveAll(i => i.owner == c);
         }
 
         internal static void RequestSceneLoad(string name)
@@ -708,10 +696,6 @@ namespace UnityEngine
                 {
                     co.resumeAt = Time.time + ws.seconds;
                 }
-                else if (current is WaitForSecondsRealtime wr)
-                {
-                    co.resumeAt = Time.realtimeSinceStartup + wr.waitTime;
-                }
                 return;
             }
             co.done = true;
@@ -725,18 +709,11 @@ namespace UnityEngine
                 case null:
                     return co.yieldFrame < Time.frameCount;
                 case WaitForFixedUpdate _:
-                case WaitForEndOfFrame _:
                     return true;
                 case WaitForSeconds _:
                     return Time.time >= co.resumeAt && co.yieldFrame < Time.frameCount;
-                case WaitForSecondsRealtime _:
-                    return Time.realtimeSinceStartup >= co.resumeAt;
                 case Coroutine other:
                     return other.done;
-                case CustomYieldInstruction custom:
-                    return !custom.keepWaiting;
-                case AsyncOperation op:
-                    return op.isDone;
                 default:
                     return co.yieldFrame < Time.frameCount;
             }
@@ -759,45 +736,6 @@ namespace UnityEngine
                 if (Ready(co))
                 {
                     Advance(co);
-                }
-            }
-        }
-
-        // --- Invoke ---------------------------------------------------------------------------
-
-        private class InvokeEntry
-        {
-            public MonoBehaviour owner;
-            public string method;
-            public float at;
-            public float repeat;
-        }
-
-        internal static void ScheduleInvoke(MonoBehaviour owner, string method, float time, float repeat)
-        {
-            Invokes.Add(new InvokeEntry { owner = owner, method = method, at = Time.time + time, repeat = repeat });
-        }
-
-        internal static void CancelInvoke(MonoBehaviour owner, string method)
-        {
-            Invokes.RemoveAll(i => i.owner == owner && (method == null || i.method == method));
-        }
-
-        private static void RunInvokes()
-        {
-            foreach (InvokeEntry entry in Invokes.Where(i => i.at <= Time.time).ToList())
-            {
-                if (entry.repeat > 0f)
-                {
-                    entry.at += entry.repeat;
-                }
-                else
-                {
-                    Invokes.Remove(entry);
-                }
-                if (entry.owner.isActiveAndEnabled)
-                {
-                    Invoke(entry.owner, entry.method, null);
                 }
             }
         }
@@ -837,69 +775,5 @@ namespace UnityEngine
 
     public sealed class WaitForFixedUpdate : YieldInstruction
     {
-    }
-
-    public sealed class WaitForEndOfFrame : YieldInstruction
-    {
-    }
-
-    public abstract class CustomYieldInstruction : IEnumerator
-    {
-        public abstract bool keepWaiting { get; }
-
-        public object Current => null;
-
-        public bool MoveNext() => keepWaiting;
-
-        public void Reset()
-        {
-        }
-    }
-
-    public class WaitForSecondsRealtime : CustomYieldInstruction
-    {
-        public float waitTime { get; set; }
-        private readonly float _until;
-
-        public WaitForSecondsRealtime(float time)
-        {
-            waitTime = time;
-            _until = Time.realtimeSinceStartup + time;
-        }
-
-        public override bool keepWaiting => Time.realtimeSinceStartup < _until;
-    }
-
-    public sealed class WaitUntil : CustomYieldInstruction
-    {
-        private readonly Func<bool> _predicate;
-
-        public WaitUntil(Func<bool> predicate)
-        {
-            _predicate = predicate;
-        }
-
-        public override bool keepWaiting => !_predicate();
-    }
-
-    public sealed class WaitWhile : CustomYieldInstruction
-    {
-        private readonly Func<bool> _predicate;
-
-        public WaitWhile(Func<bool> predicate)
-        {
-            _predicate = predicate;
-        }
-
-        public override bool keepWaiting => _predicate();
-    }
-
-    public class AsyncOperation : YieldInstruction
-    {
-        public bool isDone { get; internal set; } = true;
-
-        public float progress => isDone ? 1f : 0f;
-
-        public bool allowSceneActivation { get; set; } = true;
     }
 }

@@ -46,21 +46,6 @@ namespace UnityEngine.Events
         [NonSerialized]
         private List<Delegate> _runtimeCalls = new List<Delegate>();
 
-        public int GetPersistentEventCount()
-        {
-            return _persistentCalls.Count;
-        }
-
-        public Object GetPersistentTarget(int index)
-        {
-            return _persistentCalls[index].target;
-        }
-
-        public string GetPersistentMethodName(int index)
-        {
-            return _persistentCalls[index].methodName;
-        }
-
         /// <summary>
         /// Stand-in for binding a call in the Inspector: the target's public method is called with
         /// no argument. The target must be a Unity object (usually a component).
@@ -216,11 +201,6 @@ namespace UnityEngine.Events
             AddCall(call);
         }
 
-        public void RemoveListener(UnityAction<T0> call)
-        {
-            RemoveCall(call);
-        }
-
         public void Invoke(T0 arg0)
         {
             InvokeAll(new object[] { arg0 });
@@ -235,21 +215,6 @@ namespace UnityEngine.Events
     [Serializable]
     public class UnityEvent<T0, T1> : UnityEventBase
     {
-        public void AddListener(UnityAction<T0, T1> call)
-        {
-            AddCall(call);
-        }
-
-        public void RemoveListener(UnityAction<T0, T1> call)
-        {
-            RemoveCall(call);
-        }
-
-        public void Invoke(T0 arg0, T1 arg1)
-        {
-            InvokeAll(new object[] { arg0, arg1 });
-        }
-
         protected override void InvokeRuntime(Delegate call, object[] args)
         {
             ((UnityAction<T0, T1>)call)((T0)args[0], (T1)args[1]);

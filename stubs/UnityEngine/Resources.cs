@@ -80,39 +80,6 @@ namespace UnityEngine
             return placeholder;
         }
 
-        /// <summary>Every registered asset of the type at the path or below it (a folder), in path order.</summary>
-        public static T[] LoadAll<T>(string path) where T : Object
-        {
-            return LoadAll(path, typeof(T)).Cast<T>().ToArray();
-        }
-
-        public static Object[] LoadAll(string path)
-        {
-            return LoadAll(path, typeof(Object));
-        }
-
-        public static Object[] LoadAll(string path, Type systemTypeInstance)
-        {
-            string folder = Normalize(path ?? "");
-            List<Object> found = new List<Object>();
-            foreach (KeyValuePair<string, Object> pair in Registered.OrderBy(p => p.Key, StringComparer.OrdinalIgnoreCase))
-            {
-                bool inside = folder.Length == 0
-                    || string.Equals(pair.Key, folder, StringComparison.OrdinalIgnoreCase)
-                    || pair.Key.StartsWith(folder + "/", StringComparison.OrdinalIgnoreCase);
-                if (!inside)
-                {
-                    continue;
-                }
-                Object matching = AsType(pair.Value, systemTypeInstance);
-                if (matching != null)
-                {
-                    found.Add(matching);
-                }
-            }
-            return found.ToArray();
-        }
-
         /// <summary>Nothing is held that could be freed; placeholders stay so that paths keep their objects.</summary>
         public static void UnloadUnusedAssets()
         {
