@@ -1,8 +1,6 @@
 // Stand-in for Unity: Grid and GridLayout, a rectangular cell layout on the object's transform.
 // Cell coordinates are swizzled into the grid's local axes (XZY lays the cell's x and y on the
 // ground plane and its z upwards), scaled by cell size plus gap, and then taken to world space.
-using System;
-
 namespace UnityEngine
 {
     public class GridLayout : Behaviour

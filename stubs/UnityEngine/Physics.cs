@@ -78,12 +78,6 @@ namespace UnityEngine
             return names;
         }
 
-        public int value
-        {
-            get => m_Mask;
-            set => m_Mask = value;
-        }
-
         public static implicit operator int(LayerMask mask)
         {
             return mask.m_Mask;
@@ -104,16 +98,6 @@ namespace UnityEngine
                 return -1;
             }
             return Array.IndexOf(LayerNames, layerName);
-        }
-
-        /// <summary>The layer's name, or an empty string for an unnamed or invalid layer.</summary>
-        public static string LayerToName(int layer)
-        {
-            if (layer < 0 || layer >= LayerNames.Length)
-            {
-                return "";
-            }
-            return LayerNames[layer] ?? "";
         }
 
         /// <summary>The mask of the named layers; unknown names are skipped.</summary>
@@ -183,18 +167,13 @@ namespace UnityEngine
     public struct ContactPoint
     {
         internal Vector3 m_Point;
-        internal Vector3 m_Normal;
 
-        internal ContactPoint(Vector3 point, Vector3 normal)
+        internal ContactPoint(Vector3 point)
         {
             m_Point = point;
-            m_Normal = normal;
         }
 
         public Vector3 point => m_Point;
-
-        /// <summary>Points from the other collider towards the one that receives the message.</summary>
-        public Vector3 normal => m_Normal;
     }
 
     /// <summary>
@@ -216,22 +195,10 @@ namespace UnityEngine
 
         public Rigidbody rigidbody { get; }
 
-        /// <summary>The other Rigidbody's object if it has one, else the other collider's.</summary>
-        public GameObject gameObject => rigidbody != null ? rigidbody.gameObject : collider?.gameObject;
-
-        public Transform transform => rigidbody != null ? rigidbody.transform : collider?.transform;
-
         /// <summary>The other body's velocity minus this body's (static sides count as still).</summary>
         public Vector3 relativeVelocity { get; }
 
-        public int contactCount => _contacts.Length;
-
         public ContactPoint[] contacts => (ContactPoint[])_contacts.Clone();
-
-        public ContactPoint GetContact(int index)
-        {
-            return _contacts[index];
-        }
     }
 
     /// <summary>
@@ -242,7 +209,6 @@ namespace UnityEngine
     {
         public const int IgnoreRaycastLayer = 1 << 2;
         public const int DefaultRaycastLayers = ~IgnoreRaycastLayer;
-        public const int AllLayers = ~0;
 
         /// <summary>Held only: the stand-in applies no gravity.</summary>
         public static Vector3 gravity { get; set; } = new Vector3(0f, -9.81f, 0f);
@@ -283,13 +249,6 @@ namespace UnityEngine
 
         // --- raycasts -----------------------------------------------------------------------------
 
-        public static bool Raycast(Vector3 origin, Vector3 direction, float maxDistance = Mathf.Infinity,
-            int layerMask = DefaultRaycastLayers,
-            QueryTriggerInteraction queryTriggerInteraction = QueryTriggerInteraction.UseGlobal)
-        {
-            return Raycast(origin, direction, out RaycastHit _, maxDistance, layerMask, queryTriggerInteraction);
-        }
-
         public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo,
             float maxDistance = Mathf.Infinity, int layerMask = DefaultRaycastLayers,
             QueryTriggerInteraction queryTriggerInteraction = QueryTriggerInteraction.UseGlobal)
@@ -305,12 +264,6 @@ namespace UnityEngine
                 }
             }
             return found;
-        }
-
-        public static bool Raycast(Ray ray, float maxDistance = Mathf.Infinity, int layerMask = DefaultRaycastLayers,
-            QueryTriggerInteraction queryTriggerInteraction = QueryTriggerInteraction.UseGlobal)
-        {
-            return Raycast(ray.origin, ray.direction, out RaycastHit _, maxDistance, layerMask, queryTriggerInteraction);
         }
 
         public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance = Mathf.Infinity,
@@ -618,8 +571,7 @@ namespace UnityEngine
 
         /// <summary>
         /// The Collision that the side with bounds 'self' receives: one contact at the centre of the
-        /// overlap, its normal along the axis of least overlap pointing from the other side to this
-        /// one. An exit carries no contacts.
+        /// overlap. An exit carries no contacts.
         /// </summary>
         private static Collision MakeCollision(Bounds self, Bounds other, Rigidbody selfBody, Collider otherCollider,
             Rigidbody otherBody, bool exit)
@@ -633,21 +585,7 @@ namespace UnityEngine
 
             Vector3 lo = Vector3.Max(self.min, other.min);
             Vector3 hi = Vector3.Min(self.max, other.max);
-            Vector3 point = (lo + hi) * 0.5f;
-            int axis = 0;
-            float least = float.PositiveInfinity;
-            for (int i = 0; i < 3; i++)
-            {
-                float overlap = hi[i] - lo[i];
-                if (overlap < least)
-                {
-                    least = overlap;
-                    axis = i;
-                }
-            }
-            Vector3 normal = Vector3.zero;
-            normal[axis] = self.center[axis] >= other.center[axis] ? 1f : -1f;
-            ContactPoint[] contacts = { new ContactPoint(point, normal) };
+            ContactPoint[] contacts = { new ContactPoint((lo + hi) * 0.5f) };
             return new Collision(otherCollider, otherBody, contacts, otherVelocity - selfVelocity);
         }
 

@@ -124,22 +124,9 @@ namespace UnityEngine
 
     public class MeshCollider : Collider
     {
-        public Mesh sharedMesh { get; set; }
-
-        /// <summary>Held only: the collider is its box either way.</summary>
-        public bool convex { get; set; }
-
-        /// <summary>
-        /// The mesh's local bounds moved into the world; without a mesh, the object's renderer
-        /// bounds, else a unit box.
-        /// </summary>
+        /// <summary>The object's renderer bounds, else a unit box.</summary>
         internal override Bounds ComputeWorldBounds()
         {
-            if (sharedMesh != null)
-            {
-                Bounds local = sharedMesh.bounds;
-                return BoxBounds(transform, local.center, local.size);
-            }
             Renderer renderer = GetComponent<Renderer>();
             if (renderer != null)
             {
@@ -156,9 +143,5 @@ namespace UnityEngine
 
     public enum PhysicsMaterialCombine
     {
-        Average = 0,
-        Multiply = 1,
-        Minimum = 2,
-        Maximum = 3
     }
 }

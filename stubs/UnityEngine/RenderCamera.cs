@@ -6,15 +6,6 @@ using System.Linq;
 
 namespace UnityEngine
 {
-    public enum CameraClearFlags
-    {
-        Skybox = 1,
-        Color = 2,
-        SolidColor = 2,
-        Depth = 3,
-        Nothing = 4
-    }
-
     public struct Ray
     {
         private Vector3 _origin;
@@ -38,16 +29,6 @@ namespace UnityEngine
             get => _direction;
             set => _direction = value.normalized;
         }
-
-        public Vector3 GetPoint(float distance)
-        {
-            return _origin + _direction * distance;
-        }
-
-        public override string ToString()
-        {
-            return "Origin: " + _origin + ", Dir: " + _direction;
-        }
     }
 
     /// <summary>
@@ -67,7 +48,6 @@ namespace UnityEngine
         public float depth;
         public int cullingMask = -1;
         public Color backgroundColor = new Color(0.19215687f, 0.3019608f, 0.4745098f, 0f);
-        public CameraClearFlags clearFlags = CameraClearFlags.Skybox;
 
         private RenderTexture _targetTexture;
         private float _aspect = -1f;
@@ -114,11 +94,6 @@ namespace UnityEngine
             set => _aspect = value;
         }
 
-        public void ResetAspect()
-        {
-            _aspect = -1f;
-        }
-
         // --- Projection -------------------------------------------------------------------------
 
         private Vector3 ToLocal(Vector3 world)
@@ -156,19 +131,9 @@ namespace UnityEngine
             return ToWorld(local);
         }
 
-        public Vector3 ScreenToWorldPoint(Vector3 position)
-        {
-            return ViewportToWorldPoint(ScreenToViewportPoint(position));
-        }
-
         public Vector3 ScreenToViewportPoint(Vector3 position)
         {
             return new Vector3(position.x / pixelWidth, position.y / pixelHeight, position.z);
-        }
-
-        public Vector3 ViewportToScreenPoint(Vector3 position)
-        {
-            return new Vector3(position.x * pixelWidth, position.y * pixelHeight, position.z);
         }
 
         /// <summary>

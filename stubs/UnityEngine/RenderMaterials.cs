@@ -1,6 +1,5 @@
-// Stand-in for Unity: Shader, Material and MaterialPropertyBlock, which hold colours, floats,
-// vectors and textures by property name.
-using System;
+// Stand-in for Unity: Shader, Material and MaterialPropertyBlock, which hold colours and textures
+// by property name.
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -11,7 +10,6 @@ namespace UnityEngine
         internal enum Kind
         {
             Color,
-            Float,
             Texture
         }
 
@@ -20,10 +18,8 @@ namespace UnityEngine
             public string name;
             public Kind kind;
             public Color color;
-            public float value;
             public Texture texture;
             public Vector2 scale;
-            public Vector2 offset;
         }
 
         // A list rather than a dictionary, so Instantiate's field copy carries the entries over.
@@ -80,18 +76,6 @@ namespace UnityEngine
         public Color GetColor(string name)
         {
             return TryGet(name, Kind.Color, out Entry e) ? e.color : new Color(0f, 0f, 0f, 0f);
-        }
-
-        public void SetFloat(string name, float value)
-        {
-            Entry e = GetOrNew(name, Kind.Float);
-            e.value = value;
-            Set(e);
-        }
-
-        public float GetFloat(string name)
-        {
-            return TryGet(name, Kind.Float, out Entry e) ? e.value : 0f;
         }
 
         public void SetTexture(string name, Texture value)
@@ -163,12 +147,6 @@ namespace UnityEngine
             _keywords = new List<string>(source._keywords);
         }
 
-        public Shader shader
-        {
-            get => _shader;
-            set => _shader = value;
-        }
-
         public Color color
         {
             get => GetColor("_Color");
@@ -192,17 +170,6 @@ namespace UnityEngine
             }
         }
 
-        public Vector2 mainTextureOffset
-        {
-            get => _properties.GetOrNew("_MainTex", ShaderPropertiesStandIn.Kind.Texture).offset;
-            set
-            {
-                ShaderPropertiesStandIn.Entry e = _properties.GetOrNew("_MainTex", ShaderPropertiesStandIn.Kind.Texture);
-                e.offset = value;
-                _properties.Set(e);
-            }
-        }
-
         public void SetColor(string name, Color value)
         {
             _properties.SetColor(name, value);
@@ -214,16 +181,6 @@ namespace UnityEngine
             return _properties.GetColor(name);
         }
 
-        public void SetFloat(string name, float value)
-        {
-            _properties.SetFloat(name, value);
-        }
-
-        public float GetFloat(string name)
-        {
-            return _properties.GetFloat(name);
-        }
-
         public void SetTexture(string name, Texture value)
         {
             _properties.SetTexture(name, value);
@@ -232,24 +189,6 @@ namespace UnityEngine
         public Texture GetTexture(string name)
         {
             return _properties.GetTexture(name);
-        }
-
-        public void EnableKeyword(string keyword)
-        {
-            if (!_keywords.Contains(keyword))
-            {
-                _keywords.Add(keyword);
-            }
-        }
-
-        public void DisableKeyword(string keyword)
-        {
-            _keywords.Remove(keyword);
-        }
-
-        public bool IsKeywordEnabled(string keyword)
-        {
-            return _keywords.Contains(keyword);
         }
 
     }
@@ -274,26 +213,6 @@ namespace UnityEngine
         public Color GetColor(string name)
         {
             return properties.GetColor(name);
-        }
-
-        public void SetFloat(string name, float value)
-        {
-            properties.SetFloat(name, value);
-        }
-
-        public float GetFloat(string name)
-        {
-            return properties.GetFloat(name);
-        }
-
-        public void SetTexture(string name, Texture value)
-        {
-            properties.SetTexture(name, value);
-        }
-
-        public Texture GetTexture(string name)
-        {
-            return properties.GetTexture(name);
         }
     }
 }

@@ -15,8 +15,7 @@ namespace UnityEngine
     public enum FilterMode
     {
         Point = 0,
-        Bilinear = 1,
-        Trilinear = 2
+        Bilinear = 1
     }
 
     public enum TextureWrapMode
@@ -33,7 +32,6 @@ namespace UnityEngine
         RGB24,
         RGBA32,
         ARGB32,
-        BGRA32,
         RGBAHalf,
         RGBAFloat,
         R8
@@ -197,7 +195,6 @@ namespace UnityEngine
     public class Texture2D : Texture
     {
         private TextureFormat _format;
-        private bool _mipChain;
 
         public Texture2D(int width, int height) : this(width, height, TextureFormat.RGBA32, true)
         {
@@ -212,33 +209,10 @@ namespace UnityEngine
             widthStandIn = width;
             heightStandIn = height;
             _format = textureFormat;
-            _mipChain = mipChain;
             AllocatePixelsStandIn();
         }
 
-        public Texture2D(int width, int height, TextureFormat textureFormat, bool mipChain, bool linear)
-            : this(width, height, textureFormat, mipChain)
-        {
-        }
-
         public TextureFormat format => _format;
-
-        public int mipmapCount
-        {
-            get
-            {
-                if (!_mipChain)
-                {
-                    return 1;
-                }
-                int count = 1;
-                for (int size = Math.Max(widthStandIn, heightStandIn); size > 1; size /= 2)
-                {
-                    count++;
-                }
-                return count;
-            }
-        }
 
         internal override bool HasAlphaStandIn => HasAlpha(_format);
 
@@ -303,43 +277,9 @@ namespace UnityEngine
             return PixelStandIn(x, y);
         }
 
-        public Color[] GetPixels()
-        {
-            float[] p = AllocatePixelsStandIn();
-            Color[] colors = new Color[widthStandIn * heightStandIn];
-            for (int i = 0; i < colors.Length; i++)
-            {
-                colors[i] = new Color(p[i * 4], p[i * 4 + 1], p[i * 4 + 2], p[i * 4 + 3]);
-            }
-            return colors;
-        }
-
-        public Color32[] GetPixels32()
-        {
-            float[] p = AllocatePixelsStandIn();
-            Color32[] colors = new Color32[widthStandIn * heightStandIn];
-            for (int i = 0; i < colors.Length; i++)
-            {
-                colors[i] = new Color32(ToByte(p[i * 4]), ToByte(p[i * 4 + 1]), ToByte(p[i * 4 + 2]), ToByte(p[i * 4 + 3]));
-            }
-            return colors;
-        }
-
         internal static byte ToByte(float v)
         {
             return (byte)Math.Round(Math.Clamp(v, 0f, 1f) * 255f);
-        }
-
-        /// <summary>Sets one pixel; coordinates outside the texture are ignored.</summary>
-        public void SetPixel(int x, int y, Color color)
-        {
-            if (x < 0 || y < 0 || x >= widthStandIn || y >= heightStandIn)
-            {
-                return;
-            }
-            AllocatePixelsStandIn();
-            Store((y * widthStandIn + x) * 4, color.r, color.g, color.b, color.a);
-            version++;
         }
 
         public void SetPixels(Color[] colors)
@@ -349,17 +289,6 @@ namespace UnityEngine
             for (int i = 0; i < colors.Length; i++)
             {
                 Store(i * 4, colors[i].r, colors[i].g, colors[i].b, colors[i].a);
-            }
-            version++;
-        }
-
-        public void SetPixels32(Color32[] colors)
-        {
-            CheckLength(colors.Length);
-            AllocatePixelsStandIn();
-            for (int i = 0; i < colors.Length; i++)
-            {
-                Store(i * 4, colors[i].r / 255f, colors[i].g / 255f, colors[i].b / 255f, colors[i].a / 255f);
             }
             version++;
         }
@@ -374,10 +303,6 @@ namespace UnityEngine
 
         /// <summary>Nothing to upload here: the CPU pixels are the only copy.</summary>
         public void Apply()
-        {
-        }
-
-        public void Apply(bool updateMipmaps, bool makeNoLongerReadable = false)
         {
         }
 
@@ -440,31 +365,14 @@ namespace UnityEngine
         public int width { get; set; }
         public int height { get; set; }
         public int depthBufferBits { get; set; }
-        public int msaaSamples { get; set; }
-        public int volumeDepth { get; set; }
-        public RenderTextureFormat colorFormat { get; set; }
         public GraphicsFormat graphicsFormat { get; set; }
 
-        public RenderTextureDescriptor(int width, int height) : this(width, height, RenderTextureFormat.Default, 0)
-        {
-        }
-
-        public RenderTextureDescriptor(int width, int height, RenderTextureFormat colorFormat, int depthBufferBits)
+        public RenderTextureDescriptor(int width, int height, GraphicsFormat colorFormat, int depthBufferBits)
         {
             this.width = width;
             this.height = height;
-            this.colorFormat = colorFormat;
             this.depthBufferBits = depthBufferBits;
-            graphicsFormat = RenderTexture.ToGraphicsFormat(colorFormat);
-            msaaSamples = 1;
-            volumeDepth = 1;
-        }
-
-        public RenderTextureDescriptor(int width, int height, GraphicsFormat colorFormat, int depthBufferBits)
-            : this(width, height, RenderTextureFormat.Default, depthBufferBits)
-        {
             graphicsFormat = colorFormat;
-            this.colorFormat = RenderTexture.ToRenderTextureFormat(colorFormat);
         }
     }
 
@@ -533,34 +441,8 @@ namespace UnityEngine
             set => Resize(widthStandIn, value);
         }
 
-        public int depth
-        {
-            get => _depth;
-            set => _depth = value;
-        }
-
-        public RenderTextureFormat format
-        {
-            get => _format;
-            set
-            {
-                _format = value;
-                _graphicsFormat = ToGraphicsFormat(value);
-            }
-        }
-
-        public GraphicsFormat graphicsFormat
-        {
-            get => _graphicsFormat;
-            set
-            {
-                _graphicsFormat = value;
-                _format = ToRenderTextureFormat(value);
-            }
-        }
-
         public RenderTextureDescriptor descriptor =>
-            new RenderTextureDescriptor(widthStandIn, heightStandIn, _graphicsFormat, _depth) { colorFormat = _format };
+            new RenderTextureDescriptor(widthStandIn, heightStandIn, _graphicsFormat, _depth);
 
         internal override bool HasAlphaStandIn => _format != RenderTextureFormat.R8 && _format != RenderTextureFormat.Depth;
 
@@ -628,11 +510,6 @@ namespace UnityEngine
             return created;
         }
 
-        public static RenderTexture GetTemporary(int width, int height, int depthBuffer = 0, RenderTextureFormat format = RenderTextureFormat.Default)
-        {
-            return GetTemporary(new RenderTextureDescriptor(width, height, format, depthBuffer));
-        }
-
         /// <summary>Returns a texture from GetTemporary to the pool; a later GetTemporary of the same description reuses it.</summary>
         public static void ReleaseTemporary(RenderTexture temp)
         {
@@ -680,9 +557,6 @@ namespace UnityEngine
     public class Sprite : Object
     {
         private Texture2D _texture;
-        private Rect _rect;
-        private Vector2 _pivot;
-        private float _pixelsPerUnit;
 
         private Sprite()
         {
@@ -690,19 +564,11 @@ namespace UnityEngine
 
         public Texture2D texture => _texture;
 
-        public Rect rect => _rect;
-
-        /// <summary>The pivot in pixels from the rect's bottom-left corner.</summary>
-        public Vector2 pivot => _pivot;
-
-        public float pixelsPerUnit => _pixelsPerUnit;
-
         public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot)
         {
             return Create(texture, rect, pivot, 100f);
         }
 
-        /// <param name="pivot">Normalized within the rect: (0.5, 0.5) is its centre.</param>
         public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot, float pixelsPerUnit)
         {
             if (texture == null)
@@ -710,23 +576,12 @@ namespace UnityEngine
                 Debug.LogError("Sprite.Create: the texture is null");
                 return null;
             }
-            return new Sprite
-            {
-                _texture = texture,
-                _rect = rect,
-                _pivot = new Vector2(pivot.x * rect.width, pivot.y * rect.height),
-                _pixelsPerUnit = pixelsPerUnit
-            };
+            return new Sprite { _texture = texture };
         }
     }
 
     public static class Graphics
     {
-        public static void Blit(Texture source, RenderTexture dest)
-        {
-            Blit(source, dest, new Vector2(1f, 1f), new Vector2(0f, 0f));
-        }
-
         /// <summary>
         /// Each destination pixel at normalized (u, v) takes the source sampled at
         /// (u, v) * scale + offset, with the source's filter and wrap modes. A scale of (-1, 1) with
@@ -816,11 +671,6 @@ namespace UnityEngine
                 }
                 return ms.ToArray();
             }
-        }
-
-        public static byte[] EncodeToJPG(this Texture2D tex)
-        {
-            return EncodeToJPG(tex, 75);
         }
 
         /// <param name="quality">1 to 100.</param>
@@ -919,9 +769,7 @@ namespace UnityEngine.Experimental.Rendering
     {
         None = 0,
         R8_UNorm,
-        R8G8B8A8_SRGB,
         R8G8B8A8_UNorm,
-        B8G8R8A8_UNorm,
         R16G16B16A16_SFloat,
         R32G32B32A32_SFloat
     }

@@ -45,20 +45,6 @@ namespace UnityEngine
             set => SetSlot(0, value);
         }
 
-        /// <summary>Every slot, each replaced by this renderer's own copy as with <see cref="material"/>.</summary>
-        public Material[] materials
-        {
-            get
-            {
-                for (int i = 0; i < _materials.Length; i++)
-                {
-                    InstanceAt(i);
-                }
-                return (Material[])_materials.Clone();
-            }
-            set => sharedMaterials = value;
-        }
-
         private void SetSlot(int index, Material value)
         {
             if (_materials.Length <= index)
@@ -144,11 +130,6 @@ namespace UnityEngine
                 dest.properties.CopyFrom(_propertyBlock);
             }
         }
-
-        public bool HasPropertyBlock()
-        {
-            return _propertyBlock != null;
-        }
     }
 
     public class MeshRenderer : Renderer
@@ -167,76 +148,22 @@ namespace UnityEngine
     public class MeshFilter : Component
     {
         private Mesh _mesh;
-        [NonSerialized] private Mesh _instance;
 
         public Mesh sharedMesh
         {
             get => _mesh;
             set => _mesh = value;
         }
-
-        /// <summary>This filter's own copy of the mesh, made on first access, as in Unity.</summary>
-        public Mesh mesh
-        {
-            get
-            {
-                if (_mesh == null)
-                {
-                    return null;
-                }
-                if (!ReferenceEquals(_mesh, _instance))
-                {
-                    _instance = new Mesh
-                    {
-                        name = _mesh.name + " Instance",
-                        vertices = _mesh.vertices,
-                        bounds = _mesh.bounds
-                    };
-                    _mesh = _instance;
-                }
-                return _mesh;
-            }
-            set => _mesh = value;
-        }
     }
 
     public sealed class Mesh : Object
     {
-        private Vector3[] _vertices = new Vector3[0];
         private Bounds _bounds;
-
-        /// <summary>Setting the vertices recalculates the bounds, as in Unity.</summary>
-        public Vector3[] vertices
-        {
-            get => (Vector3[])_vertices.Clone();
-            set
-            {
-                _vertices = value == null ? new Vector3[0] : (Vector3[])value.Clone();
-                RecalculateBounds();
-            }
-        }
 
         public Bounds bounds
         {
             get => _bounds;
             set => _bounds = value;
-        }
-
-        public void RecalculateBounds()
-        {
-            if (_vertices.Length == 0)
-            {
-                _bounds = new Bounds(Vector3.zero, Vector3.zero);
-                return;
-            }
-            Vector3 min = _vertices[0];
-            Vector3 max = _vertices[0];
-            foreach (Vector3 v in _vertices)
-            {
-                min = Vector3.Min(min, v);
-                max = Vector3.Max(max, v);
-            }
-            _bounds = new Bounds((min + max) * 0.5f, max - min);
         }
     }
 
@@ -244,15 +171,7 @@ namespace UnityEngine
     {
         Spot,
         Directional,
-        Point,
-        Area
-    }
-
-    public enum LightShadows
-    {
-        None,
-        Hard,
-        Soft
+        Point
     }
 
     public class Light : Behaviour
@@ -265,7 +184,6 @@ namespace UnityEngine
         public float spotAngle = 30f;
         /// <summary>Full inner cone angle of a spot light, in degrees.</summary>
         public float innerSpotAngle = 21.80208f;
-        public LightShadows shadows = LightShadows.None;
     }
 
     /// <summary>
@@ -292,58 +210,17 @@ namespace UnityEngine
         public static float ambientIntensity { get; set; } = 1f;
 
         public static SphericalHarmonicsL2 ambientProbe { get; set; }
-
-        public static Material skybox { get; set; }
-
-        public static bool fog { get; set; }
-
-        public static Color fogColor { get; set; } = new Color(0.5f, 0.5f, 0.5f, 1f);
     }
 
-    /// <summary>A particle system's play state; no particles are simulated.</summary>
+    /// <summary>A particle system; no particles are simulated, so playing and pausing show nothing.</summary>
     public class ParticleSystem : Component
     {
-        private enum State
-        {
-            Stopped,
-            Playing,
-            Paused
-        }
-
-        [NonSerialized] private State _state = State.Stopped;
-
-        public bool isPlaying => _state == State.Playing;
-
-        public bool isPaused => _state == State.Paused;
-
-        public bool isStopped => _state == State.Stopped;
-
         public void Play(bool withChildren = true)
         {
-            Apply(State.Playing, withChildren);
         }
 
         public void Pause(bool withChildren = true)
         {
-            Apply(State.Paused, withChildren);
-        }
-
-        public void Stop(bool withChildren = true)
-        {
-            Apply(State.Stopped, withChildren);
-        }
-
-        private void Apply(State state, bool withChildren)
-        {
-            if (!withChildren)
-            {
-                _state = state;
-                return;
-            }
-            foreach (ParticleSystem system in GetComponentsInChildren<ParticleSystem>(true))
-            {
-                system._state = state;
-            }
         }
     }
 
@@ -362,10 +239,6 @@ namespace UnityEngine
         {
         }
 
-        public static void DrawRay(Ray r)
-        {
-        }
-
         public static void DrawSphere(Vector3 center, float radius)
         {
         }
@@ -377,10 +250,6 @@ namespace UnityEngine
         public static void DrawCube(Vector3 center, Vector3 size)
         {
         }
-
-        public static void DrawWireCube(Vector3 center, Vector3 size)
-        {
-        }
     }
 }
 
@@ -388,103 +257,28 @@ namespace UnityEngine.Rendering
 {
     public enum GraphicsDeviceType
     {
-        Direct3D11,
         Null,
-        OpenGLES3,
-        Metal,
-        OpenGLCore,
-        Direct3D12,
         Vulkan
     }
 
     public enum AmbientMode
     {
         Skybox,
-        Trilight,
-        Flat,
-        Custom
+        Trilight
     }
 
     /// <summary>
-    /// Nine spherical-harmonic coefficients (bands 0 to 2) per colour channel, in the usual order
-    /// (L00, L1-1, L10, L11, L2-2, L2-1, L20, L21, L22), with the real orthonormal basis.
-    /// Evaluating gives the sum of coefficient × basis function in a direction.
+    /// The ambient light probe. Nothing is baked into the stand-in's, so it evaluates to black in
+    /// every direction.
     /// </summary>
     public struct SphericalHarmonicsL2
     {
-        [System.Runtime.CompilerServices.InlineArray(27)]
-        private struct Coefficients
-        {
-            private float _element;
-        }
-
-        private Coefficients _c;
-
-        public float this[int rgb, int coefficient]
-        {
-            get
-            {
-                Check(rgb, coefficient);
-                return _c[rgb * 9 + coefficient];
-            }
-            set
-            {
-                Check(rgb, coefficient);
-                _c[rgb * 9 + coefficient] = value;
-            }
-        }
-
-        private static void Check(int rgb, int coefficient)
-        {
-            if (rgb < 0 || rgb > 2 || coefficient < 0 || coefficient > 8)
-            {
-                throw new IndexOutOfRangeException("Invalid index " + rgb + ", " + coefficient);
-            }
-        }
-
-        public void Clear()
-        {
-            _c = default;
-        }
-
-        /// <summary>Adds light of the same colour from every direction.</summary>
-        public void AddAmbientLight(Color color)
-        {
-            _c[0] += color.r / Y00;
-            _c[9] += color.g / Y00;
-            _c[18] += color.b / Y00;
-        }
-
-        private const float Y00 = 0.2820948f;
-        private const float Y1 = 0.4886025f;
-        private const float Y2 = 1.0925484f;
-        private const float Y20 = 0.3153916f;
-        private const float Y22 = 0.5462742f;
-
         public void Evaluate(Vector3[] directions, Color[] results)
         {
             int count = Math.Min(directions.Length, results.Length);
-            Span<float> basis = stackalloc float[9];
             for (int i = 0; i < count; i++)
             {
-                Vector3 n = directions[i].normalized;
-                basis[0] = Y00;
-                basis[1] = Y1 * n.y;
-                basis[2] = Y1 * n.z;
-                basis[3] = Y1 * n.x;
-                basis[4] = Y2 * n.x * n.y;
-                basis[5] = Y2 * n.y * n.z;
-                basis[6] = Y20 * (3f * n.z * n.z - 1f);
-                basis[7] = Y2 * n.x * n.z;
-                basis[8] = Y22 * (n.x * n.x - n.y * n.y);
-                float r = 0f, g = 0f, b = 0f;
-                for (int k = 0; k < 9; k++)
-                {
-                    r += _c[k] * basis[k];
-                    g += _c[9 + k] * basis[k];
-                    b += _c[18 + k] * basis[k];
-                }
-                results[i] = new Color(r, g, b, 1f);
+                results[i] = new Color(0f, 0f, 0f, 1f);
             }
         }
     }
