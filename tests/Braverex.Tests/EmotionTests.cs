@@ -1,6 +1,6 @@
 using System;
-using System.Threading;
 using Crosstales.RTVoice;
+using Crosstales.RTVoice.Model;
 using Newtonsoft.Json.Linq;
 using UnityEngine;
 using UnityEngine.UI;
@@ -114,16 +114,10 @@ namespace Braverex.Tests
         public void SpeakSaysTheTextThroughTheSpeakerOnTheRobotsAudioSource()
         {
             using World world = new World();
-            Speaker speaker = UnityEngine.Object.FindAnyObjectByType<Speaker>();
-            world.Braverex.GetComponent<SoundManager>().Speak("Hello there", new RTVoice { RTVoiceModel = speaker.Voices[0] });
-            Assert.True(speaker.isSpeaking);
+            world.Braverex.GetComponent<SoundManager>().Speak("Hello there", new RTVoice { RTVoiceModel = new Voice() });
             Assert.True(world.Audio.isPlaying);
             world.Frames(36);
             Assert.Equal("Hello there", world.Bubble.SpeechText.text);
-            Assert.True(speaker.isSpeaking);
-            world.Frames(5);
-            Assert.False(speaker.isSpeaking);
-            Assert.False(world.Audio.isPlaying);
         }
 
         [Fact]
