@@ -6,12 +6,9 @@ namespace UnityEngine
 {
     public enum WrapMode
     {
-        Default = 0,
-        Once = 1,
         Clamp = 1,
         Loop = 2,
         PingPong = 4,
-        ClampForever = 8,
     }
 
     [Serializable]
@@ -21,8 +18,6 @@ namespace UnityEngine
         public float value;
         public float inTangent;
         public float outTangent;
-        public float inWeight;
-        public float outWeight;
 
         public Keyframe(float time, float value)
         {
@@ -30,8 +25,6 @@ namespace UnityEngine
             this.value = value;
             this.inTangent = 0f;
             this.outTangent = 0f;
-            this.inWeight = 1f / 3f;
-            this.outWeight = 1f / 3f;
         }
 
         public Keyframe(float time, float value, float inTangent, float outTangent)
@@ -40,23 +33,11 @@ namespace UnityEngine
             this.value = value;
             this.inTangent = inTangent;
             this.outTangent = outTangent;
-            this.inWeight = 1f / 3f;
-            this.outWeight = 1f / 3f;
-        }
-
-        public Keyframe(float time, float value, float inTangent, float outTangent, float inWeight, float outWeight)
-        {
-            this.time = time;
-            this.value = value;
-            this.inTangent = inTangent;
-            this.outTangent = outTangent;
-            this.inWeight = inWeight;
-            this.outWeight = outWeight;
         }
     }
 
     [Serializable]
-    public class AnimationCurve : IEquatable<AnimationCurve>
+    public class AnimationCurve
     {
         private List<Keyframe> m_Keys = new List<Keyframe>();
 
@@ -86,8 +67,6 @@ namespace UnityEngine
 
         public int length => m_Keys.Count;
 
-        public Keyframe this[int index] => m_Keys[index];
-
         private void SortKeys()
         {
             // Stable by time.
@@ -102,102 +81,6 @@ namespace UnityEngine
                 sorted.Insert(i, k);
             }
             m_Keys = sorted;
-        }
-
-        /// Adds a key with smooth tangents (the slope between its neighbours). Returns its index,
-        /// or -1 when a key already exists at that time.
-        public int AddKey(float time, float value)
-        {
-            int index = AddKey(new Keyframe(time, value));
-            if (index < 0)
-            {
-                return index;
-            }
-            SmoothTangents(index);
-            return index;
-        }
-
-        /// Adds the key as given. Returns its index, or -1 when a key already exists at that time.
-        public int AddKey(Keyframe key)
-        {
-            int i = 0;
-            while (i < m_Keys.Count && m_Keys[i].time < key.time)
-            {
-                i++;
-            }
-            if (i < m_Keys.Count && m_Keys[i].time == key.time)
-            {
-                return -1;
-            }
-            m_Keys.Insert(i, key);
-            return i;
-        }
-
-        public int MoveKey(int index, Keyframe key)
-        {
-            m_Keys.RemoveAt(index);
-            int added = AddKey(key);
-            if (added < 0)
-            {
-                // Another key holds that time: put the old slot back with the new key's values.
-                m_Keys.Insert(index, key);
-                SortKeys();
-                return index;
-            }
-            return added;
-        }
-
-        public void RemoveKey(int index)
-        {
-            m_Keys.RemoveAt(index);
-        }
-
-        public void ClearKeys()
-        {
-            m_Keys.Clear();
-        }
-
-        public void CopyFrom(AnimationCurve other)
-        {
-            m_Keys = other == null ? new List<Keyframe>() : new List<Keyframe>(other.m_Keys);
-            preWrapMode = other == null ? WrapMode.Clamp : other.preWrapMode;
-            postWrapMode = other == null ? WrapMode.Clamp : other.postWrapMode;
-        }
-
-        /// Sets the key's tangents to the slope between its neighbours (one-sided at the ends).
-        public void SmoothTangents(int index, float weight)
-        {
-            SmoothTangents(index);
-        }
-
-        private void SmoothTangents(int index)
-        {
-            Keyframe k = m_Keys[index];
-            float tangent = 0f;
-            bool hasPrev = index > 0;
-            bool hasNext = index < m_Keys.Count - 1;
-            if (hasPrev && hasNext)
-            {
-                Keyframe p = m_Keys[index - 1];
-                Keyframe n = m_Keys[index + 1];
-                float dt = n.time - p.time;
-                tangent = dt != 0f ? (n.value - p.value) / dt : 0f;
-            }
-            else if (hasPrev)
-            {
-                Keyframe p = m_Keys[index - 1];
-                float dt = k.time - p.time;
-                tangent = dt != 0f ? (k.value - p.value) / dt : 0f;
-            }
-            else if (hasNext)
-            {
-                Keyframe n = m_Keys[index + 1];
-                float dt = n.time - k.time;
-                tangent = dt != 0f ? (n.value - k.value) / dt : 0f;
-            }
-            k.inTangent = tangent;
-            k.outTangent = tangent;
-            m_Keys[index] = k;
         }
 
         /// Value at time: cubic Hermite between the surrounding keys with their out/in tangents;
@@ -291,60 +174,6 @@ namespace UnityEngine
             return new AnimationCurve(
                 new Keyframe(timeStart, valueStart, 0f, tangent),
                 new Keyframe(timeEnd, valueEnd, tangent, 0f));
-        }
-
-        public static AnimationCurve EaseInOut(float timeStart, float valueStart, float timeEnd, float valueEnd)
-        {
-            if (timeStart == timeEnd)
-            {
-                return new AnimationCurve(new Keyframe(timeStart, valueStart));
-            }
-            return new AnimationCurve(
-                new Keyframe(timeStart, valueStart, 0f, 0f),
-                new Keyframe(timeEnd, valueEnd, 0f, 0f));
-        }
-
-        public static AnimationCurve Constant(float timeStart, float timeEnd, float value)
-        {
-            return Linear(timeStart, value, timeEnd, value);
-        }
-
-        public bool Equals(AnimationCurve other)
-        {
-            if (ReferenceEquals(other, null))
-            {
-                return false;
-            }
-            if (ReferenceEquals(this, other))
-            {
-                return true;
-            }
-            if (m_Keys.Count != other.m_Keys.Count || preWrapMode != other.preWrapMode || postWrapMode != other.postWrapMode)
-            {
-                return false;
-            }
-            for (int i = 0; i < m_Keys.Count; i++)
-            {
-                Keyframe a = m_Keys[i];
-                Keyframe b = other.m_Keys[i];
-                if (a.time != b.time || a.value != b.value || a.inTangent != b.inTangent || a.outTangent != b.outTangent)
-                {
-                    return false;
-                }
-            }
-            return true;
-        }
-
-        public override bool Equals(object obj) => obj is AnimationCurve c && Equals(c);
-
-        public override int GetHashCode()
-        {
-            int hash = m_Keys.Count;
-            foreach (Keyframe k in m_Keys)
-            {
-                hash = HashCode.Combine(hash, k.time, k.value, k.inTangent, k.outTangent);
-            }
-            return hash;
         }
     }
 }

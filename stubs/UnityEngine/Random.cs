@@ -5,15 +5,6 @@ namespace UnityEngine
 {
     public static class Random
     {
-        [Serializable]
-        public struct State
-        {
-            internal uint s0;
-            internal uint s1;
-            internal uint s2;
-            internal uint s3;
-        }
-
         private static uint _x;
         private static uint _y;
         private static uint _z;
@@ -47,18 +38,6 @@ namespace UnityEngine
             z = (z ^ (z >> 27)) * 0x94D049BB133111EBUL;
             z ^= z >> 31;
             return (uint)(z >> 32);
-        }
-
-        public static State state
-        {
-            get => new State { s0 = _x, s1 = _y, s2 = _z, s3 = _w };
-            set
-            {
-                _x = value.s0;
-                _y = value.s1;
-                _z = value.s2;
-                _w = value.s3;
-            }
         }
 
         private static uint NextUInt()
@@ -121,52 +100,6 @@ namespace UnityEngine
                 float radius = (float)Math.Sqrt(value);
                 return new Vector2(radius * (float)Math.Cos(angle), radius * (float)Math.Sin(angle));
             }
-        }
-
-        /// Uniformly distributed rotation.
-        public static Quaternion rotation
-        {
-            get
-            {
-                float u1 = value;
-                float u2 = value * 2f * Mathf.PI;
-                float u3 = value * 2f * Mathf.PI;
-                float a = (float)Math.Sqrt(1f - u1);
-                float b = (float)Math.Sqrt(u1);
-                return new Quaternion(a * (float)Math.Sin(u2), a * (float)Math.Cos(u2), b * (float)Math.Sin(u3), b * (float)Math.Cos(u3));
-            }
-        }
-
-        public static Quaternion rotationUniform => rotation;
-
-        public static Color ColorHSV()
-        {
-            return ColorHSV(0f, 1f, 0f, 1f, 0f, 1f, 1f, 1f);
-        }
-
-        public static Color ColorHSV(float hueMin, float hueMax)
-        {
-            return ColorHSV(hueMin, hueMax, 0f, 1f, 0f, 1f, 1f, 1f);
-        }
-
-        public static Color ColorHSV(float hueMin, float hueMax, float saturationMin, float saturationMax)
-        {
-            return ColorHSV(hueMin, hueMax, saturationMin, saturationMax, 0f, 1f, 1f, 1f);
-        }
-
-        public static Color ColorHSV(float hueMin, float hueMax, float saturationMin, float saturationMax, float valueMin, float valueMax)
-        {
-            return ColorHSV(hueMin, hueMax, saturationMin, saturationMax, valueMin, valueMax, 1f, 1f);
-        }
-
-        public static Color ColorHSV(float hueMin, float hueMax, float saturationMin, float saturationMax, float valueMin, float valueMax, float alphaMin, float alphaMax)
-        {
-            float h = Mathf.Lerp(hueMin, hueMax, value);
-            float s = Mathf.Lerp(saturationMin, saturationMax, value);
-            float v = Mathf.Lerp(valueMin, valueMax, value);
-            Color c = Color.HSVToRGB(h, s, v, true);
-            c.a = Mathf.Lerp(alphaMin, alphaMax, value);
-            return c;
         }
     }
 }
