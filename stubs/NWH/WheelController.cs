@@ -59,8 +59,7 @@ namespace NWH.WheelController3D
             Vector3 bodyVelocity = Vector3.zero;
             if (body != null)
             {
-                Vector3 center = body.transform.TransformPoint(body.centerOfMass);
-                bodyVelocity = body.linearVelocity + Vector3.Cross(body.angularVelocity, ground.point - center);
+                bodyVelocity = body.linearVelocity + Vector3.Cross(body.angularVelocity, ground.point - body.transform.position);
             }
             hit.forwardSlip = _angularVelocity * radius - Vector3.Dot(bodyVelocity, transform.forward);
             hit.sidewaysSlip = Vector3.Dot(bodyVelocity, transform.right);

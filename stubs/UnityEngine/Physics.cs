@@ -35,21 +35,6 @@ namespace UnityEngine
         FreezeAll = 126
     }
 
-    public enum CollisionDetectionMode
-    {
-        Discrete = 0,
-        Continuous = 1,
-        ContinuousDynamic = 2,
-        ContinuousSpeculative = 3
-    }
-
-    public enum RigidbodyInterpolation
-    {
-        None = 0,
-        Interpolate = 1,
-        Extrapolate = 2
-    }
-
     /// <summary>
     /// A set of layers as a bit mask. Layer names come from the one table below: Unity's built-in
     /// layers and the project's named layers.
@@ -183,20 +168,13 @@ namespace UnityEngine
     {
         private readonly ContactPoint[] _contacts;
 
-        internal Collision(Collider other, Rigidbody otherBody, ContactPoint[] contacts, Vector3 relativeVelocity)
+        internal Collision(Collider other, ContactPoint[] contacts)
         {
             collider = other;
-            rigidbody = otherBody;
             _contacts = contacts ?? new ContactPoint[0];
-            this.relativeVelocity = relativeVelocity;
         }
 
         public Collider collider { get; }
-
-        public Rigidbody rigidbody { get; }
-
-        /// <summary>The other body's velocity minus this body's (static sides count as still).</summary>
-        public Vector3 relativeVelocity { get; }
 
         public ContactPoint[] contacts => (ContactPoint[])_contacts.Clone();
     }
@@ -437,7 +415,7 @@ namespace UnityEngine
             {
                 if (!joint.destroyed)
                 {
-                    joint.StepStandIn(dt);
+                    joint.StepStandIn();
                 }
             }
             SendContactMessages();
@@ -554,9 +532,9 @@ namespace UnityEngine
                 {
                     bool exit = kind == "Exit";
                     SendToSide("OnCollision" + kind, pair.A, pair.BodyA,
-                        MakeCollision(pair.BoundsA, pair.BoundsB, pair.BodyA, pair.B, pair.BodyB, exit));
+                        MakeCollision(pair.BoundsA, pair.BoundsB, pair.B, exit));
                     SendToSide("OnCollision" + kind, pair.B, pair.BodyB,
-                        MakeCollision(pair.BoundsB, pair.BoundsA, pair.BodyB, pair.A, pair.BodyA, exit));
+                        MakeCollision(pair.BoundsB, pair.BoundsA, pair.A, exit));
                 }
             }
         }
@@ -573,20 +551,17 @@ namespace UnityEngine
         /// The Collision that the side with bounds 'self' receives: one contact at the centre of the
         /// overlap. An exit carries no contacts.
         /// </summary>
-        private static Collision MakeCollision(Bounds self, Bounds other, Rigidbody selfBody, Collider otherCollider,
-            Rigidbody otherBody, bool exit)
+        private static Collision MakeCollision(Bounds self, Bounds other, Collider otherCollider, bool exit)
         {
-            Vector3 selfVelocity = selfBody != null ? selfBody.linearVelocity : Vector3.zero;
-            Vector3 otherVelocity = otherBody != null ? otherBody.linearVelocity : Vector3.zero;
             if (exit)
             {
-                return new Collision(otherCollider, otherBody, null, otherVelocity - selfVelocity);
+                return new Collision(otherCollider, null);
             }
 
             Vector3 lo = Vector3.Max(self.min, other.min);
             Vector3 hi = Vector3.Min(self.max, other.max);
             ContactPoint[] contacts = { new ContactPoint((lo + hi) * 0.5f) };
-            return new Collision(otherCollider, otherBody, contacts, otherVelocity - selfVelocity);
+            return new Collision(otherCollider, contacts);
         }
 
         /// <summary>

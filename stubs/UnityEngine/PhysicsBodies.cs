@@ -43,9 +43,6 @@ namespace UnityEngine
         /// <summary>Freezes are along the world axes.</summary>
         public RigidbodyConstraints constraints { get; set; }
 
-        /// <summary>In the body's local space; forces at a position turn the body about it.</summary>
-        public Vector3 centerOfMass { get; set; }
-
         public void AddForce(Vector3 force, ForceMode mode = ForceMode.Force)
         {
             if (isKinematic)
@@ -55,16 +52,15 @@ namespace UnityEngine
             _pendingLinear += VelocityChange(force, mode, mass);
         }
 
-        /// <summary>A force at a world position: the force on the body plus the torque about its centre of mass.</summary>
+        /// <summary>A force at a world position: the force on the body plus the torque about its origin, its centre of mass.</summary>
         public void AddForceAtPosition(Vector3 force, Vector3 position, ForceMode mode = ForceMode.Force)
         {
             if (isKinematic)
             {
                 return;
             }
-            Vector3 worldCenter = transform.TransformPoint(centerOfMass);
             AddForce(force, mode);
-            AddTorque(Vector3.Cross(position - worldCenter, force), mode);
+            AddTorque(Vector3.Cross(position - transform.position, force), mode);
         }
 
         private void AddTorque(Vector3 torque, ForceMode mode = ForceMode.Force)
@@ -233,7 +229,7 @@ namespace UnityEngine
             _captured = true;
         }
 
-        internal void StepStandIn(float dt)
+        internal void StepStandIn()
         {
             Rigidbody body = GetComponent<Rigidbody>();
             if (body == null || body.isKinematic)
