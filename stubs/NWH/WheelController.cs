@@ -50,8 +50,12 @@ namespace NWH.WheelController3D
         /// </summary>
         public bool GetGroundHit(out WheelHit hit)
         {
+            return GetGroundHit(GetComponentInParent<Rigidbody>(), out hit);
+        }
+
+        private bool GetGroundHit(Rigidbody body, out WheelHit hit)
+        {
             hit = default;
-            Rigidbody body = GetComponentInParent<Rigidbody>();
             if (!FindGround(body, out RaycastHit ground))
             {
                 return false;
@@ -77,7 +81,7 @@ namespace NWH.WheelController3D
             float resisting = Math.Max(brakeTorque, 0f);
             _angularVelocity += motorTorque / inertia * dt;
             Rigidbody body = GetComponentInParent<Rigidbody>();
-            if (GetGroundHit(out WheelHit hit))
+            if (GetGroundHit(body, out WheelHit hit))
             {
                 resisting += RollingResistance * hit.force * r;
                 // The friction that would end both slips in this step, the body's share being its

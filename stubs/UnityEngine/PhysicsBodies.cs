@@ -63,12 +63,8 @@ namespace UnityEngine
             AddTorque(Vector3.Cross(position - transform.position, force), mode);
         }
 
-        private void AddTorque(Vector3 torque, ForceMode mode = ForceMode.Force)
+        private void AddTorque(Vector3 torque, ForceMode mode)
         {
-            if (isKinematic)
-            {
-                return;
-            }
             if (mode == ForceMode.Acceleration || mode == ForceMode.VelocityChange)
             {
                 // These modes ignore the mass, and so the inertia too.
