@@ -107,9 +107,17 @@ namespace Player
             red.tag = "Interactable";
             red.GetComponent<MeshRenderer>().sharedMaterial = new Material(Shader.Find("Standard")) { name = "Red", color = Color.red };
 
-            GameObject box = Build.Box("DetectableBox", objects, new Vector3(-0.15f, 0.1f, 0.6f), new Vector3(0.1f, 0.1f, 0.1f));
+            Detectable(Build.Box("DetectableBox", objects, new Vector3(-0.15f, 0.1f, 0.6f), new Vector3(0.1f, 0.1f, 0.1f)), "Box");
+        }
+
+        /// <summary>
+        /// The object detection settings of a detectable prefab: its own box collider, seen turned
+        /// up to 45 degrees each way, at least half visible and 10 pixels wide, within 2 m.
+        /// </summary>
+        private static void Detectable(GameObject box, string name)
+        {
             DetectableObject detectable = box.AddComponent<DetectableObject>();
-            detectable.Name = "Box";
+            detectable.Name = name;
             detectable.DetectableCollider = box.GetComponent<BoxCollider>();
             detectable.MinDetectionRotation = new Vector3(-45f, -45f, -45f);
             detectable.MaxDetectionRotation = new Vector3(45f, 45f, 45f);
@@ -575,7 +583,7 @@ namespace Player
             GameObject box = Build.Box("ArUcoBox", null, Vector3.zero, new Vector3(0.1f, 0.1f, 0.1f));
             box.AddComponent<Rigidbody>();
             box.AddComponent<AttachableObject>();
-            box.AddComponent<DetectableObject>();
+            Detectable(box, "Box");
             box.AddComponent<ArUcoConfigurator>();
             Texture2D[] markers = new Texture2D[6];
             for (int i = 0; i < markers.Length; i++)
@@ -596,7 +604,8 @@ namespace Player
 
         /// <summary>
         /// A 3 × 3 m floor with three areas to fill from a pool of two waste objects, a yellow can
-        /// and a green bottle that blob tracking sees, and three bin panels to shuffle.
+        /// and a green bottle that blob tracking and object detection see, and three bin panels
+        /// to shuffle.
         /// </summary>
         public static void Reciclaje()
         {
@@ -622,7 +631,7 @@ namespace Player
             GameObject waste = Build.Box(name, null, Vector3.zero, new Vector3(0.06f, 0.12f, 0.06f));
             waste.tag = "Interactable";
             waste.GetComponent<MeshRenderer>().sharedMaterial = new Material(Shader.Find("Standard")) { name = name, color = colour };
-            waste.AddComponent<DetectableObject>().Name = name;
+            Detectable(waste, name);
             return waste;
         }
 

@@ -146,8 +146,19 @@ namespace Braverex.Tests
         [Fact]
         public void RecyclingFillsAreasFromThePoolAndShufflesPanels()
         {
-            // The phone's blob tracking scans each second: it sees the green bottle 1 m ahead.
-            Run("Reciclaje", 50, "-staticWorld");
+            // The phone's blob tracking and object detection scan each second: they see the green
+            // bottle 1 m ahead.
+            _player.Boot("Reciclaje", "-staticWorld");
+            _player.Frames(3);
+            using WsClient robot = _player.ConnectRobot();
+            robot.Send("PASSWORD");
+            _player.Await(robot, "LOCKSTEP-STATUS");
+            using (WsClient sim = _player.Sim())
+            {
+                _player.Step(sim, new { ticks = "50" });
+            }
+            JObject detected = (JObject)_player.Await(robot, "DETECTED_OBJECT")["contents"];
+            Assert.Equal(("BOTTLE", "Bottle"), ((string)detected["id"], (string)detected["label"]));
             Transform[] waste = G("InteractableObjects").transform.Cast<Transform>().ToArray();
             Assert.Equal(new[] { "Can(Clone)", "Bottle(Clone)", "Can(Clone)" }, waste.Select(w => w.name));
             Assert.Equal(new Vector3(1f, 0f, 0f), waste[2].position);
