@@ -635,7 +635,7 @@ namespace Braverex
             UpdateBothWheelsStatus(realAngVelR, realAngVelL);
             wheels.SetWheelsPW(realAngVelR, realAngVelL);
             
-            _moveCoroutine = StartCoroutine(AngleStopMotorsRoutine(angleR, angleL));
+            _moveCoroutine = StartCoroutine(AngleStopMotorsRoutine(realAngVelR == 0 ? 0 : angleR, realAngVelL == 0 ? 0 : angleL));
         }
 
         /// <summary>
