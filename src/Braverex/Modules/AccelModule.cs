@@ -50,6 +50,7 @@ namespace Braverex.Modules
             var delta = (this._smartphoneBody.linearVelocity - LastVelocity) / Time.fixedDeltaTime;
             Acceleration = Smartphone.transform.InverseTransformDirection(delta);
             this.Acceleration *= 10000;
+            Velocity = _smartphoneBody.linearVelocity;
 
             if (!_firstAccelReported || Mathf.Abs((LastVelocity - Velocity).magnitude) >= _threshold)
             {
