@@ -185,6 +185,12 @@ namespace Braverex.Tests
 
             sim.Command("STEP", new { ticks = "50", lspeed = "60", rspeed = "-60" });
             Assert.Equal("RED", (string)robot.Expect("DISAPPEARED_BLOB")["contents"]["color"]);
+
+            // Turned 35 degrees right, the robot sees the box in the left third of its wide view.
+            robot.Drain();
+            sim.Command("SIM-LOCATION-SET", new { id = "0", position = "{}", rotation = "{\"X\":0,\"Y\":35,\"Z\":0}" });
+            sim.Command("STEP", new { ticks = "50" });
+            Assert.InRange((int)robot.Expect("TRACKED_BLOB")["contents"]["posx"], 15, 35);
         }
 
         [Fact]

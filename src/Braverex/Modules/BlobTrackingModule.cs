@@ -121,9 +121,10 @@ namespace Braverex.Modules
                 float tanFOV = (float) (SmartphoneCamera.fieldOfView * (Mathf.Deg2Rad) / 2); 
                 float radFOV = 2 * Mathf.Atan((float) (Mathf.Tan(tanFOV) * 1) * SmartphoneCamera.aspect);
                 fov = (Mathf.Rad2Deg * radFOV);
-                // Both steps divide the camera's vertical field of view by the resolution minus
-                // one. With 60 degrees and 50, that is about 1.22 degrees per column or row.
-                angleStepX = (float) SmartphoneCamera.fieldOfView / (xScanRes - 1); 
+                // Each step divides its own field of view (horizontal for columns, vertical for
+                // rows) by the resolution minus one. With 60 degrees and 50, that is about 1.22
+                // degrees per row.
+                angleStepX = fov / (xScanRes - 1); 
             }
             if (yScanRes >= 1)
             {
