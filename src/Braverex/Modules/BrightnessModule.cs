@@ -587,10 +587,10 @@ namespace Braverex.Modules
 
             pos = SensorTransform.position;
 
-            // For the legacy camera, the normal is taken as the camera's backward axis.
+            // For the legacy camera, the normal is taken as the camera's forward (viewing) axis.
             if (LightSensorCam != null && SensorTransform == LightSensorCam.transform)
             {
-                normal = -SensorTransform.forward;
+                normal = SensorTransform.forward;
                 return;
             }
             // A named sensor child faces along its up axis. Otherwise the forward axis of the
