@@ -50,7 +50,8 @@ namespace Braverex.Modules
                 return false;
             }
 
-            if (((DetectedObject)obj).ObjectInfo.gameObject.name == ObjectInfo.gameObject.name)
+            if (((DetectedObject)obj).ObjectInfo != null && ObjectInfo != null &&
+                ((DetectedObject)obj).ObjectInfo.gameObject.name == ObjectInfo.gameObject.name)
             {
                 return true;
             }
@@ -60,7 +61,7 @@ namespace Braverex.Modules
 
         override public int GetHashCode()
         {
-            return base.GetHashCode();
+            return ObjectInfo != null ? ObjectInfo.gameObject.name.GetHashCode() : base.GetHashCode();
         }
     }
 }
