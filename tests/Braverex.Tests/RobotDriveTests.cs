@@ -216,19 +216,26 @@ namespace Braverex.Tests
             robot.Command("MOVE", new { lspeed = "60", rspeed = "30", time = "1" });
             Assert.True(run.WaitForLog("MOVE Left: 60"), run.Log);
             sim.Step(60);
+            // A left turn back across yaw 0 logs the turn, not the difference of 0..360 angles.
+            robot.Command("MOVE", new { lspeed = "30", rspeed = "60", time = "2" });
+            Assert.True(run.WaitForLog("MOVE Left: 30"), run.Log);
+            sim.Step(110);
             string folder = Path.Combine(run.Home, ".config", "unity3d", "Braverex", "BraverexSim");
             string[] lines = null;
             Assert.True(PlayerRun.Until(() =>
             {
                 string file = Directory.GetFiles(folder, "CuatroParedes_movement_log_*.csv").SingleOrDefault();
                 lines = file == null ? null : File.ReadAllLines(file);
-                return lines != null && lines.Length == 2;
+                return lines != null && lines.Length == 3;
             }, 10000), run.Log);
             Assert.StartsWith("startTime; endTime; startX;", lines[0]);
             string[] row = lines[1].Split("; ");
             Assert.Equal(19, row.Length);
             Assert.Equal(new[] { "60", "30" }, row[8..10]);
             Assert.InRange(float.Parse(row[15], CultureInfo.InvariantCulture), 40f, 44f);
+            row = lines[2].Split("; ");
+            Assert.InRange(float.Parse(row[15], CultureInfo.InvariantCulture), 316f, 320f);
+            Assert.InRange(float.Parse(row[17], CultureInfo.InvariantCulture), 80f, 88f);
         }
     }
 }

@@ -119,9 +119,9 @@ namespace Braverex.Modules {
                 _braverexEndRotation = transform.Find("bodyWrapper").rotation;
                 _braverexEndDT = System.DateTime.Now;
                 float distance = Vector3.Distance(_braverexEndPosition, _braverexStartPosition);
-                // The change is the absolute difference of Euler yaw values in the range 0–360.
+                // The change is the shortest absolute difference between the Euler yaw values.
                 // For example, a turn from 30 to 120 degrees logs 90.
-                float rotationAngs = System.Math.Abs(_braverexEndRotation.eulerAngles.y - _braverexStartRotation.eulerAngles.y);
+                float rotationAngs = System.Math.Abs(Mathf.DeltaAngle(_braverexStartRotation.eulerAngles.y, _braverexEndRotation.eulerAngles.y));
 
                 // Uses wall-clock time, so the duration includes any time the simulation was
                 // paused between the two edges.
