@@ -91,8 +91,8 @@ namespace Braverex.Simulator.UI
         public SceneLoader.UIScene worldSelectSene = SceneLoader.UIScene.WorldSelect_Dynamic;
 
         /// <summary>
-        /// Start assigns a fresh empty list, so only listeners that subscribe after this
-        /// controller's Start are kept.
+        /// Start creates the list only if no listener has subscribed yet, so earlier subscribers
+        /// are kept.
         /// </summary>
         private List<IUIListener> _uiListeners;
 
@@ -225,7 +225,10 @@ namespace Braverex.Simulator.UI
             SetEditButton(IsEditableWorld);
             
             // Initialize UI listeners
-            _uiListeners = new List<IUIListener>();
+            if (_uiListeners == null)
+            {
+                _uiListeners = new List<IUIListener>();
+            }
 
             // Render the UI canvas in screen space overlay
             Canvas uiCanvas = GameObject.Find("BraverexInterface/UICanvas")?.GetComponent<Canvas>();
@@ -434,9 +437,9 @@ namespace Braverex.Simulator.UI
 
                 TouchUIEnabled = currentRobotPrefs.HasTouchUI;
 
-                // The touch panel is shown at once for robots that have one, whether or not the
-                // POV panel is open.
-                braverexTouchUI.SetActive(TouchUIEnabled);
+                // The touch panel is shown at once for robots that have one, only while the POV
+                // panel is open.
+                braverexTouchUI.SetActive(TouchUIEnabled && braverexPOVUI.activeSelf);
 
                 cameraText.text = currentRobotPrefs.RobotBaseName.ToUpper() + " " 
                                   + currentBraverex.GetComponent<BraverexFramework>().BraverexIDX + " CAMERA";
