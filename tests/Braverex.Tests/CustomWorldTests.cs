@@ -282,6 +282,8 @@ namespace Braverex.Tests
             Write(WorldsFolder, "Newer.json", new { Version = CustomWorldManager.CURRENT_EDITOR_VERSION + 1 });
             Write(WorldsFolder, "Agv.json", new { Version = 1, Robots = new[] { "AGV" } });
             Write(WorldsFolder, "notes.txt", "not a world");
+            Write(WorldsFolder, "Broken.json", "{ not json");
+            Write(WorldsFolder, "Empty.json", "");
             OpenSelection();
             Click(GameObject.Find("WorldSelectCanvas/Tabs/CustomTab"));
             _player.Frames(1);

@@ -133,16 +133,29 @@ namespace Braverex.Simulator.UI
 
             var robotType = RobotTypeManager.GetSelectedRobotType();
 
-            // DirectoryInfo.GetFiles throws if this folder does not exist. The folder is never
-            // created here.
+            // A folder that does not exist yet lists no worlds. The folder is never created here.
             var directory = Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments) +
                             "/BraverexSimPRO/CustomWorlds/";
             var dir = new DirectoryInfo(directory);
-            foreach (var fi in dir.GetFiles())
+            foreach (var fi in dir.Exists ? dir.GetFiles() : new FileInfo[0])
             {
                 if (fi.Extension == ".json")
                 {
-                    var worldData = JsonConvert.DeserializeObject<WorldData>(File.ReadAllText(fi.FullName));
+                    WorldData worldData;
+                    try
+                    {
+                        worldData = JsonConvert.DeserializeObject<WorldData>(File.ReadAllText(fi.FullName));
+                    }
+                    catch (Exception exception)
+                    {
+                        Debug.LogWarning("Failed to read custom world file: " + exception.Message);
+                        continue;
+                    }
+
+                    if (worldData == null)
+                    {
+                        continue;
+                    }
                     // A null or empty Robots list makes the world available to every robot type.
                     // Otherwise the list must hold the selected type's enum name as a string.
                     if (worldData.Robots == null || worldData.Robots.Count <= 0 ||
