@@ -309,9 +309,6 @@ namespace Player
             simple.LeftWheel = leftNp;
             simple.RightWheel = rightNp;
             simple.VehicleHeight = radius;
-            // The controller's turn rate carries one more 1/WheelDistance; this factor (the wheel
-            // distance) makes a turn follow the wheels' travel.
-            simple.RealisticTurnFactor = 2f * halfTrack;
             simple.WheelBodyExtension = Build.Object("WheelBodyExtension", robot.transform, new Vector3(0f, radius / 3f, supportZ));
             simple.BodySliderObject = Build.Object("BodySlider", robot.transform, new Vector3(0f, radius / 3f, supportZ));
         }

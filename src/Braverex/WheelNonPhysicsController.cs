@@ -306,11 +306,11 @@ namespace Braverex
             var rpmLeft = LeftWheel.CurrentRPM;
             var rpmRight = RightWheel.CurrentRPM;
         
-            // Example: left 30, right 10, distance 4 and radius 1 give 20 / 4 = 5, then 2π·1·5/60
-            // = 0.524, divided by 4 again and converted to 7.5 degrees per second. The value is
+            // Example: left 30, right 10, distance 4 and radius 1 give 20, then 2π·1·20/60
+            // = 2.094, divided by 4 and converted to 30 degrees per second. The value is
             // positive when the left wheel is faster, which RotateAround about up turns toward the
             // right.
-            var robotAngularSpeed = (rpmLeft - rpmRight) / WheelDistance;
+            var robotAngularSpeed = (rpmLeft - rpmRight);
 
             var vehicleOmega = (2 * Mathf.PI * LeftWheel.WheelRadius * robotAngularSpeed) / 60 * (1 / WheelDistance) *
                                (180 / Mathf.PI); //calculate vehicle speed
