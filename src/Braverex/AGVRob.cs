@@ -561,7 +561,7 @@ namespace Braverex
 
         /// <summary>
         /// Angle-limited move: replaces any running stop routine, applies clamped speeds and starts
-        /// AngleStopMotorsRoutine with the raw angle limits.
+        /// AngleStopMotorsRoutine with the angle limits, a wheel at speed 0 having none.
         /// </summary>
         public void MoveMT(int angVelR, int angleR, int angVelL, int angleL)
         {
@@ -582,9 +582,7 @@ namespace Braverex
             UpdateBothWheelsStatus(r, l);
             wheels.SetWheelsPW(r, l);
 
-            // If a wheel is given speed 0 and a nonzero angle it never accumulates rotation, and
-            // the routine keeps waiting until another move or StopMotors cancels it.
-            _moveCoroutine = StartCoroutine(AngleStopMotorsRoutine(angleR, angleL));
+            _moveCoroutine = StartCoroutine(AngleStopMotorsRoutine(r == 0 ? 0 : angleR, l == 0 ? 0 : angleL));
         }
 
         /// <summary>
