@@ -124,7 +124,7 @@ public class VehicleController : MonoBehaviour
         // Yields degrees per second for RotateAround, positive when the left wheel is faster. With
         // speeds 10 and 0, distance 1 and radius 1, it gives 10·2π·1/60/1·180/π = 60.
         float angularSpeedRadPerSec = (leftWheelSpeed - rightWheelSpeed) / wheelDistance;
-        float angularSpeedRadPerSecTotal = 2.0f * Mathf.PI * wheelRadius * angularSpeedRadPerSec / 60.0f / wheelDistance * 180.0f / Mathf.PI;
+        float angularSpeedRadPerSecTotal = 2.0f * Mathf.PI * wheelRadius * angularSpeedRadPerSec / 60.0f * 180.0f / Mathf.PI;
 
         transform.RotateAround(orbitPoint, transform.up, angularSpeedRadPerSecTotal * Time.deltaTime);
     }

@@ -176,9 +176,9 @@ public class WheelRotator : MonoBehaviour
         var rightWheelRPM = CalculateRPMFromPW(RightWheelPW, 0f, 1f);
 
         // Positive when the left power is larger. With powers 50 and 0, WheelDistance 2 and radius
-        // 0.8, it works out to 6·0.8·53.65/4, about 64.4 degrees per second.
+        // 0.8, it works out to 6·0.8·53.65/2, about 128.8 degrees per second.
         float angularSpeedRadPerSec = (leftWheelRPM - rightWheelRPM) / WheelDistance;
-        float angularSpeedRadPerSecTotal = 2.0f * Mathf.PI * WheelRadius * angularSpeedRadPerSec / 60.0f / WheelDistance * 180.0f / Mathf.PI;
+        float angularSpeedRadPerSecTotal = 2.0f * Mathf.PI * WheelRadius * angularSpeedRadPerSec / 60.0f * 180.0f / Mathf.PI;
 
         return angularSpeedRadPerSecTotal;
     }

@@ -116,8 +116,9 @@ namespace Braverex.Tests
         [Fact]
         public void TurnedVehicleAndWheelRotatorDriveAlongTheirHeading()
         {
-            // E alone turns the vehicle left until its right speed ramps back to 0; power on the
-            // left wheel alone turns the rotator. Then both go straight.
+            // E alone turns the vehicle left until its right speed ramps back to 0 (up to 5 rpm on
+            // a 5 cm wheel 20 cm from the other, 7.5 degrees a second at most); power 50 on the
+            // left wheel alone turns the rotator 80 degrees a second. Then both go straight.
             Play("DevWorld");
             Transform vehicle = T("Vehicle"), rotator = T("WheelRotatorBody");
             Keys(true, KeyCode.E);
@@ -130,9 +131,9 @@ namespace Braverex.Tests
             Keys(true, KeyCode.Q, KeyCode.E);
             Step(25);
 
-            Assert.InRange(vehicle.eulerAngles.y, 300f, 350f);
+            Assert.InRange(vehicle.eulerAngles.y, 355f, 358f);
             Assert.True(Vector3.Angle(vehicle.position - vehicleFrom, vehicle.forward) < 0.5f);
-            Assert.InRange(rotator.eulerAngles.y, 10f, 350f);
+            Assert.InRange(rotator.eulerAngles.y, 35f, 45f);
             Assert.True(Vector3.Angle(rotator.position - rotatorFrom, rotator.forward) < 0.5f);
         }
     }
