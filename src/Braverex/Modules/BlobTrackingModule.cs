@@ -118,8 +118,8 @@ namespace Braverex.Modules
                 // This holds half the vertical field of view in radians, and the next line turns
                 // it into the horizontal field of view through the aspect ratio. Example: 60
                 // degrees vertical with aspect 0.5 gives 2 × atan(tan 30° × 0.5) ≈ 32.2 degrees.
-                float tanFOV = (float) (SmartphoneCamera.fieldOfView * (Mathf.Deg2Rad) / 2); 
-                float radFOV = 2 * Mathf.Atan((float) (Mathf.Tan(tanFOV) * 1) * SmartphoneCamera.aspect);
+                float halfFovRadians = SmartphoneCamera.fieldOfView * Mathf.Deg2Rad / 2; 
+                float radFOV = 2 * Mathf.Atan(Mathf.Tan(halfFovRadians) * SmartphoneCamera.aspect);
                 fov = (Mathf.Rad2Deg * radFOV);
                 // Each step divides its own field of view (horizontal for columns, vertical for
                 // rows) by the resolution minus one. With 60 degrees and 50, that is about 1.22
@@ -129,7 +129,7 @@ namespace Braverex.Modules
             if (yScanRes >= 1)
             {
                 verticalFov = SmartphoneCamera.fieldOfView;
-                angleStepY = (float) SmartphoneCamera.fieldOfView / (yScanRes - 1); 
+                angleStepY = SmartphoneCamera.fieldOfView / (yScanRes - 1); 
             }
 
             // Built fresh on every scan and keyed by the four blob fields, so no points carry over
