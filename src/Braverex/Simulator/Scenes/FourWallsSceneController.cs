@@ -55,11 +55,11 @@ namespace Braverex.Simulator.Scenes
                     // and a size of 15. A minimum that is not a multiple of the step can therefore
                     // yield a size below it, such as 10 from a minimum of 12.
                     float newSizeXMult
-                        = (float)Mathf.Floor(
+                        = Mathf.Floor(
                               newSizeX
                               / FloorIncrementRandomStep);
 
-                    float newSizeZMult = (float)
+                    float newSizeZMult =
                         Mathf.Floor(
                             newSizeZ
                             / FloorIncrementRandomStep);
