@@ -610,11 +610,11 @@ namespace Braverex.Modules
 
                     action.blockCount = 0;
                     // Send motor command
-                    int lSpd = action.wheel == "left" ? 0 : action.speed;
-                    int rSpd = action.wheel == "right" ? 0 : action.speed;
-                    int lDeg = action.wheel == "left" ? 0 : action.degrees;
-                    int rDeg = action.wheel == "right" ? 0 : action.degrees;
-                    _iRob?.MoveMT(lSpd, lDeg, rSpd, rDeg);
+                    int rSpd = action.wheel == "left" ? 0 : action.speed;
+                    int lSpd = action.wheel == "right" ? 0 : action.speed;
+                    int rDeg = action.wheel == "left" ? 0 : action.degrees;
+                    int lDeg = action.wheel == "right" ? 0 : action.degrees;
+                    _iRob?.MoveMT(rSpd, rDeg, lSpd, lDeg);
                     break;
 
                 case "MOVEPAN":
