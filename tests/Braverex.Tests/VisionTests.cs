@@ -127,6 +127,13 @@ namespace Braverex.Tests
                 stream.StreamFPS = 60;
                 stream.Startup(manager);
                 stream.SetSyncId(4);
+                // No client yet: the frame counter passes the sync id while no frame can be sent.
+                for (int i = 0; i < 10; i++)
+                {
+                    EngineLoop.Frame();
+                    stream.UpdateStream();
+                    System.Threading.Thread.Sleep(20);
+                }
 
                 using TcpClient client = new TcpClient();
                 Assert.True(PlayerRun.Until(() =>
@@ -145,21 +152,31 @@ namespace Braverex.Tests
                 BinaryReader reader = new BinaryReader(network);
                 List<Frame> frames = new List<Frame>();
                 DateTime end = DateTime.Now.AddSeconds(20);
-                while (frames.Count < 2 && DateTime.Now < end)
+                void Pump(Func<bool> done)
                 {
-                    EngineLoop.Frame();
-                    stream.UpdateStream();
-                    System.Threading.Thread.Sleep(5);
-                    while (network.DataAvailable && frames.Count < 2)
+                    while (!done() && DateTime.Now < end)
                     {
-                        frames.Add(ReadFrame(reader));
+                        EngineLoop.Frame();
+                        stream.UpdateStream();
+                        System.Threading.Thread.Sleep(5);
+                        while (network.DataAvailable && !done())
+                        {
+                            frames.Add(ReadFrame(reader));
+                        }
                     }
                 }
+                Pump(() => frames.Count == 2);
 
                 Assert.Equal(2, frames.Count);
-                Assert.Equal(4, frames[0].Id);
+                // The first frame the client gets carries the sync id that passed while none could be sent.
+                Assert.True(frames[0].Id > 4);
                 Assert.Equal(4, frames[0].Sync);
                 Assert.Equal(-1, frames[1].Sync);
+
+                int syncId = (int)frames[1].Id + 20;
+                stream.SetSyncId(syncId);
+                Pump(() => frames[^1].Sync != -1);
+                Assert.Equal((syncId, syncId), (frames[^1].Id, frames[^1].Sync));
             }
             finally
             {

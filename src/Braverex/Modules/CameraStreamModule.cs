@@ -49,7 +49,8 @@ namespace Braverex.Modules
         
         /// <summary>
         /// Frames are held back until the frame counter reaches this id, and the frame sent then
-        /// carries it. UpdateStream then resets it to -1, which lets every later due tick send.
+        /// carries it. Once that frame is handed off, UpdateStream resets it to -1, which lets every
+        /// later due tick send.
         /// </summary>
         public override void SetSyncId(int id) {
             _syncId = id;
@@ -194,8 +195,9 @@ namespace Braverex.Modules
         /// <summary>
         /// Once the elapsed time reaches 1/StreamFPS, each call counts a frame id and tries to
         /// send. The timer resets only when a frame is handed off, so a missing or busy client
-        /// means a retry on every later call. Example: at 12 fps the interval is about 0.083 s, and
-        /// with _syncId 5 and _frameId 2 the calls at ids 2, 3 and 4 skip and id 5 sends.
+        /// means a retry on every later call, and the sync id waits for the frame that goes. Example:
+        /// at 12 fps the interval is about 0.083 s, and with _syncId 5 and _frameId 2 the calls at
+        /// ids 2, 3 and 4 skip and id 5 sends.
         /// </summary>
         public void UpdateStream()
         {
@@ -209,8 +211,8 @@ namespace Braverex.Modules
                     if (SendCameraFrame())
                     {
                         _lastFrameTime = 0;
+                        _syncId = -1;
                     }
-                    _syncId = -1;
                 }
                 _frameId++;
             }
