@@ -33,6 +33,7 @@ namespace Braverex
             {
                 status.PutContents(f.GetId().ToString(), f.ThereIsFall().ToString());
             }
+            _rrmodule.statusManager.rcmodule.PostStatus(status);
         }
 
         public void OnGapsStatus(System.Collections.Generic.HashSet<GapStatus> gaps)

@@ -95,7 +95,7 @@ namespace Braverex.Modules
         List<bool> lastObstacles = null;
         List<int> lastIRs = null;
 
-        private IRemoteControlModule rcmodule;
+        internal IRemoteControlModule rcmodule;
         private IRob irob;
 
         /// <summary>
